@@ -29,7 +29,8 @@ namespace Ad760x.Afm.CommonTypes
     {
         AD7606C_18,
         AD7606C_16,
-        AD7606B
+        AD7606B,
+        AD4858
     }
 
     public enum CrcInterface
@@ -47,6 +48,26 @@ namespace Ad760x.Afm.CommonTypes
         Two = 2,
         Four = 4,
         Eight = 8
+    }
+
+    /// <summary>
+    /// RC filter orders as the AD7606C-18 step response numbers them: 0 no RC, 1 single RC, 2 double RC.
+    /// </summary>
+    public enum FilterOrder
+    {
+        IdealFilter,
+        FirstOrder,
+        SecondOrder
+    }
+
+    /// <summary>
+    /// The same RC filter orders as the AD7606C-16 DC calculation and validator number them, compared with int.
+    /// </summary>
+    public static class FilterOrders
+    {
+        public const int FirstOrder = 0;
+        public const int SecondOrder = 1;
+        public const int ThirdOrder = 2;
     }
 
     public enum Config

@@ -1,5 +1,4 @@
 using Ad760x.Afm.DataTransferObjects;
-using Ad760x.Afm.LinearAlgebra;
 using Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces;
 

@@ -1,4 +1,3 @@
-using Ad760x.ModelLib;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Additional;
 using Ad760x.Afm.DataTransferObjects;

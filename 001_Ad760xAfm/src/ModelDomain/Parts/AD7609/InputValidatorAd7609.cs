@@ -1,4 +1,3 @@
-using Ad760x.Afm.CommonTypes.Classes.Validator;
 using Ad760x.Afm.DataTransferObjects;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces;
 using System;

@@ -1,6 +1,5 @@
 using Ad760x.Afm.DataTransferObjects;
 using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
-using Ad760x.Afm.LinearAlgebra;
 using Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces.Common;
 
 namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation

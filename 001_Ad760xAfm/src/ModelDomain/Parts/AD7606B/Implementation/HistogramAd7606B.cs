@@ -6,7 +6,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
     using CommonTypes;
     using DataTransferObjects;
     using DataTransferObjects.FunctionOutputs;
-    using DataTransferObjects.Interface;
     using FunctionInterfaces.Common;
 
     /// <summary>

@@ -2,7 +2,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 {
     using DataTransferObjects;
     using DataTransferObjects.FunctionOutputs;
-    using DataTransferObjects.Interface;
     using FunctionInterfaces.Common;
 
     /// <summary>

@@ -6,7 +6,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
     using DataTransferObjects;
     using DataTransferObjects.FunctionOutputs;
     using FunctionInterfaces.Common;
-    using Utilities;
 
     /// <summary>
     /// The time domain calculations.
