@@ -353,7 +353,7 @@ namespace Ad760x.Afm.DataTransferObjects
             InputRangeKey = "Diff ±20";
             SignalTypeKey = "Differential Ended";
             InputRangeType = RangeType.DIFF;
-            InputRangeIndex = 0;
+            InputRangeIndex = 1;
 
             //Bandwidth, PGA, GE, PD, OE, ST inputs
             BandwidthModeLow = true;

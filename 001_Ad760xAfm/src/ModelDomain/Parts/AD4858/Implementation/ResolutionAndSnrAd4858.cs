@@ -448,7 +448,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
 
             if (inputOffset > sineOff[0, offIndex])
                 signOffInterp = 1;
-            else if (inputOffset > sineOff[0, offIndex])
+            else if (inputOffset < sineOff[0, offIndex])
                 signOffInterp = -1;
             else
                 signOffInterp = 0;

@@ -59,7 +59,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                                                                    / ConstantsAd7606B.gainErrorCalibrationStep));
                         break;
                     default:
-                        throw new ArgumentOutOfRangeException(nameof(input.FilterOrderKey));
+                        throw new ArgumentOutOfRangeException("FilterOrderKey");
                 }
             }
             else
@@ -87,7 +87,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         output.GainRegisterValue = 0;
                         break;
                     default:
-                        throw new ArgumentOutOfRangeException(nameof(input.FilterOrderKey));
+                        throw new ArgumentOutOfRangeException("FilterOrderKey");
                 }
             }
 

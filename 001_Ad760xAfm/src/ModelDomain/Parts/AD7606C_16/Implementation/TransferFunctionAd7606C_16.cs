@@ -289,7 +289,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             else
             {
                 // The && binds before ||, so this picks ±2.5 single-ended or 5 in SEU mode.
-                if (input.InputRange == 2.5 && input.InputRangeType == RangeType.SE ||
+                if (input.InputRange == 2.5 && input.InputRangeType == RangeType.SEB ||
                     ((input.InputRange == 5) && (input.InputRangeType == RangeType.SEU)))
                 {
                     pgaCoeffA0 = 942000;

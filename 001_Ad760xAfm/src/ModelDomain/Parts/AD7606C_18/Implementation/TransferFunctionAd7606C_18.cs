@@ -294,7 +294,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             {
                 // These ranges use a middle PGA pole; all other ranges in normal bandwidth use the
                 // highest pole.
-                if ((this.input.InputRange == 2.5 && this.input.InputRangeType == RangeType.DIF) ||
+                if ((this.input.InputRange == 2.5 && this.input.InputRangeType == RangeType.SEB) ||
                     (this.input.InputRange == 5 && this.input.InputRangeType == RangeType.SEU))
                 {
                     pgaCoeffA0 = 942000;
