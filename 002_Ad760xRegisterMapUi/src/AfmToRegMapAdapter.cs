@@ -327,7 +327,7 @@ namespace Ad760x.RegisterMapUi
                 if (targetBitField != null)
                 {
                     // The key strings must match those the configuration produces exactly,
-                    // including the "±" and "+-" spellings. Any other key sets code 15.
+                    // including the "±" sign. Any other key sets code 15.
                     if (inputs.InputRangeKey == "SoftSpan 0->2.5")
                         SetValueToBitField(targetBitField, 0);
                     else if (inputs.InputRangeKey == "SoftSpan ±2.5")
@@ -338,7 +338,7 @@ namespace Ad760x.RegisterMapUi
                         SetValueToBitField(targetBitField, 3);
                     else if (inputs.InputRangeKey == "SoftSpan 0->6.25")
                         SetValueToBitField(targetBitField, 4);
-                    else if (inputs.InputRangeKey == "SoftSpan +-6.25")
+                    else if (inputs.InputRangeKey == "SoftSpan ±6.25")
                         SetValueToBitField(targetBitField, 5);
                     else if (inputs.InputRangeKey == "SoftSpan 0->10")
                         SetValueToBitField(targetBitField, 6);

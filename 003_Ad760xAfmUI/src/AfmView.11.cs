@@ -6,14 +6,9 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Ad760x.Afm.BusinessObjects;
 using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.CommonTypes;
-using Ad760x.Afm.RegisterMapUi;
-using RegisterMap;
 using System.Resources;
-using Phy.Emu.AfmUi;
-using Phy.Emu.AfmUiCommonTypes;
 
 namespace Ad760x.Afm.UI
 {
@@ -215,7 +210,7 @@ namespace Ad760x.Afm.UI
         {
             if (adiLogoPictureBox.Size.Height > 150)
             {
-                adiLogoPictureBox.Image = Ad760x.Afm.UI.Properties.Resources.ADI_Logo_AWP_Tagline_RGB_Solid;
+                adiLogoPictureBox.Image = Ad760x.Afm.UI.Properties.Resources.RALDAREN_Logo_AWP_Tagline_RGB_Solid;
                 adiLogoPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
             }
             else
@@ -641,23 +636,23 @@ namespace Ad760x.Afm.UI
                 // Keys other than "8", "4" and "2" fall through to OneWire.
                 if (((KeyValuePair<string, double>)crcDoutLinesComboBox.SelectedItem).Key == "8")
                 {
-                    input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.EightWire;
-                    input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.EightWire;
+                    input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Eight;
+                    input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Eight;
                 }
                 else if (((KeyValuePair<string, double>)crcDoutLinesComboBox.SelectedItem).Key == "4")
                 {
-                    input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.FourWire;
-                    input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.FourWire;
+                    input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Four;
+                    input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Four;
                 }
                 else if (((KeyValuePair<string, double>)crcDoutLinesComboBox.SelectedItem).Key == "2")
                 {
-                    input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.TwoWire;
-                    input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.TwoWire;
+                    input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Two;
+                    input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Two;
                 }
                 else
                 {
-                    input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.OneWire;
-                    input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.OneWire;
+                    input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.One;
+                    input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.One;
                 }
 
                 suppressEvents = true;    

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.DataTransferObjects;
-using Ad760x.Afm.UserControls;
 using Ad760x.RegisterMapUi;
 
 namespace Ad760x.Afm.UI
@@ -13,100 +12,6 @@ namespace Ad760x.Afm.UI
     public partial class AfmView
         : Form, IAfmView
     {
-        /// <summary>
-        /// Form part holding the CRC entry handlers, the data-sheet menu and the Simulink export.
-        /// The user inputs here are written by every CRC handler into both ConfigA and ConfigB, and
-        /// the export reads only ConfigA.
-        /// </summary>
-        UserInputs input;
-
-        /// <summary>
-        /// Computed results. The Simulink export reads only output.ConfigA.
-        /// </summary>
-        ModelOutputs output;
-
-        /// <summary>
-        /// Error marker labels. A handler calls ClearError on its label after a valid entry, and
-        /// several boxes can share one label.
-        /// </summary>
-        private System.Windows.Forms.Label crcParallelSdoLabel;
-
-        private System.Windows.Forms.Label crc1DoutALabel;
-
-        private System.Windows.Forms.Label crc2DoutBLabel;
-
-        private System.Windows.Forms.Label crc2DoutALabel;
-
-        private System.Windows.Forms.Label crc4DoutDLabel;
-
-        private System.Windows.Forms.Label crc4DoutCLabel;
-
-        private System.Windows.Forms.Label crc4DoutBLabel;
-
-        private System.Windows.Forms.Label crc4DoutALabel;
-
-        private System.Windows.Forms.Label crc8DoutHLabel;
-
-        private System.Windows.Forms.Label crc8DoutGLabel;
-
-        private System.Windows.Forms.Label crc8DoutFLabel;
-
-        private System.Windows.Forms.Label crcSdo7Label;
-
-        private System.Windows.Forms.Label crcSdo6Label;
-
-        private System.Windows.Forms.Label crcSdo5Label;
-
-        private System.Windows.Forms.Label crcSdo7OrUrLabel;
-
-        private System.Windows.Forms.Label crcSdo6OrUrLabel;
-
-        private System.Windows.Forms.Label crcSdo5OrUrLabel;
-
-        private System.Windows.Forms.Label crcSdo4OrUrLabel;
-
-        private System.Windows.Forms.Label crcSdo3OrUrLabel;
-
-        private System.Windows.Forms.Label crcSdo2OrUrLabel;
-
-        private System.Windows.Forms.Label crcSdo1OrUrLabel;
-
-        private System.Windows.Forms.Label crcSdo0OrUrLabel;
-
-        private System.Windows.Forms.Label crcSdo0SoftSpanLabel;
-
-        private System.Windows.Forms.Label crcSdo1SoftSpanLabel;
-
-        private System.Windows.Forms.Label crcSdo2SoftSpanLabel;
-
-        private System.Windows.Forms.Label crcSdo3SoftSpanLabel;
-
-        private System.Windows.Forms.Label crcSdo4SoftSpanLabel;
-
-        private System.Windows.Forms.Label crcSdo5SoftSpanLabel;
-
-        private System.Windows.Forms.Label crcSdo6SoftSpanLabel;
-
-        private System.Windows.Forms.Label crcSdo7SoftSpanLabel;
-
-        /// <summary>
-        /// While true, every TextChanged handler in this part returns without writing to input or
-        /// refreshing the icon. Without it, filling the boxes from the model in code would write
-        /// each value straight back into both configurations.
-        /// </summary>
-        bool suppressEvents;
-
-        /// <summary>
-        /// SetButtonIcon reads this. In this part only the SoftSpan3 handler changes it.
-        /// </summary>
-        State state;
-
-        /// <summary>
-        /// Controls that currently hold invalid input. This part only reads Count; a count of zero
-        /// lets the SoftSpan3 handler set Ready.
-        /// </summary>
-        List<System.Windows.Forms.Control> invalidControls;
-
         /// <summary>
         /// Handles the eight-output F CRC box. The value is hex, parsed against the serial CRC
         /// limit.

@@ -212,7 +212,7 @@ namespace Ad760x.Afm.UI
         #region User Interface Events
         private void showSchematicsMenuItem_CheckedChanged(object sender, EventArgs e)
         {
-            if (showSchematicMenuItem.Checked == false)
+            if (showSchematicsMenuItem.Checked == false)
                 evalModelRightSideTLP.RowStyles[1] = new RowStyle(SizeType.Absolute, 1);
             else
                 evalModelRightSideTLP.RowStyles[1] = new RowStyle(SizeType.AutoSize);

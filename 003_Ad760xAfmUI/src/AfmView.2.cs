@@ -9,12 +9,9 @@ using System.Windows.Forms.DataVisualization.Charting;
 using Ad760x.Afm.UI.InputSignalVisualisation;
 using Ad760x.Afm.UI.Properties;
 using Ad760x.Afm.DataTransferObjects;
-using Ad760x.Afm.CommonClasses;
 using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.CommonTypes;
-using Ad760x.Afm.CommonStaticClasses;
 using Ad760x.RegisterMapUi;
-using Ad760x.RegisterMapUi.RegisterMapUICode;
 
 namespace Ad760x.Afm.UI
 {

@@ -1,7 +1,6 @@
 using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.CommonTypes;
 using Ad760x.Afm.DataTransferObjects;
-using Ad760x.Afm.Model;
 using Ad760x.Afm.UI.Properties;
 using System;
 using System.Collections.Generic;
@@ -192,7 +191,7 @@ namespace Ad760x.Afm.UI
         private void SetupSchematicDiagrams()
         {
             //Setup Logo
-            adiLogoPictureBox.Image = Resources.ADI_Logo_AWP_Tagline_RGB_Solid_crop;
+            adiLogoPictureBox.Image = Resources.RALDAREN_Logo_AWP_Tagline_RGB_Solid_crop;
 
             //Setup ConfigA Schematic
             if (input.ConfigA.FilterOrder == 0)
@@ -306,7 +305,7 @@ namespace Ad760x.Afm.UI
 
         /// <summary>
         /// Open-circuit detection is offered for AD7606B in any range, and for AD7606C-16 and
-        /// AD7606C-18 only with the 0 to 5 V range. Every other case shows the disabled label
+        /// AD7606C-18 only with an SEB range. Every other case shows the disabled label
         /// instead of the chart.
         /// </summary>
         private void SetupOpenDetectTab()
@@ -327,7 +326,7 @@ namespace Ad760x.Afm.UI
             openDetectZoomCheckBox.Enabled = false;
 
             //Setup ConfigA tableLayoutPanels
-            if (input.ConfigA.Part == "AD7606B" || (input.ConfigA.Part == "AD7606C-16" && input.ConfigA.InputRangeType == RangeType.ZeroTo5V) || (input.ConfigA.Part == "AD7606C-18" && input.ConfigA.InputRangeType == RangeType.ZeroTo5V))
+            if (input.ConfigA.Part == "AD7606B" || (input.ConfigA.Part == "AD7606C-16" && input.ConfigA.InputRangeType == RangeType.SEB) || (input.ConfigA.Part == "AD7606C-18" && input.ConfigA.InputRangeType == RangeType.SEB))
             {
                 if (openDetectATableLayoutPanel.Contains(openDetectAChart) == false) { openDetectATableLayoutPanel.Controls.Add(openDetectAChart, 0, 0); }
                 openDetectDisabledALabel.Visible = false;
@@ -350,7 +349,7 @@ namespace Ad760x.Afm.UI
             }
 
             //Setup ConfigB tableLayoutPanels
-            if (input.ConfigB.Part == "AD7606B" || (input.ConfigB.Part == "AD7606C-16" && input.ConfigB.InputRangeType == RangeType.ZeroTo5V) || (input.ConfigB.Part == "AD7606C-18" && input.ConfigB.InputRangeType == RangeType.ZeroTo5V))
+            if (input.ConfigB.Part == "AD7606B" || (input.ConfigB.Part == "AD7606C-16" && input.ConfigB.InputRangeType == RangeType.SEB) || (input.ConfigB.Part == "AD7606C-18" && input.ConfigB.InputRangeType == RangeType.SEB))
             {
                 if (openDetectBTableLayoutPanel.Contains(openDetectBChart) == false) { openDetectBTableLayoutPanel.Controls.Add(openDetectBChart, 0, 0); }
                 openDetectDisabledBLabel.Visible = false;
@@ -454,13 +453,13 @@ namespace Ad760x.Afm.UI
                 if (input.ConfigA.Part == "AD7606B")
                 {
                     crcActive = true;
-                    crcActiveConfig = Config.A;
+                    crcActiveConfig = Config.ConfigA;
                     input.ConfigA.Crc.Active = true;
                 }
                 else if (input.ConfigB.Part == "AD7606B")
                 {
                     crcActive = true;
-                    crcActiveConfig = Config.B;
+                    crcActiveConfig = Config.ConfigB;
                     input.ConfigB.Crc.Active = true;
                 }
             }
@@ -469,13 +468,13 @@ namespace Ad760x.Afm.UI
                 if (input.ConfigA.Part == "AD7606C-18")
                 {
                     crcActive = true;
-                    crcActiveConfig = Config.A;
+                    crcActiveConfig = Config.ConfigA;
                     input.ConfigA.Crc.Active = true;
                 }
                 else if (input.ConfigB.Part == "AD7606C-18")
                 {
                     crcActive = true;
-                    crcActiveConfig = Config.B;
+                    crcActiveConfig = Config.ConfigB;
                     input.ConfigB.Crc.Active = true;
                 }
             }
@@ -484,13 +483,13 @@ namespace Ad760x.Afm.UI
                 if (input.ConfigA.Part == "AD7606C-16")
                 {
                     crcActive = true;
-                    crcActiveConfig = Config.A;
+                    crcActiveConfig = Config.ConfigA;
                     input.ConfigA.Crc.Active = true;
                 }
                 else if (input.ConfigB.Part == "AD7606C-16")
                 {
                     crcActive = true;
-                    crcActiveConfig = Config.B;
+                    crcActiveConfig = Config.ConfigB;
                     input.ConfigB.Crc.Active = true;
                 }
             }
@@ -499,13 +498,13 @@ namespace Ad760x.Afm.UI
                 if (input.ConfigA.Part == "AD4858")
                 {
                     crcActive = true;
-                    crcActiveConfig = Config.A;
+                    crcActiveConfig = Config.ConfigA;
                     input.ConfigA.Crc.Active = true;
                 }
                 else if (input.ConfigB.Part == "AD4858")
                 {
                     crcActive = true;
-                    crcActiveConfig = Config.B;
+                    crcActiveConfig = Config.ConfigB;
                     input.ConfigB.Crc.Active = true;
                 }
             }

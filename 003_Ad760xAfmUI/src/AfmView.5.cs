@@ -4,10 +4,7 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Linq;
-using Ad760x.Afm.AfmValue;
 using Ad760x.Afm.CommonInterfaces;
-using Ad760x.Afm.Properties;
-using Ad760x.Afm.SerialCommands;
 using Ad760x.RegisterMapUi;
 using Ad760x.Afm.CommonTypes;
 using Microsoft.Win32;
@@ -110,7 +107,7 @@ namespace Ad760x.Afm.UI
 
             // This reads the stored setting in input.ConfigA, not the combo box selections made in
             // CrcTabAD7606BCDefault.
-            if (input.ConfigA.Crc.Interface == CrcInterface.SerialMode)
+            if (input.ConfigA.Crc.Interface == CrcInterface.Serial)
             {
                 // In a TableLayoutPanel, a row with absolute height 0 collapses and hides its
                 // contents, and a nonzero height shows them.
@@ -130,7 +127,7 @@ namespace Ad760x.Afm.UI
                 crcTableLayoutPanel.RowStyles[4] = new RowStyle(SizeType.Absolute, 80);     // Parallel panel gets shown - make it default with 1 line of shown boxes
 
                 // Based off the number of CRC lines, we need to show the respective panel - from least to greatest, so that our panel style is the most panel shown
-                if (input.ConfigA.Crc.NumberOfDoutLines == CrcNumberOfDoutLines.EightLines)
+                if (input.ConfigA.Crc.NumberOfDoutLines == CrcNumberOfDoutLines.Eight)
                 {
                     crcReadingAdcTableLayoutPanel.RowStyles[0] = new RowStyle(SizeType.Absolute, 0);
                     crcReadingAdcTableLayoutPanel.RowStyles[1] = new RowStyle(SizeType.Absolute, 0);
@@ -141,7 +138,7 @@ namespace Ad760x.Afm.UI
 
                     crcTableLayoutPanel.RowStyles[3] = new RowStyle(SizeType.Absolute, 300);
                 }
-                else if (input.ConfigA.Crc.NumberOfDoutLines == CrcNumberOfDoutLines.FourLines)
+                else if (input.ConfigA.Crc.NumberOfDoutLines == CrcNumberOfDoutLines.Four)
                 {
                     crcReadingAdcTableLayoutPanel.RowStyles[0] = new RowStyle(SizeType.Absolute, 160);      // 16-bit length, but 4-lines
                     crcReadingAdcTableLayoutPanel.RowStyles[1] = new RowStyle(SizeType.Absolute, 0);
@@ -152,7 +149,7 @@ namespace Ad760x.Afm.UI
 
                     crcTableLayoutPanel.RowStyles[3] = new RowStyle(SizeType.Absolute, 180);
                 }
-                else if (input.ConfigA.Crc.NumberOfDoutLines == CrcNumberOfDoutLines.TwoLines)
+                else if (input.ConfigA.Crc.NumberOfDoutLines == CrcNumberOfDoutLines.Two)
                 {
                     crcReadingAdcTableLayoutPanel.RowStyles[0] = new RowStyle(SizeType.Absolute, 0);
                     crcReadingAdcTableLayoutPanel.RowStyles[1] = new RowStyle(SizeType.Absolute, 105);      // 16-bit length, but 2 lines
@@ -636,11 +633,11 @@ namespace Ad760x.Afm.UI
         {
             int maxCharacters;
 
-            // Any value other than Config.A reads ConfigB. The results mirror crcSerialLength as
+            // Any value other than Config.ConfigA reads ConfigB. The results mirror crcSerialLength as
             // set by SetupCrcFormatting: 4 or 6 for the AD7606B and AD7606C-16, 5 or 7 for the
             // AD7606C-18, and 5 or 6 otherwise. The larger value applies when the status word is
             // appended.
-            if (crcActiveConfig == Config.A)
+            if (crcActiveConfig == Config.ConfigA)
             {
                 // Part names are compared with string ==, which is exact and case-sensitive. A
                 // null or differently spelled part falls through to the last branch.
@@ -713,7 +710,7 @@ namespace Ad760x.Afm.UI
         {
             int maxCharacters;
 
-            if (crcActiveConfig == Config.A)
+            if (crcActiveConfig == Config.ConfigA)
             {
                 // Only "AD7606C-18" takes the second branch. Every other part name, including
                 // null, is sized like the AD7606B here. For example, the AD7606B gives 4 without

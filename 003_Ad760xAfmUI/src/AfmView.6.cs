@@ -1,10 +1,8 @@
 namespace Ad760x.Afm.UI
 {
-    using Ad760x.Afm.CommonEventArgs;
     using Ad760x.Afm.CommonInterfaces;
     using Ad760x.Afm.CommonTypes;
     using Ad760x.Afm.DataTransferObjects;
-    using Ad760x.Afm.DataTransferObjects.FunctionInputs;
     using Ad760x.Afm.DataTransferObjects.FunctionOutputs;
     using System.Windows.Forms;
 
@@ -401,11 +399,11 @@ namespace Ad760x.Afm.UI
             // Only the configuration selected as CRC-active is displayed. If CRC is inactive, or
             // that configuration's CRC result is invalid, crcOutputs stays null and no CRC box is
             // written.
-            if (crcActive && crcActiveConfig == Config.A && output.ConfigA.Data.Crc.Valid)
+            if (crcActive && crcActiveConfig == Config.ConfigA && output.ConfigA.Data.Crc.Valid)
             {
                 crcOutputs = output.ConfigA.Data.Crc;
             }
-            else if (crcActive && crcActiveConfig == Config.B && output.ConfigB.Data.Crc.Valid)
+            else if (crcActive && crcActiveConfig == Config.ConfigB && output.ConfigB.Data.Crc.Valid)
             {
                 crcOutputs = output.ConfigB.Data.Crc;
             }

@@ -46,17 +46,17 @@ namespace Ad760x.Afm.UI
                 for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveDiffA.Count; i++)
                     inputSignalAChart.Series["Vdiff"].Points.AddXY(i, inputSignalVisualisationOutputs.SineWaveDiffA[i]);
 
-                // Differential and single-ended types plot the calculated Vin- waveform. Pseudo
-                // types plot a flat line instead. Any other range type leaves Vin- with no points.
-                if (input.ConfigA.InputRangeType == RangeType.BipolarDifferential || input.ConfigA.InputRangeType == RangeType.UnipolarDifferential ||
-                     input.ConfigA.InputRangeType == RangeType.UnipolarSingleEnded)
+                // DIFF and SEU plot the calculated Vin- waveform. SEB plots a flat line
+                // instead. Any other range type leaves Vin- with no points.
+                if (input.ConfigA.InputRangeType == RangeType.DIFF ||
+                     input.ConfigA.InputRangeType == RangeType.SEU)
                 {
                     for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveVinmA.Count; i++)
                         inputSignalAChart.Series["Vin-"].Points.AddXY(i, inputSignalVisualisationOutputs.SineWaveVinmA[i]);
                 }
-                else if (input.ConfigA.InputRangeType == RangeType.BipolarPseudo || input.ConfigA.InputRangeType == RangeType.UnipolarPseudo)
+                else if (input.ConfigA.InputRangeType == RangeType.SEB)
                 {
-                    // For pseudo types, Vin- is drawn at VinmOffset with one point per Vin-
+                    // For SEB, Vin- is drawn at VinmOffset with one point per Vin-
                     // sample, so the flat line spans the same x range as the waveforms.
                     for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveVinmA.Count; i++)
                         inputSignalAChart.Series["Vin-"].Points.AddXY(i, input.ConfigA.VinmOffset);
@@ -68,7 +68,7 @@ namespace Ad760x.Afm.UI
                 inputSignalAChart.Series["Vdiff Max"].Points.AddXY(inputSignalVisualisationOutputs.SineWaveVinpA.Count, input.ConfigA.InputRange);
 
                 // Unipolar types have their lower limit at 0. All other types use -InputRange.
-                if (input.ConfigA.InputRangeType == RangeType.UnipolarPseudo || input.ConfigA.InputRangeType == RangeType.UnipolarSingleEnded)
+                if (input.ConfigA.InputRangeType == RangeType.SEU)
                 {
                     inputSignalAChart.Series["Vdiff Min"].Points.AddXY(0, 0);
                     inputSignalAChart.Series["Vdiff Min"].Points.AddXY(inputSignalVisualisationOutputs.SineWaveVinpA.Count, 0);
@@ -100,7 +100,7 @@ namespace Ad760x.Afm.UI
                     // offset is the number of extra 5-unit steps of headroom. For AD4858 it
                     // becomes 2 once InputRange reaches 10.
                     offset = (input.ConfigA.InputRange >= 10) ? 2:1;
-                    if (input.ConfigA.InputRangeType == RangeType.BipolarDifferential)
+                    if (input.ConfigA.InputRangeType == RangeType.DIFF)
                     {
                         // This covers the supply limit, the differential peak (amplitude plus
                         // common mode) and the range rounded up to a whole number.
@@ -111,7 +111,7 @@ namespace Ad760x.Afm.UI
                             Math.Min(-1 * input.ConfigA.VdiffAmp + input.ConfigA.VdiffCommonMode,
                             -1 * Math.Ceiling(input.ConfigA.InputRange)));
                     }
-                    else if (input.ConfigA.InputRangeType == RangeType.BipolarPseudo || input.ConfigA.InputRangeType == RangeType.UnipolarPseudo)
+                    else if (input.ConfigA.InputRangeType == RangeType.SEB || input.ConfigA.InputRangeType == RangeType.SEU)
                     {
                         // This covers the Vin+ peak, the Vin- level, their difference, the rounded
                         // range and the supply limit.
@@ -151,14 +151,14 @@ namespace Ad760x.Afm.UI
                     // Parts other than AD4858 switch to offset 2 at InputRange 20. They have no
                     // supply limits and no 2-unit gap check.
                     offset = input.ConfigA.InputRange >= 20? 2:1;
-                    if (input.ConfigA.InputRangeType == RangeType.BipolarDifferential)
+                    if (input.ConfigA.InputRangeType == RangeType.DIFF)
                     {
                         max = Math.Max(input.ConfigA.VdiffAmp + input.ConfigA.VdiffCommonMode, Math.Ceiling(input.ConfigA.InputRange));
                         min = Math.Min(-1 * input.ConfigA.VdiffAmp + input.ConfigA.VdiffCommonMode, -1 * Math.Ceiling(input.ConfigA.InputRange));
                     }
-                    else if (input.ConfigA.InputRangeType == RangeType.BipolarPseudo)
+                    else if (input.ConfigA.InputRangeType == RangeType.SEB)
                     {
-                        // The bipolar pseudo lower bound uses the negative Vin+ peak and
+                        // The SEB lower bound uses the negative Vin+ peak and
                         // -InputRange rounded up.
                         max = Math.Max(input.ConfigA.VinpAmp + input.ConfigA.VinpOffset, Math.Max(input.ConfigA.VinmOffset, Math.Max(input.ConfigA.VinpAmp + input.ConfigA.VinpOffset - input.ConfigA.VinmOffset, Math.Ceiling(input.ConfigA.InputRange))));
                         min = Math.Min(-1 * input.ConfigA.VinpAmp + input.ConfigA.VinpOffset, Math.Min(input.ConfigA.VinmOffset, Math.Min(-1 * input.ConfigA.VinpAmp + input.ConfigA.VinpOffset - input.ConfigA.VinmOffset, Math.Ceiling(-1 * input.ConfigA.InputRange))));
@@ -257,13 +257,13 @@ namespace Ad760x.Afm.UI
                 for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveDiffB.Count; i++)
                     inputSignalBChart.Series["Vdiff"].Points.AddXY(i, inputSignalVisualisationOutputs.SineWaveDiffB[i]);
 
-                if (input.ConfigB.InputRangeType == RangeType.BipolarDifferential || input.ConfigB.InputRangeType == RangeType.UnipolarDifferential ||
-                     input.ConfigB.InputRangeType == RangeType.UnipolarSingleEnded)
+                if (input.ConfigB.InputRangeType == RangeType.DIFF ||
+                     input.ConfigB.InputRangeType == RangeType.SEU)
                 {
                     for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveVinmB.Count; i++)
                         inputSignalBChart.Series["Vin-"].Points.AddXY(i, inputSignalVisualisationOutputs.SineWaveVinmB[i]);
                 }
-                else if (input.ConfigB.InputRangeType == RangeType.BipolarPseudo || input.ConfigB.InputRangeType == RangeType.UnipolarPseudo)
+                else if (input.ConfigB.InputRangeType == RangeType.SEB)
                 {
                     for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveVinmB.Count; i++)
                         inputSignalBChart.Series["Vin-"].Points.AddXY(i, input.ConfigB.VinmOffset);
@@ -272,7 +272,7 @@ namespace Ad760x.Afm.UI
                 inputSignalBChart.Series["Vdiff Max"].Points.AddXY(0, input.ConfigB.InputRange);
                 inputSignalBChart.Series["Vdiff Max"].Points.AddXY(inputSignalVisualisationOutputs.SineWaveVinpB.Count, input.ConfigB.InputRange);
 
-                if (input.ConfigB.InputRangeType == RangeType.UnipolarPseudo || input.ConfigB.InputRangeType == RangeType.UnipolarSingleEnded)
+                if (input.ConfigB.InputRangeType == RangeType.SEU)
                 {
                     inputSignalBChart.Series["Vdiff Min"].Points.AddXY(0, 0);
                     inputSignalBChart.Series["Vdiff Min"].Points.AddXY(inputSignalVisualisationOutputs.SineWaveVinpB.Count, 0);
@@ -297,7 +297,7 @@ namespace Ad760x.Afm.UI
                     // max, min and offset are reused from config A. Every branch reassigns them
                     // before they are read.
                     offset = input.ConfigB.InputRange >= 10 ? 2:1;
-                    if (input.ConfigB.InputRangeType == RangeType.BipolarDifferential)
+                    if (input.ConfigB.InputRangeType == RangeType.DIFF)
                     {
                         // The temp steps give the same bounds as the nested Max/Min for config A.
                         double temp = Math.Max(input.ConfigB.VdiffAmp + input.ConfigB.VdiffCommonMode,
@@ -307,7 +307,7 @@ namespace Ad760x.Afm.UI
                             -1 * Math.Ceiling(input.ConfigB.InputRange));
                         min = Math.Min(input.ConfigB.SupplyVee + 3.2, temp);
                     }
-                    else if (input.ConfigB.InputRangeType == RangeType.BipolarPseudo || input.ConfigB.InputRangeType == RangeType.UnipolarPseudo)
+                    else if (input.ConfigB.InputRangeType == RangeType.SEB || input.ConfigB.InputRangeType == RangeType.SEU)
                     {
                         max = Math.Max(input.ConfigB.VinpAmp + input.ConfigB.VinpOffset, 
                             Math.Max(input.ConfigB.VinmOffset, 
@@ -336,12 +336,12 @@ namespace Ad760x.Afm.UI
                 else
                 {
                     offset = input.ConfigB.InputRange >= 20 ? 2:1;
-                    if (input.ConfigB.InputRangeType == RangeType.BipolarDifferential)
+                    if (input.ConfigB.InputRangeType == RangeType.DIFF)
                     {
                         max = Math.Max(input.ConfigB.VdiffAmp + input.ConfigB.VdiffCommonMode, Math.Ceiling(input.ConfigB.InputRange));
                         min = Math.Min(-1 * input.ConfigB.VdiffAmp + input.ConfigB.VdiffCommonMode, -1 * Math.Ceiling(input.ConfigB.InputRange));
                     }
-                    else if (input.ConfigB.InputRangeType == RangeType.BipolarPseudo)
+                    else if (input.ConfigB.InputRangeType == RangeType.SEB)
                     {
                         max = Math.Max(input.ConfigB.VinpAmp + input.ConfigB.VinpOffset, Math.Max(input.ConfigB.VinmOffset, Math.Max(input.ConfigB.VinpAmp + input.ConfigB.VinpOffset - input.ConfigB.VinmOffset, Math.Ceiling(input.ConfigB.InputRange))));
                         min = Math.Min(-1 * input.ConfigB.VinpAmp + input.ConfigB.VinpOffset, Math.Min(input.ConfigB.VinmOffset, Math.Min(-1 * input.ConfigB.VinpAmp + input.ConfigB.VinpOffset - input.ConfigB.VinmOffset, Math.Ceiling(-1 * input.ConfigB.InputRange))));

@@ -606,16 +606,16 @@ namespace Ad760x.Afm.UI
 			this.phaseDelayRegBTextBox.TabIndex = 18;
 			this.phaseDelayRegBTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
 			// 
-			// obvaNorPictureBox
+			// adiLogoPictureBox
 			// 
-			this.obvaNorPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.obvaNorPictureBox.Location = new System.Drawing.Point(4, 667);
-			this.obvaNorPictureBox.Name = "obvaNorPictureBox";
-			this.obvaNorPictureBox.Size = new System.Drawing.Size(442, 100);
-			this.obvaNorPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-			this.obvaNorPictureBox.TabIndex = 3;
-			this.obvaNorPictureBox.TabStop = false;
-			this.obvaNorPictureBox.SizeChanged += new System.EventHandler(this.obvaNorPictureBox_SizeChanged);
+			this.adiLogoPictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.adiLogoPictureBox.Location = new System.Drawing.Point(4, 667);
+			this.adiLogoPictureBox.Name = "adiLogoPictureBox";
+			this.adiLogoPictureBox.Size = new System.Drawing.Size(442, 100);
+			this.adiLogoPictureBox.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+			this.adiLogoPictureBox.TabIndex = 3;
+			this.adiLogoPictureBox.TabStop = false;
+			this.adiLogoPictureBox.SizeChanged += new System.EventHandler(this.adiLogoPictureBox_SizeChanged);
 			// 
 			// registerMapATabPage
 			// 
@@ -851,7 +851,7 @@ namespace Ad760x.Afm.UI
 			this.antiAliasingTabPage.PerformLayout();
 			this.calibrationResultsTabPage.ResumeLayout(false);
 			this.calibrationResultsTabPage.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.obvaNorPictureBox)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.adiLogoPictureBox)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.errorProvider)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.warningProvider)).EndInit();
 			this.ResumeLayout(false);

@@ -19,8 +19,8 @@ namespace Ad760x.Afm.UI
             openDetectAChart.Annotations.Clear();
             openDetectBChart.Annotations.Clear();
             if ((input.ConfigA.Part == "AD7606B"
-                || (input.ConfigA.Part == "AD7606C-16" && input.ConfigA.InputRangeType == RangeType.Bipolar)
-                || (input.ConfigA.Part == "AD7606C-18" && input.ConfigA.InputRangeType == RangeType.Bipolar))
+                || (input.ConfigA.Part == "AD7606C-16" && input.ConfigA.InputRangeType == RangeType.SEB)
+                || (input.ConfigA.Part == "AD7606C-18" && input.ConfigA.InputRangeType == RangeType.SEB))
                 && output.ConfigA.Data.OpenDetect.Valid)
             {
                 nPoints = output.ConfigA.Data.OpenDetect.InputSignal.Count / 1000;
@@ -101,8 +101,8 @@ namespace Ad760x.Afm.UI
             }
 
             if ((input.ConfigB.Part == "AD7606B"
-                || (input.ConfigB.Part == "AD7606C-16" && input.ConfigB.InputRangeType == RangeType.Bipolar)
-                || (input.ConfigB.Part == "AD7606C-18" && input.ConfigB.InputRangeType == RangeType.Bipolar))
+                || (input.ConfigB.Part == "AD7606C-16" && input.ConfigB.InputRangeType == RangeType.SEB)
+                || (input.ConfigB.Part == "AD7606C-18" && input.ConfigB.InputRangeType == RangeType.SEB))
                 && output.ConfigB.Data.OpenDetect.Valid)
             {
                 nPoints = output.ConfigB.Data.OpenDetect.InputSignal.Count / 1000;

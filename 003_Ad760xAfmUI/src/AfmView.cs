@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Ad760x.Afm.CommonInterfaces;
 using Ad760x.Afm.DataTransferObjects;
-using Ad760x.Afm.RegisterMap;
 using Ad760x.Afm.UI.InputSignalVisualisation;
 
 

@@ -58,7 +58,7 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
             {
 
                 //Estimate Diff Values for Signal A
-                if (input.ConfigA.InputRangeType == RangeType.BipolarDifferential || input.ConfigA.InputRangeType == RangeType.BipolarSingleEnd)
+                if (input.ConfigA.InputRangeType == RangeType.SEB || input.ConfigA.InputRangeType == RangeType.SEU)
                 {
                     // i runs from -250 to 249, so PI*i/250 covers one full period from -PI to just
                     // below PI. The peak is at i = 125.
@@ -67,14 +67,14 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                     output.SineWaveVinpA.Add(VdiffA + input.ConfigA.VinpOffset); //Store current "Sine Wave" value
                     output.SineWaveVinmA.Add((-1 * VdiffA) + input.ConfigA.VinmOffset); //Store 'inverse' of "Sine Wave" value
                 }
-                else if (input.ConfigA.InputRangeType == RangeType.BipolarArbitrary || input.ConfigA.InputRangeType == RangeType.UnipolarArbitrary)
+                else if (input.ConfigA.InputRangeType == RangeType.ARB || input.ConfigA.InputRangeType == RangeType.ARB_UN)
                 {
                     // Example: Vcc 15 and Vee -15 give vcmb 0 and vspan 23.6.
                     vcmb = (input.ConfigA.SupplyVcc + input.ConfigA.SupplyVee) / 2;
                     vspan = input.ConfigA.SupplyVcc - input.ConfigA.SupplyVee - 6.4;
                     // u is 1 or 0. ArbWaveforms uses it both as a flag and as a number in its
                     // formulas.
-                    u = input.ConfigA.InputRangeType == RangeType.UnipolarArbitrary ? 1 : 0;
+                    u = input.ConfigA.InputRangeType == RangeType.ARB_UN ? 1 : 0;
                     ArbWaveforms(i, u, input.ConfigA.InputRange, vspan, vcmb, ref diff, ref yp, ref ym); //Store current "Sine Wave" value
                     output.SineWaveDiffA.Add(diff);
                     output.SineWaveVinpA.Add(yp);
@@ -93,7 +93,7 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
 
 
                 //Estimate Diff Values for Signal B
-                if (input.ConfigB.InputRangeType == RangeType.BipolarDifferential || input.ConfigB.InputRangeType == RangeType.BipolarSingleEnd)
+                if (input.ConfigB.InputRangeType == RangeType.SEB || input.ConfigB.InputRangeType == RangeType.SEU)
                 {
                     // Same three cases as channel A, using ConfigB.
                     VdiffB = input.ConfigB.VinpAmp * Math.Sin(Math.PI * (double)i / 250.0); //Calculate current "SINEWAVE" value
@@ -101,12 +101,12 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                     output.SineWaveVinpB.Add(VdiffB + input.ConfigB.VinpOffset); //Store current "Sine Wave" value
                     output.SineWaveVinmB.Add((-1 * VdiffB) + input.ConfigB.VinmOffset); //Store 'inverse' of "Sine Wave" value
                 }
-                else if (input.ConfigB.InputRangeType == RangeType.BipolarArbitrary || input.ConfigB.InputRangeType == RangeType.UnipolarArbitrary)
+                else if (input.ConfigB.InputRangeType == RangeType.ARB || input.ConfigB.InputRangeType == RangeType.ARB_UN)
                 {
                     vcmb = (input.ConfigB.SupplyVcc + input.ConfigB.SupplyVee) / 2;
                     vspan = input.ConfigB.SupplyVcc - input.ConfigB.SupplyVee - 6.4;
 
-                    u = input.ConfigB.InputRangeType == RangeType.UnipolarArbitrary ? 1 : 0;
+                    u = input.ConfigB.InputRangeType == RangeType.ARB_UN ? 1 : 0;
 
                     ArbWaveforms(i, u, input.ConfigB.InputRange, vspan, vcmb, ref diff, ref yp, ref ym); //Store current "Sine Wave" value
                     output.SineWaveDiffB.Add(diff);

@@ -216,8 +216,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
         /// </summary>
         /// <param name="_input">String of data to do calculation on.</param>
         /// <param name="_initialShiftRegister">Data parameter utilized in the calculation.</param>
+        /// <param name="reverseBitsEachByte">Feeds the bits of each byte least significant bit first.</param>
         /// <returns>Returns the resulting value from the calculation.</returns>
-        public int CalculateCrc(string _input, bool _initialShiftRegister)
+        public int CalculateCrc(string _input, bool _initialShiftRegister = false, bool reverseBitsEachByte = false)
         {
             // Declare the ints.
             int i;
@@ -263,6 +264,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
 
                     // Shift that bit over
                     bit0 = checkBit >> j;
+                    if (reverseBitsEachByte) bit0 = (inputs >> (7 - j)) & 1;
 
                     // The input is consumed two hex digits (one byte) at a time, most significant
                     // bit first. A lone trailing digit is parsed as 0..15 but still shifted as 8
