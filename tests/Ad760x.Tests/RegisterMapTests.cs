@@ -43,7 +43,7 @@ namespace Ad760x.Tests
             inputs.ConfigA.OversamplingRatio = 4;
             inputs.ConfigA.CnvstFrequency = 100e3;
 
-            Assert.Contains("Config Import Success", ClosingMessageBoxes(module.ImportSettings));
+            Assert.Contains("Config Import Success", RunningProgram.ClosingMessageBoxes(module.ImportSettings));
             foreach (string registerValue in _registerValues)
                 Assert.Equal(registerValue.Split('=')[1], Register(module, registerValue.Split('=')[0]).ValueLabel.Text);
         }
@@ -67,7 +67,7 @@ namespace Ad760x.Tests
             RegisterMapModule module = Module("AD4858", out UserInputs inputs);
             inputs.ConfigA.GainErrorValue = 1.5;
             string[] defaults = Values(module);
-            ClosingMessageBoxes(module.ImportSettings);
+            RunningProgram.ClosingMessageBoxes(module.ImportSettings);
             Assert.Equal("0xC0", Register(module, "CH0_GAIN_H").ValueLabel.Text);
 
             module.Aggregate.SetToDefault();
@@ -100,7 +100,7 @@ namespace Ad760x.Tests
             RegisterMapModule module = Module("AD4858", out _);
             BitField(module, "OVERSAMPLE", "os_ratio").Text = "0x3";
 
-            Assert.Contains("Register Map CRC", ClosingMessageBoxes(module.Aggregate.AD4858RegisterMapCrc));
+            Assert.Contains("Register Map CRC", RunningProgram.ClosingMessageBoxes(module.Aggregate.AD4858RegisterMapCrc));
 
             Assert.Equal("0xD7", Register(module, "REGMAP_CRC_L").ValueLabel.Text);
             Assert.Equal("0xBF", Register(module, "REGMAP_CRC_H").ValueLabel.Text);
@@ -129,7 +129,7 @@ namespace Ad760x.Tests
             inputs.ConfigA.OversamplingRatio = 3;
             string[] defaults = Values(module);
 
-            Assert.Contains("Config Import Error", ClosingMessageBoxes(module.ImportSettings));
+            Assert.Contains("Config Import Error", RunningProgram.ClosingMessageBoxes(module.ImportSettings));
             Assert.Equal(defaults, Values(module));
         }
 
@@ -200,29 +200,6 @@ namespace Ad760x.Tests
         private static string[] Values(RegisterMapModule _module)
         {
             return _module.Aggregate.Registers.Select(register => register.ValueLabel.Text).ToArray();
-        }
-
-        /// <summary>
-        /// Runs a job, closing each message box it shows (under Mono a MessageBox is a form run by
-        /// a modal loop, in which this timer ticks); returns their captions.
-        /// </summary>
-        private static string ClosingMessageBoxes(Action _job)
-        {
-            string captions = "";
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (sender, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        captions += form.Text + ";";
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                _job();
-            }
-            return captions;
         }
 
         /// <summary>
