@@ -319,61 +319,53 @@ namespace Ad760x.Afm.UI
             FillComboBoxBSignalType(null, true);
 
             if ((input.ConfigA.Part == "AD7606C-16" || input.ConfigA.Part == "AD7606C-18")) {
-                // Refilled only when the box does not already hold the two-entry list, so repeated
-                // refreshes keep the user's choice. A fresh fill starts at index 0.
-                if (bandwidthModeAComboBox.Items.Count != 2) {
+                // Refilled only when the box does not already hold the two-entry list. The
+                // selection is taken from the inputs, so a part change or Default Settings shows
+                // the new defaults and the other configuration keeps its choice.
+                if (bandwidthModeAComboBox.Items.Count != 2)
                     FillComboBox(bandwidthModeAComboBox, CommonDictionaries.lowHigh);
-                    bandwidthModeAComboBox.SelectedIndex = 0;
-                }
+                bandwidthModeAComboBox.SelectedIndex = input.ConfigA.BandwidthModeLow ? 0 : 1;
             } else FillComboBox(bandwidthModeAComboBox, CommonDictionaries.NA);
             
             if ((input.ConfigB.Part == "AD7606C-16" || input.ConfigB.Part == "AD7606C-18")) {
-                if (bandwidthModeBComboBox.Items.Count != 2) { 
+                if (bandwidthModeBComboBox.Items.Count != 2)
                     FillComboBox(bandwidthModeBComboBox, CommonDictionaries.lowHigh);
-                    bandwidthModeBComboBox.SelectedIndex = 0;
-                }
+                bandwidthModeBComboBox.SelectedIndex = input.ConfigB.BandwidthModeLow ? 0 : 1;
             } else FillComboBox(bandwidthModeBComboBox, CommonDictionaries.NA);
 
             if (input.ConfigA.Part == "AD7606C-16" || input.ConfigA.Part == "AD7606C-18" || input.ConfigA.Part == "AD7606B") {
-                if (autostandbyModeAComboBox.Items.Count != 2) {
+                if (autostandbyModeAComboBox.Items.Count != 2)
                     FillComboBox(autostandbyModeAComboBox, CommonDictionaries.onOff);
-                    autostandbyModeAComboBox.SelectedIndex = 0;
-                }
+                autostandbyModeAComboBox.SelectedIndex = input.ConfigA.AutostandbyMode ? 1 : 0;
             } else FillComboBox(autostandbyModeAComboBox, CommonDictionaries.NA);
 
 
             if (input.ConfigB.Part == "AD7606C-16" || input.ConfigB.Part == "AD7606C-18" || input.ConfigB.Part == "AD7606B") {
-                if (autostandbyModeBComboBox.Items.Count != 2) { 
+                if (autostandbyModeBComboBox.Items.Count != 2)
                     FillComboBox(autostandbyModeBComboBox, CommonDictionaries.onOff);
-                    autostandbyModeBComboBox.SelectedIndex = 0;
-                }
+                autostandbyModeBComboBox.SelectedIndex = input.ConfigB.AutostandbyMode ? 1 : 0;
             } else FillComboBox(autostandbyModeBComboBox, CommonDictionaries.NA);
 
             if (input.ConfigA.Part == "AD4858") {
-                if (shdrModeAComboBox.Items.Count != 2) {
+                if (shdrModeAComboBox.Items.Count != 2)
                     FillComboBox(shdrModeAComboBox, CommonDictionaries.onOff);
-                    // SHDR starts at index 1 of the on/off list. Nap and the other modes start at
-                    // index 0.
-                    shdrModeAComboBox.SelectedIndex = 1;
-                }
-                if (napModeAComboBox.Items.Count != 2) {
+                // Index 1 of the on/off list is On.
+                shdrModeAComboBox.SelectedIndex = input.ConfigA.ShdrModeOn ? 1 : 0;
+                if (napModeAComboBox.Items.Count != 2)
                     FillComboBox(napModeAComboBox, CommonDictionaries.onOff);
-                    napModeAComboBox.SelectedIndex = 0;
-                }
+                napModeAComboBox.SelectedIndex = input.ConfigA.NapMode ? 1 : 0;
             } else {
                 FillComboBox(shdrModeAComboBox, CommonDictionaries.NA);
                 FillComboBox(napModeAComboBox, CommonDictionaries.NA);
             }
 
             if (input.ConfigB.Part == "AD4858") {
-                if (shdrModeBComboBox.Items.Count != 2) {
+                if (shdrModeBComboBox.Items.Count != 2)
                     FillComboBox(shdrModeBComboBox, CommonDictionaries.onOff);
-                    shdrModeBComboBox.SelectedIndex = 1;
-                }
-                if (napModeBComboBox.Items.Count != 2) {
+                shdrModeBComboBox.SelectedIndex = input.ConfigB.ShdrModeOn ? 1 : 0;
+                if (napModeBComboBox.Items.Count != 2)
                     FillComboBox(napModeBComboBox, CommonDictionaries.onOff);
-                    napModeBComboBox.SelectedIndex = 0;
-                }
+                napModeBComboBox.SelectedIndex = input.ConfigB.NapMode ? 1 : 0;
             } else {
                 FillComboBox(shdrModeBComboBox, CommonDictionaries.NA);
                 FillComboBox(napModeBComboBox, CommonDictionaries.NA);

@@ -548,18 +548,18 @@ namespace Ad760x.Afm.UI
             inputFreqATextBox.Text = (input.ConfigA.InputFrequency/1000).ToString();
             inputFreqBTextBox.Text = (input.ConfigB.InputFrequency/1000).ToString();
 
-            // The first ratio is chosen only when an item is already selected. A box with no
+            // The stored ratio is chosen only when an item is already selected. A box with no
             // selection stays at -1.
             if (osRatioAComboBox.SelectedIndex != -1)
-                osRatioAComboBox.SelectedIndex = 0;
+                osRatioAComboBox.Text = input.ConfigA.OversamplingRatio.ToString();
             if (osRatioBComboBox.SelectedIndex != -1)
-                osRatioBComboBox.SelectedIndex = 0;
+                osRatioBComboBox.Text = input.ConfigB.OversamplingRatio.ToString();
 
             if (input.ConfigA.Part == "AD7606C-18" || input.ConfigA.Part == "AD7606C-16" || input.ConfigA.Part == "AD7606B")
             {
                 // The enum value is used as the item index, so the combo box items must stay in
-                // OsClockSource order. AD7606 parts may pick a source, starting from Internal.
-                osClockAComboBox.SelectedIndex = (int)OsClockSource.Internal;
+                // OsClockSource order. AD7606 parts may pick a source, shown from the inputs.
+                osClockAComboBox.SelectedIndex = input.ConfigA.OsClockExternal ? (int)OsClockSource.External : (int)OsClockSource.Internal;
                 osClockAComboBox.Enabled = true;
             }
             else if (input.ConfigA.Part == "AD4858")
@@ -576,7 +576,7 @@ namespace Ad760x.Afm.UI
 
             if (input.ConfigB.Part == "AD7606C-18" || input.ConfigB.Part == "AD7606C-16" || input.ConfigB.Part == "AD7606B")
             {
-                osClockBComboBox.SelectedIndex = (int)OsClockSource.Internal;
+                osClockBComboBox.SelectedIndex = input.ConfigB.OsClockExternal ? (int)OsClockSource.External : (int)OsClockSource.Internal;
                 osClockBComboBox.Enabled = true;
             }
             else if (input.ConfigB.Part == "AD4858")

@@ -568,7 +568,7 @@ namespace Ad760x.Afm.UI
             this.crcParallelTableLayoutPanel.ColumnCount = 2;
             this.crcParallelTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.crcParallelTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
-            this.crcParallelTableLayoutPanel.Controls.Add(this.crcParallelResultGroupBox, 0, 0);
+            this.crcParallelTableLayoutPanel.Controls.Add(this.crcParallelResultGroupBox, 1, 0);
             this.crcParallelTableLayoutPanel.Controls.Add(this.crcParallelDataGroupBox, 0, 0);
             this.crcParallelTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.crcParallelTableLayoutPanel.Location = new System.Drawing.Point(3, 17);
@@ -758,7 +758,7 @@ namespace Ad760x.Afm.UI
             this.crc1SdosTableLayoutPanel.ColumnCount = 2;
             this.crc1SdosTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.crc1SdosTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
-            this.crc1SdosTableLayoutPanel.Controls.Add(this.crc1SdosResultGroupBox, 0, 0);
+            this.crc1SdosTableLayoutPanel.Controls.Add(this.crc1SdosResultGroupBox, 1, 0);
             this.crc1SdosTableLayoutPanel.Controls.Add(this.crc1SdosDataGroupBox, 0, 0);
             this.crc1SdosTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.crc1SdosTableLayoutPanel.Location = new System.Drawing.Point(3, 17);
@@ -948,7 +948,7 @@ namespace Ad760x.Afm.UI
             this.crc2SdosTableLayoutPanel.ColumnCount = 2;
             this.crc2SdosTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.crc2SdosTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
-            this.crc2SdosTableLayoutPanel.Controls.Add(this.crc2SdosResultGroupBox, 0, 0);
+            this.crc2SdosTableLayoutPanel.Controls.Add(this.crc2SdosResultGroupBox, 1, 0);
             this.crc2SdosTableLayoutPanel.Controls.Add(this.crc2SdosDataGroupBox, 0, 0);
             this.crc2SdosTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.crc2SdosTableLayoutPanel.Location = new System.Drawing.Point(3, 17);

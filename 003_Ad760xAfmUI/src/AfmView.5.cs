@@ -107,24 +107,24 @@ namespace Ad760x.Afm.UI
 
             // This reads the stored setting in input.ConfigA, not the combo box selections made in
             // CrcTabAD7606BCDefault.
-            if (input.ConfigA.Crc.Interface == CrcInterface.Serial)
+            if (input.ConfigA.Crc.Interface == CrcInterface.Parallel)
             {
                 // In a TableLayoutPanel, a row with absolute height 0 collapses and hides its
                 // contents, and a nonzero height shows them.
-                crcTableLayoutPanel.RowStyles[3] = new RowStyle(SizeType.Absolute, 100);     // Serial panel gets shown
-                crcTableLayoutPanel.RowStyles[4] = new RowStyle(SizeType.Absolute, 0);       // Parallel panel doesn't show
+                crcTableLayoutPanel.RowStyles[3] = new RowStyle(SizeType.Absolute, 100);     // Reading ADC data panel gets shown
+                crcTableLayoutPanel.RowStyles[4] = new RowStyle(SizeType.Absolute, 0);       // Register data panel doesn't show
 
                 // Now hide all of the panels
                 crcReadingAdcTableLayoutPanel.RowStyles[0] = new RowStyle(SizeType.Absolute, 0);
                 crcReadingAdcTableLayoutPanel.RowStyles[1] = new RowStyle(SizeType.Absolute, 0);
                 crcReadingAdcTableLayoutPanel.RowStyles[2] = new RowStyle(SizeType.Absolute, 0);
-                crcReadingAdcTableLayoutPanel.RowStyles[3] = new RowStyle(SizeType.Absolute, 80);           // 8-bit panel
+                crcReadingAdcTableLayoutPanel.RowStyles[3] = new RowStyle(SizeType.Absolute, 80);           // Parallel panel
                 crcReadingAdcTableLayoutPanel.RowStyles[4] = new RowStyle(SizeType.Absolute, 0);
                 crcReadingAdcTableLayoutPanel.RowStyles[5] = new RowStyle(SizeType.Absolute, 0);
             }
             else
             {
-                crcTableLayoutPanel.RowStyles[4] = new RowStyle(SizeType.Absolute, 80);     // Parallel panel gets shown - make it default with 1 line of shown boxes
+                crcTableLayoutPanel.RowStyles[4] = new RowStyle(SizeType.Absolute, 80);     // Register data panel gets shown
 
                 // Based off the number of CRC lines, we need to show the respective panel - from least to greatest, so that our panel style is the most panel shown
                 if (input.ConfigA.Crc.NumberOfDoutLines == CrcNumberOfDoutLines.Eight)

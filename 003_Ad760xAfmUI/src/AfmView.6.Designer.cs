@@ -420,7 +420,7 @@ namespace Ad760x.Afm.UI
             this.crcRegisterDataTableLayoutPanel.ColumnCount = 2;
             this.crcRegisterDataTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.crcRegisterDataTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 155F));
-            this.crcRegisterDataTableLayoutPanel.Controls.Add(this.crcRegisterDataResultsGroupBox, 0, 0);
+            this.crcRegisterDataTableLayoutPanel.Controls.Add(this.crcRegisterDataResultsGroupBox, 1, 0);
             this.crcRegisterDataTableLayoutPanel.Controls.Add(this.crcRegisterDataDataGroupBox, 0, 0);
             this.crcRegisterDataTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.crcRegisterDataTableLayoutPanel.Location = new System.Drawing.Point(3, 17);

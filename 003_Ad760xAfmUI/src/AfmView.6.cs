@@ -26,14 +26,14 @@ namespace Ad760x.Afm.UI
             input.ConfigB.Crc.InterfaceCheck = false;
             input.ConfigA.Crc.StatusAppend = false;
             input.ConfigB.Crc.StatusAppend = false;
-            // The defaults after a reset are a packet value of 1, four DOUT lines and the parallel
-            // interface, with all check flags off.
+            // The defaults after a reset are a packet value of 1, two DOUT lines and the serial
+            // interface, with all check flags off, as the CRC combo boxes show them.
             input.ConfigA.Crc.Packet = 1;
             input.ConfigB.Crc.Packet = 1;
-            input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Four;
-            input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Four;
-            input.ConfigA.Crc.Interface = CrcInterface.Parallel;
-            input.ConfigB.Crc.Interface = CrcInterface.Parallel;
+            input.ConfigA.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Two;
+            input.ConfigB.Crc.NumberOfDoutLines = CrcNumberOfDoutLines.Two;
+            input.ConfigA.Crc.Interface = CrcInterface.Serial;
+            input.ConfigB.Crc.Interface = CrcInterface.Serial;
             // Only the error markers are cleared here. The text in these boxes is left as it was.
             ClearError(crcSdo0TextBox);
             ClearError(crcSdo1TextBox);
@@ -106,6 +106,9 @@ namespace Ad760x.Afm.UI
             PrintHistogram();
             PrintCrc();
             PrintTimingDiagram();
+            // The range type is known once validated, so the chart or its disabled label is
+            // placed here, where a range change takes effect.
+            SetupOpenDetectTab();
             PrintOpenDetectOutputs();
             PrintOpenDetectCharts();
         }

@@ -149,9 +149,8 @@ namespace Ad760x.Afm.UI
                 }
 
                 timeDomainChartB.ChartAreas["ChartArea"].AxisX.Minimum = 0;
-                // Here the end is rounded to the nearest whole unit: 40.2 becomes 40 and 40.6
-                // becomes 41.
-                leftEndb = Math.Round(output.ConfigB.Data.TimeDomain.InputSinewave.Last().Item1 * 1e6);
+                // As for A, the end is rounded up so the last sample stays inside the axis.
+                leftEndb = Math.Ceiling(output.ConfigB.Data.TimeDomain.InputSinewave.Last().Item1 * 1e6);
                 timeDomainChartB.ChartAreas["ChartArea"].AxisX.Maximum = leftEndb;
 
                 // The shared maximum is applied only when B is valid. If A was not drawn, leftEnda

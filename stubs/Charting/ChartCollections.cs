@@ -107,16 +107,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         internal ChartAreaCollection(Chart chart) : base(chart)
         {
         }
-
-        /// <summary>
-        /// Adds a new chart area with this name and returns it.
-        /// </summary>
-        public ChartArea Add(string name)
-        {
-            var area = new ChartArea { Name = name };
-            Add(area);
-            return area;
-        }
     }
 
     /// <summary>
@@ -127,16 +117,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         internal LegendCollection(Chart chart) : base(chart)
         {
         }
-
-        /// <summary>
-        /// Adds a new legend with this name and returns it.
-        /// </summary>
-        public Legend Add(string name)
-        {
-            var legend = new Legend { Name = name };
-            Add(legend);
-            return legend;
-        }
     }
 
     /// <summary>
@@ -146,16 +126,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         internal SeriesCollection(Chart chart) : base(chart)
         {
-        }
-
-        /// <summary>
-        /// Adds a new series with this name and returns it.
-        /// </summary>
-        public Series Add(string name)
-        {
-            var series = new Series { Name = name };
-            Add(series);
-            return series;
         }
     }
 

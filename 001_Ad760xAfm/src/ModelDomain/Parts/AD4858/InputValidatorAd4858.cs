@@ -377,13 +377,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858
                 this.errors += 1;
                 this.outputValidation.CnvstFrequency.ErrorMessage = "Cnvst frequency has to be larger than" + 1.0D.ToString() + " Hz and smaller than " + 1000.0D.ToString() + " kHz.";
             }
-            // Runs even if the range check above failed, so one input can add two errors; no Valid
-            // flag is ever set in this method.
+            // Runs even if the range check above failed and only warns; no Valid flag is ever set
+            // in this method.
             if (this.input.NapMode)
                 if (this.input.CnvstFrequency > dblMaxValue * 1000)
                 {
-                    this.errors += 1;
-                    // Counted as an error although it is written as a warning message.
                     this.outputValidation.CnvstFrequency.WarningMessage = "Nap Mode only provides power savings for Cnvst frequency less than " + dblMaxValue.ToString() + "kHz.";
                 }
         }
@@ -445,10 +443,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858
                 else // no errors
                 {
                     // Delay in whole conversion periods: 3.4 µs at 1 MHz rounds to 3, then is
-                    // capped at 255 to fit the register.
+                    // capped to fit the 16-bit register.
                     this.input.PhaseDelayRegister = (int)Math.Round(this.input.PhaseDelayValue / (1 / this.input.CnvstFrequency));
-                    if (this.input.PhaseDelayRegister > 255)
-                        this.input.PhaseDelayRegister = 255;
+                    if (this.input.PhaseDelayRegister > ConstantsAd4858.phaseDelayRegisterMaxValue)
+                        this.input.PhaseDelayRegister = ConstantsAd4858.phaseDelayRegisterMaxValue;
 
                     this.outputValidation.PhaseDelayValue.Valid = true;
                 }

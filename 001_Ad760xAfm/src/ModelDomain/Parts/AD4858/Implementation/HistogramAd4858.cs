@@ -96,7 +96,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                 output.ScaleXaxis = 1.0;
 
             // Total noise sigma in volts, used as the spread of the simulated samples.
-            double nTotal = ResolutionAndSnrAd4858.CalculateNoiseDC(input.InputRange, refinedDiffInput, _pgaAndDspBandwidth, input.ShdrModeOn, input.OversamplingRatio, input.CnvstFrequency);
+            double nTotal = ResolutionAndSnrAd4858.CalculateNoiseDC(input.InputRange, Math.Abs(refinedDiffInput), _pgaAndDspBandwidth, input.ShdrModeOn, input.OversamplingRatio, input.CnvstFrequency);
             // The sample count of 2048 is also the divisor of the standard deviation below, so
             // both must change together.
             for (int i = 0; i < 2048; i++)

@@ -211,7 +211,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
 
             if (input.ShdrModeOn)
             {
-                output.Ivdd += output.Ivcc * 0.01;
+                output.Ivdd += output.Ivdd * 0.01;
                 output.Ivddh += output.Ivddh * 0.01;
                 output.Ivddl += output.Ivddl * 0.01;
             }

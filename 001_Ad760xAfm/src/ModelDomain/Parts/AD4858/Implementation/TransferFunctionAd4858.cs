@@ -166,8 +166,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                     break;
                 }
 
-            // If no crossing exists, PgaAndDspBandwidthPoint keeps whatever value the new output
-            // object starts with.
+            // If no crossing exists, the bandwidth lies below the grid (high OSR at a low CONVST
+            // frequency) and the first grid point stands in for it.
+            output.PgaAndDspBandwidthPoint = gainWithoutFilterList[0];
             for (var i = 1; i < frequency.Count; i++)
                 if (gainWithoutFilterList[i].Item2 < -3 && gainWithoutFilterList[i - 1].Item2 > -3)
                 {
