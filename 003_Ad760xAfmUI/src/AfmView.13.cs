@@ -180,10 +180,18 @@ namespace Ad760x.Afm.UI
                 SystemSounds.Exclamation.Play();
                 if (invalidControls.Count > 0)
                 {
-                    if (FindControlInControl(pgaSignalTabPage, invalidControls.First()))
+                    if (FindControlInControl(suppliesTabPage, invalidControls.First()))
+                        configTabControl.SelectedTab = suppliesTabPage;
+                    else if (FindControlInControl(pgaSignalTabPage, invalidControls.First()))
                         configTabControl.SelectedTab = pgaSignalTabPage;
                     else if (FindControlInControl(rcFilterTabPage, invalidControls.First()))
                         configTabControl.SelectedTab = rcFilterTabPage;
+                    else if (FindControlInControl(samplingTabPage, invalidControls.First()))
+                        configTabControl.SelectedTab = samplingTabPage;
+                    else if (FindControlInControl(calibrationTabPage, invalidControls.First()))
+                        configTabControl.SelectedTab = calibrationTabPage;
+                    else if (FindControlInControl(miscTabPage, invalidControls.First()))
+                        configTabControl.SelectedTab = miscTabPage;
                     else if (FindControlInControl(histogramTabPage, invalidControls.First()))
                         chartTabControl.SelectedTab = histogramTabPage;
                     else if (FindControlInControl(openDetectTabPage, invalidControls.First()))

@@ -78,17 +78,17 @@ namespace Ad760x.Tests
                 Func<string, TabPage> page = p.Field<TabPage>;
                 string aliasB = Box(p, "finAliasFreqBTextBox").Text;
 
-                foreach (var entry in new[] { "abc", "" })
+                foreach (var entry in new[] { Tuple.Create("vinpAmpBTextBox", "abc", "pgaSignalTabPage", "10"), Tuple.Create("vddBTextBox", "", "suppliesTabPage", "5") })
                 {
-                    Box(p, "vinpAmpBTextBox").Text = entry;
-                    Assert.StartsWith("Input a numerical value", errors.GetError(Box(p, "vinpAmpBTextBox")));
+                    Box(p, entry.Item1).Text = entry.Item2;
+                    Assert.StartsWith("Input a numerical value", errors.GetError(Box(p, entry.Item1)));
                     Assert.Equal(Color.LightPink, button.BackColor);
                     tabs.SelectedTab = page("miscTabPage");
                     Run(p);
                     Assert.Equal(0, runs);
-                    Assert.Same(page("pgaSignalTabPage"), tabs.SelectedTab);
+                    Assert.Same(page(entry.Item3), tabs.SelectedTab);
+                    Box(p, entry.Item1).Text = entry.Item4;
                 }
-                Box(p, "vinpAmpBTextBox").Text = "10";
 
                 Box(p, "vddBTextBox").Text = "9";
                 tabs.SelectedTab = page("miscTabPage");
