@@ -112,10 +112,7 @@ namespace Ad760x.Afm.UI
                         // The register maps and their tabs follow the loaded parts.
                         RegisterMapAModule.LoadRegisterMap(input.ConfigA.SpaceFile);
                         RegisterMapBModule.LoadRegisterMap(input.ConfigB.SpaceFile);
-                        if (input.ConfigA.SpaceFile == null) mainTabControl.TabPages.Remove(registerMapATabPage);
-                        else if (!mainTabControl.TabPages.Contains(registerMapATabPage)) mainTabControl.TabPages.Insert(1, registerMapATabPage);
-                        if (input.ConfigB.SpaceFile == null) mainTabControl.TabPages.Remove(registerMapBTabPage);
-                        else if (!mainTabControl.TabPages.Contains(registerMapBTabPage)) mainTabControl.TabPages.Add(registerMapBTabPage);
+                        ShowRegisterMapTabs();
                         SetButtonIcon();
                         ValidateInputs();
                         suppressEvents = false;
@@ -202,6 +199,18 @@ namespace Ad760x.Afm.UI
             }
         }
 
+        /// <summary>
+        /// Shows the register map tab of each configuration whose part has a map, A before B, and
+        /// removes it otherwise.
+        /// </summary>
+        private void ShowRegisterMapTabs()
+        {
+            if (input.ConfigA.SpaceFile == null) mainTabControl.TabPages.Remove(registerMapATabPage);
+            else if (!mainTabControl.TabPages.Contains(registerMapATabPage)) mainTabControl.TabPages.Insert(1, registerMapATabPage);
+            if (input.ConfigB.SpaceFile == null) mainTabControl.TabPages.Remove(registerMapBTabPage);
+            else if (!mainTabControl.TabPages.Contains(registerMapBTabPage)) mainTabControl.TabPages.Add(registerMapBTabPage);
+        }
+
         private bool FindControlInControl(Control _container, Control _target)
         {
             if (_container.Contains(_target))
@@ -223,8 +232,7 @@ namespace Ad760x.Afm.UI
             
             RegisterMapAModule.LoadRegisterMap(input.ConfigA.SpaceFile);
             RegisterMapBModule.LoadRegisterMap(input.ConfigB.SpaceFile);
-            if (!mainTabControl.TabPages.Contains(registerMapATabPage)) mainTabControl.TabPages.Insert(1, registerMapATabPage);
-            if (!mainTabControl.TabPages.Contains(registerMapBTabPage)) mainTabControl.TabPages.Add(registerMapBTabPage);
+            ShowRegisterMapTabs();
 
             chartTabControl.SelectedTab = inputSignalSetupTabPage;
             configTabControl.SelectedTab = pgaSignalTabPage;
