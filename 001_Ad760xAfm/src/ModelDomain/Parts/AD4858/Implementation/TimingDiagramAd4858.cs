@@ -101,7 +101,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
             // The second frame starts after ratio + register clock periods, because only the first
             // frame carries the extra phase-delay pulses. Example: 1 MHz, ratio 4, register 2
             // gives a start at 6 µs.
-            convstStartTimes.Add(convstStartTimes.First() + externalClockPeriod * (input.OversamplingRatio + phaseDelayRegister));
+            if (numberOfFrames != 1)
+                convstStartTimes.Add(convstStartTimes.First() + externalClockPeriod * (input.OversamplingRatio + phaseDelayRegister));
 
             // With one frame the plot ends where the second frame would begin. With two frames it
             // runs on for ratio more periods, which covers the pulses of the second frame. Frames
