@@ -209,6 +209,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858
                     this.errors += 1;
                     this.outputValidation.SupplyVee.ErrorMessage = "Range for Supply Difference: " + 0.0D.ToString() + "V < VCC - VEE < " + 48.0D.ToString() + "V";
                 }
+                else //no error
+                    this.outputValidation.SupplyVee.Valid = true;
             }
             else //no errors
                 this.outputValidation.SupplyVee.Valid = true;
