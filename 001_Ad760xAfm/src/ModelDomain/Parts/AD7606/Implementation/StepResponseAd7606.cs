@@ -292,7 +292,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             else if (input.FilterOrder == 2)
             {
                 double crc2 = 4 * input.CapacitorC1 * input.ResistorR1 * input.CapacitorC2 * input.ResistorR2;
-                double crc1 = 2 * input.CapacitorC2 * input.ResistorR2 + 2 * input.CapacitorC1 * input.ResistorR2 + 2 * input.CapacitorC2 * input.ResistorR1;
+                double crc1 = 2 * input.CapacitorC2 * input.ResistorR2 + 2 * input.CapacitorC1 * input.ResistorR1 + 2 * input.CapacitorC2 * input.ResistorR1;
                 double crc0 = 1;
 
                 s1 = 0;
@@ -408,10 +408,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             prePreviousPgaResult = previousPgaResult;
             previousPgaResult    = _pgaResp;
 
-            // The sign is taken from the complex components, because the magnitude alone is never
+            // The sign is taken from the real component, because the magnitude alone is never
             // negative.
             double retVal = _pgaResp.Magnitude * timeStep;
-            if (_pgaResp.Real < 0 || _pgaResp.Imaginary < 0)
+            if (_pgaResp.Real < 0)
                 retVal = retVal * (-1);
 
             return retVal;
