@@ -163,9 +163,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
             foreach (double convstStartTime in convstStartTimes)
             {
-                data1.Add(new Tuple<double, double>(convstStartTime, 1.0));
-                // This test is always true, because the point just added has level 1.0; the else
-                // branch is never reached.
+                data1.Add(new Tuple<double, double>(convstStartTime, data1.Last().Item2));
+                // The point just added holds the previous level, so the data lines swap levels on
+                // each conversion.
                 if (data1.Last().Item2 == 1.0)
                 {
                     data1.Add(new Tuple<double, double>(convstStartTime + busyTime, 1.0));
