@@ -230,9 +230,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             chargConstantTwo = 1 / (Math.Pow(chargRootTwo, 2) * 3 * chargSubstitutionOne + 2 * chargRootTwo * chargSubstitutionTwo + 1);
             chargConstantThree = 1 / (Math.Pow(chargRootThree, 2) * 3 * chargSubstitutionOne + 2 * chargRootThree * chargSubstitutionTwo + 1);
 
-            // The sample buffer holds 8000 entries. Writes stop at that limit, but
-            // sampledOutputCounter keeps growing, so the later reads at sampledOutputCounter rely
-            // on detection finishing before 8000 samples.
+            // The sample buffer holds 8000 entries. Writes stop at that limit; the later checks use
+            // the current output directly, so tracking more samples than that is harmless.
             sampledOutput = new double[8000];
 
             outputs.InputSignal = new List<Tuple<double, double>>();
@@ -494,7 +493,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                             if (waitOneConversion >= 1)  // Wait one conversion before declaring the settled output
                             {
                                 timeWhenSettled = time;
-                                outputWhenSettled = sampledOutput[sampledOutputCounter];
+                                outputWhenSettled = output;
                                 settledOutputSaved = true;
                             }
                         }
@@ -514,7 +513,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                                 if (secondPartOutputCounter >= 2)
                                 {
                                     secondPartOutputIsOver = true;
-                                    outputAfterSecondPart = sampledOutput[sampledOutputCounter];
+                                    outputAfterSecondPart = output;
                                     timeAfterSecondPart = time;
                                     outputs.CommonModeStepMaximum = output / dcGain;
                                 }
@@ -525,7 +524,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         // has returned to within the tolerance of the settled value.
                         if (checkDirectionCounter >= 2)
                         {
-                            if (sampledOutput[sampledOutputCounter] <= outputWhenSettled + outputSettledTolerance) // Second is an offset for sure
+                            if (output <= outputWhenSettled + outputSettledTolerance) // Second is an offset for sure
                             {
                                 if (secondPartOutputIsOver)
                                 {
