@@ -122,11 +122,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             }
 
             // Values of 1 or 2 are taken literally; any other value shows as many whole input
-            // periods as fit in one output period, floored.
+            // periods as fit in one output period, floored, with at least one.
             if ( this.input.TimeDomainNumberOfFrames == 1 || this.input.TimeDomainNumberOfFrames == 2 )
                 this.numberOfFrames = this.input.TimeDomainNumberOfFrames;
             else
-                this.numberOfFrames = (int)Math.Floor(this.outputDataRate / this.input.InputFrequency);
+                this.numberOfFrames = Math.Max(1, (int)Math.Floor(this.outputDataRate / this.input.InputFrequency));
 
             if (this.input.PhaseDelayCalibration)
                 this.phaseDelayValue = this.input.PhaseDelayRegister;
