@@ -356,7 +356,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                     Data2Info += Environment.NewLine;
 
                     Data2Info += "Phase " + Convert.ToString(input.PhaseDelayValue * 1000000) + "uSec -> (";
-                    Data2Info += "S" + Convert.ToString(2 * input.OversamplingRatio + phaseDelayRegister) + "+.." +
+                    Data2Info += "S" + Convert.ToString(input.OversamplingRatio + 2 * phaseDelayRegister + 1) + "+.." +
                                  "S" + Convert.ToString(2 * input.OversamplingRatio + 2 * phaseDelayRegister);
                     Data2Info += ")/" + Convert.ToString(input.OversamplingRatio);
                 }
