@@ -261,7 +261,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                 // averaged window. Example: ratio 4, no padding, register 0: end at 3.75 us,
                 // midpoint 1.875 us.
                 dspEnd = dspStart + (0.00000125 * (input.OversamplingRatio - 1))
-                         + ((input.OversamplingRatio - 1) * input.OsPadding * 0.00000007812);
+                         + ((input.OversamplingRatio - 1) * (input.PhaseDelayCalibration ? 0 : input.OsPadding) * 0.00000007812);
             }
             CalculateCoefficients();
             double freq = 0;
