@@ -225,7 +225,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             this.chargConstantThree = (1 / ((Math.Pow(this.chargRootThree, 2) * 3 * this.chargSubstitutionOne) + (2 * this.chargRootThree * this.chargSubstitutionTwo) + 1));
 
             // Buffer for the samples taken.
-            this.sampledOutput = new double[8000];
+            this.sampledOutput = new double[10000];
 
             this.outputs.InputSignal = new List<Tuple<double, double>>();
             this.outputs.Convst = new List<Tuple<double, double>>();
@@ -434,7 +434,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     if (this.output < this.firstPartOutputThreshold && this.voltageWhenOpen >= 0 || this.output > 0 && this.voltageWhenOpen <= 0)
                     {
                         // sampledOutput variable is used to store OpenDetect signal samples that are taken.
-                        if (this.sampledOutputCounter < 8000)
+                        if (this.sampledOutputCounter < this.sampledOutput.Length)
 						{
                             this.sampledOutput[this.sampledOutputCounter] = this.output;
 						}
@@ -480,8 +480,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                         if(this.settledOutput == true && this.settledOutputSaved == false && this.waitOneConversion >= 1)
 						{
                             this.timeWhenSettled = this.time;
-                            // This reads the buffer slot at the current counter; beyond 8000
-                            // samples that slot was never written in this run and holds zero.
+                            // This reads the buffer slot at the current counter, which holds the
+                            // sample just taken; the buffer has one slot per loop step.
                             this.outputWhenSettled = this.sampledOutput[this.sampledOutputCounter]; 
                             this.settledOutputSaved = true;
 						}
