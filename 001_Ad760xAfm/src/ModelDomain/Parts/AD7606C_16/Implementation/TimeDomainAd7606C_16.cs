@@ -62,7 +62,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
             // A setting of 1 or 2 frames is used as given. Any other value shows one input period
             // worth of outputs. Example: 200 kHz with a 1 kHz input gives 200 frames.
-            numberOfFrames = (input.TimeDomainNumberOfFrames == 1 || input.TimeDomainNumberOfFrames == 2) ? input.TimeDomainNumberOfFrames : (int)(Math.Floor(outputDataRate / input.InputFrequency));
+            numberOfFrames = (input.TimeDomainNumberOfFrames == 1 || input.TimeDomainNumberOfFrames == 2) ? input.TimeDomainNumberOfFrames : Math.Max(1, (int)(Math.Floor(outputDataRate / input.InputFrequency)));
             phaseDelayValue = (input.PhaseDelayCalibration == true) ? input.PhaseDelayRegister : 0;
             maxTimeOnScale = numberOfFrames / outputDataRate;
             timeStep = maxTimeOnScale / (double)(4096 - 1);
@@ -124,7 +124,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     for (var m = 0; m < (input.OversamplingRatio + phaseDelayValue) / everyOsdrPointToCalculate; m++) {
                         approxTime = (n * (1.0 / outputDataRate)) + ((everyOsdrPointToCalculate * m) * (oversamplingTime + oversamplingPadding));
                         if (approxTime >= output.AnalogOutput.First().Item1 && approxTime < output.AnalogOutput.Last().Item1) {
-                            if (m > phaseDelayValue - 1) {
+                            if (everyOsdrPointToCalculate * m > phaseDelayValue - 1) {
                                 sampledValue = GetApproxValueAtTime(output.AnalogOutput, approxTime);
                                 outValue = (int)Math.Round(sampledValue / digitalStep);
                                 outputValue = digitalStep * outValue;
