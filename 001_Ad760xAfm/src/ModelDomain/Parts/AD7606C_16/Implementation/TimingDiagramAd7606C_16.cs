@@ -433,8 +433,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     this.Data2Info += Environment.NewLine;
                     this.Data2Info += "Phase " + Convert.ToString(input.PhaseDelayValue * 1E6) +
                                       "uSec -> (";
-                    this.Data2Info += "S" + Convert.ToString((2 * input.OversamplingRatio) +
-                                                             phaseDelayRegister) + "+..S" +
+                    this.Data2Info += "S" + Convert.ToString(input.OversamplingRatio +
+                                                             (2 * phaseDelayRegister) + 1) + "+..S" +
                                       Convert.ToString(2 * input.OversamplingRatio +
                                                        (2 * phaseDelayRegister));
                     this.Data2Info += ")/" + Convert.ToString(input.OversamplingRatio);
