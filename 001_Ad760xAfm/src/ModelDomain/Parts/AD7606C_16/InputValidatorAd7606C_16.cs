@@ -41,6 +41,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
             input = _configInputs;
             outputValidation = new ConfigInputValidation();
             errors = 0;
+            busyTime = 0;
 
             // The RC validator writes into the same validation object, so it runs first and the
             // later checks here may overwrite its ResistorR1 and ResistorR2 messages.
@@ -59,8 +60,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
             // PhaseDelayRegister, which the busy time there uses.
             ValidatePhaseDelayValue();
             // This step sets the busyTime field only when phase delay calibration is on with the
-            // internal clock. ValidateAutoStandby then reads whatever busyTime holds, which may be
-            // left from an earlier call or still zero.
+            // internal clock. ValidateAutoStandby then reads busyTime, which stays zero when this
+            // call did not set it.
             ValidateCnvstFrequency();
             ValidateInputFrequency();
             ValidateGainErrorCalibration();
