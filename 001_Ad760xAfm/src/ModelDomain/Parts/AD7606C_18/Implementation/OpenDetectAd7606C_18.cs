@@ -227,9 +227,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             chargConstantTwo = 1 / (Math.Pow(chargRootTwo, 2) * 3 * chargSubstitutionOne + 2 * chargRootTwo * chargSubstitutionTwo + 1);
             chargConstantThree = 1 / (Math.Pow(chargRootThree, 2) * 3 * chargSubstitutionOne + 2 * chargRootThree * chargSubstitutionTwo + 1);
             
-            // Sample history capacity. Writes stop at 8000 entries, but later reads use
-            // sampledOutputCounter as the index, so the simulation depends on fewer than 8000
-            // samples being tracked.
+            // Sample history capacity. Writes stop at 8000 entries; later checks use the current
+            // output directly, so tracking more samples than that is harmless.
             sampledOutput = new double[8000];
 
             outputs.InputSignal = new List<Tuple<double, double>>();
@@ -438,7 +437,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         if (settledOutput == true && settledOutputSaved == false && waitOneConversion >= 1) //if output is settled and it was the first time when the output stopped moving, save all values connected to it
                         {
                             timeWhenSettled = time;
-                            outputWhenSettled = sampledOutput[sampledOutputCounter];
+                            outputWhenSettled = output;
                             settledOutputSaved = true;
                         }
 
@@ -453,7 +452,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                                 if (secondPartOutputCounter >= 2) //second part is considered over, when there are two values where this condition works
                                 {
                                     secondPartOutputIsOver = true;
-                                    outputAfterSecondPart = sampledOutput[sampledOutputCounter];
+                                    outputAfterSecondPart = output;
                                     timeAfterSecondPart = time;
                                     outputs.CommonModeStepMaximum = (output / dcGain);
                                 }
@@ -464,7 +463,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         // returned to within tolerance of the first settled level.
                         if (checkDirectionCounter >= 2) //after second part ends, output should settle back to voltage that it has settled to after first part (outputWhenSettled)
                         {
-                            if (sampledOutput[sampledOutputCounter] <= (outputWhenSettled + outputSettledTolerance) && secondPartOutputIsOver == true) //when it did, the open detect flag is active
+                            if (output <= (outputWhenSettled + outputSettledTolerance) && secondPartOutputIsOver == true) //when it did, the open detect flag is active
                             {
                                 openDetectFlag = true;
 
