@@ -151,7 +151,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                             * (oversamplingTime + oversamplingPadding);
                         if (time >= output.AnalogOutput.First().Item1 && time < output.AnalogOutput.Last().Item1)
                         {
-                            if (k > phaseDelayValue - 1) //due to phase delay
+                            if (precisionFactorClks * k > phaseDelayValue - 1) //due to phase delay
                             {
                                 inputSample = GetApproxValueAtTime(output.AnalogOutput, time);
                                 outputSample = (int)Math.Round(inputSample / V);
@@ -169,6 +169,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                     precisionFactorFrames * i
                     * (1 / outputDataRate)
                     + conversionTime;
+                if (numberOfFrames < 200 && sampleCounter == 0)
+                    continue;
                 double analogOutputResult;
                 if (numberOfFrames < 200)
                     analogOutputResult = V * (int)(avgResult / sampleCounter);
