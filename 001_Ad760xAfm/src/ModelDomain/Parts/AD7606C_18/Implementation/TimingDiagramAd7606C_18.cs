@@ -300,7 +300,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                     this.Data2Info += ")" + Convert.ToString("/" + this.input.OversamplingRatio);
                     this.Data2Info += Environment.NewLine;
                     this.Data2Info += "Phase " + Convert.ToString(this.input.PhaseDelayValue * 1.0e+6) + "uSec -> (";
-                    this.Data2Info += "S" + Convert.ToString((2 * this.input.OversamplingRatio) + this.phaseDelayRegister) + Convert.ToString("+..") + Convert.ToString("S" + ((2 * this.input.OversamplingRatio) + (2 * this.phaseDelayRegister)));
+                    this.Data2Info += "S" + Convert.ToString(this.input.OversamplingRatio + (2 * this.phaseDelayRegister) + 1) + Convert.ToString("+..") + Convert.ToString("S" + ((2 * this.input.OversamplingRatio) + (2 * this.phaseDelayRegister)));
                     this.Data2Info += ")" + Convert.ToString("/" + this.input.OversamplingRatio);
                 }
 
