@@ -29,8 +29,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
         private int errors;
         /// <summary>
         /// Filled in only by ValidateCnvstFrequency, and only when phase delay calibration is on
-        /// with the internal oversampling clock. ValidateAutoStandby reads it, so it holds whatever
-        /// value was last written there.
+        /// with the internal oversampling clock. Validate sets it to zero at the start of each call,
+        /// and ValidateAutoStandby reads it.
         /// </summary>
         private double busyTime;
 
@@ -49,6 +49,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
 
             outputValidation = new ConfigInputValidation();
             errors = 0;
+            busyTime = 0;
 
             // Runs first so its own messages sit in outputValidation before the rest. Its result
             // is kept apart from the error counter.
