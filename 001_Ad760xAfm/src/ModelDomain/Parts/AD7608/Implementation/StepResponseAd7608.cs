@@ -173,6 +173,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
                 {
                     // When there are fewer than 200 frames, the frame output is the mean of its
                     // oversamples. Otherwise the analog output is read at the frame output time.
+                    if (samplesNumber == 0) continue;
                     pointToAdd = sum / samplesNumber;
                 }
                 else
