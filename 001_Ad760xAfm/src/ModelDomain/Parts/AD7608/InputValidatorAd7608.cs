@@ -93,6 +93,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608
         void ValidateOversamplingRatio()
         {
             outputValidation.OversamplingRatio.Checked = true;
+            outputValidation.OversamplingRatio.Valid = input.OversamplingRatio == 1;
             if(input.OversamplingRatio != 1)
             {
                 double maxCnvstFrequency;
