@@ -151,7 +151,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                 }
                 time = startTime + samplingPointsInterval * n / outputDataRate + conversionTime;
 
-                if (numberOfFrames < 200)
+                if (numberOfFrames < 200 && aveDevNumber > 0)
                     tempCode = vCode / aveDevNumber;
                 else
                     tempCode = GetApproxValueAtTime(output.AnalogOutput, time);
