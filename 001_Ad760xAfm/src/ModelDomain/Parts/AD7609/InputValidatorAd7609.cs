@@ -122,6 +122,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609
                     outputValidation.OversamplingRatio.Valid = true;
                 }
             }
+            else
+            {
+                outputValidation.OversamplingRatio.Valid = true;
+            }
 
 
 
