@@ -20,6 +20,7 @@ namespace Ad760x.Afm.UI
         {
             _userInputs = userInputs;
             _inputSignalVisualisationCalculator = inputSignalVisualisationCalculator;
+            InitializeComponent();
         }
 
 
