@@ -408,30 +408,30 @@ namespace Ad760x.Afm.UI
                 {
                     // The shared range is the union of the two input steps: the earlier start and
                     // the later end, applied to both charts.
-                    double MinimumB = Math.Round(1e6 * output.ConfigB.Data.StepResponse.InputStep.First().Item1),
-                           MaximumB = Math.Round(1e6 * output.ConfigB.Data.StepResponse.InputStep.Last().Item1),
-                           MinimumA = Math.Round(1e6 * output.ConfigA.Data.StepResponse.InputStep.First().Item1),
-                           MaximumA = Math.Round(1e6 * output.ConfigA.Data.StepResponse.InputStep.Last().Item1);
+                    double MinimumB = output.ConfigB.Data.StepResponse.InputStep.First().Item1,
+                           MaximumB = output.ConfigB.Data.StepResponse.InputStep.Last().Item1,
+                           MinimumA = output.ConfigA.Data.StepResponse.InputStep.First().Item1,
+                           MaximumA = output.ConfigA.Data.StepResponse.InputStep.Last().Item1;
 
                     if (MinimumB < MinimumA)
                     {
-                        stepResponseChartA.ChartAreas["ChartArea"].AxisX.Minimum = MinimumB;
-                        stepResponseChartB.ChartAreas["ChartArea"].AxisX.Minimum = MinimumB;
+                        stepResponseChartA.ChartAreas["ChartArea"].AxisX.Minimum = Math.Round(unitA * MinimumB);
+                        stepResponseChartB.ChartAreas["ChartArea"].AxisX.Minimum = Math.Round(unitB * MinimumB);
                     }
                     else
                     {
-                        stepResponseChartA.ChartAreas["ChartArea"].AxisX.Minimum = MinimumA;
-                        stepResponseChartB.ChartAreas["ChartArea"].AxisX.Minimum = MinimumA;
+                        stepResponseChartA.ChartAreas["ChartArea"].AxisX.Minimum = Math.Round(unitA * MinimumA);
+                        stepResponseChartB.ChartAreas["ChartArea"].AxisX.Minimum = Math.Round(unitB * MinimumA);
                     }
                     if (MaximumB > MaximumA)
                     {
-                        stepResponseChartA.ChartAreas["ChartArea"].AxisX.Maximum = MaximumB;
-                        stepResponseChartB.ChartAreas["ChartArea"].AxisX.Maximum = MaximumB;
+                        stepResponseChartA.ChartAreas["ChartArea"].AxisX.Maximum = Math.Round(unitA * MaximumB);
+                        stepResponseChartB.ChartAreas["ChartArea"].AxisX.Maximum = Math.Round(unitB * MaximumB);
                     }
                     else
                     {
-                        stepResponseChartA.ChartAreas["ChartArea"].AxisX.Maximum = MaximumA;
-                        stepResponseChartB.ChartAreas["ChartArea"].AxisX.Maximum = MaximumA;
+                        stepResponseChartA.ChartAreas["ChartArea"].AxisX.Maximum = Math.Round(unitA * MaximumA);
+                        stepResponseChartB.ChartAreas["ChartArea"].AxisX.Maximum = Math.Round(unitB * MaximumA);
                     }
                 }
             }
