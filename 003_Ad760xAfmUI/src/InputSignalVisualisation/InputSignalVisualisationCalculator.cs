@@ -65,7 +65,7 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                     VdiffA = input.ConfigA.VinpAmp * Math.Sin(Math.PI * (double)i / 250.0); //Calculate current "SINEWAVE" value
                     output.SineWaveDiffA.Add(VdiffA + input.ConfigA.VinpOffset - input.ConfigA.VinmOffset); //Store Difference value
                     output.SineWaveVinpA.Add(VdiffA + input.ConfigA.VinpOffset); //Store current "Sine Wave" value
-                    output.SineWaveVinmA.Add((-1 * VdiffA) + input.ConfigA.VinmOffset); //Store 'inverse' of "Sine Wave" value
+                    output.SineWaveVinmA.Add(input.ConfigA.VinmOffset); //Vin- takes no AC amplitude
                 }
                 else if (input.ConfigA.InputRangeType == RangeType.ARB || input.ConfigA.InputRangeType == RangeType.ARB_UN)
                 {
@@ -99,7 +99,7 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                     VdiffB = input.ConfigB.VinpAmp * Math.Sin(Math.PI * (double)i / 250.0); //Calculate current "SINEWAVE" value
                     output.SineWaveDiffB.Add(VdiffB + input.ConfigB.VinpOffset - input.ConfigB.VinmOffset); //Store Difference value
                     output.SineWaveVinpB.Add(VdiffB + input.ConfigB.VinpOffset); //Store current "Sine Wave" value
-                    output.SineWaveVinmB.Add((-1 * VdiffB) + input.ConfigB.VinmOffset); //Store 'inverse' of "Sine Wave" value
+                    output.SineWaveVinmB.Add(input.ConfigB.VinmOffset); //Vin- takes no AC amplitude
                 }
                 else if (input.ConfigB.InputRangeType == RangeType.ARB || input.ConfigB.InputRangeType == RangeType.ARB_UN)
                 {
