@@ -255,7 +255,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
             else if (input.FilterOrder == 2)
             {
                 var _2ndOrderLalpha = 4 * input.CapacitorC1 * input.ResistorR1 * input.CapacitorC2 * input.ResistorR2;
-                var _2ndOrderLbeta = 2 * input.CapacitorC2 * input.ResistorR2 + 2 * input.CapacitorC1 * input.ResistorR2
+                var _2ndOrderLbeta = 2 * input.CapacitorC2 * input.ResistorR2 + 2 * input.CapacitorC1 * input.ResistorR1
                                      + 2 * input.CapacitorC2 * input.ResistorR1;
                 var _2ndOrderLgamma = 1;
 

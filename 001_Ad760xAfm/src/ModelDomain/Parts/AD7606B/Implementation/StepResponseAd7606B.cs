@@ -366,7 +366,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             else if (this.input.FilterOrder == 2)
             {
                 double a = 4 * this.input.CapacitorC1 * this.input.ResistorR1 * this.input.CapacitorC2 * this.input.ResistorR2;
-                double b = (2 * this.input.CapacitorC2 * this.input.ResistorR2) + (2 * this.input.CapacitorC1 * this.input.ResistorR2) + (2 * this.input.CapacitorC2 * this.input.ResistorR1);
+                double b = (2 * this.input.CapacitorC2 * this.input.ResistorR2) + (2 * this.input.CapacitorC1 * this.input.ResistorR1) + (2 * this.input.CapacitorC2 * this.input.ResistorR1);
                 double c = 1;
 
                 this.s1 = 0;

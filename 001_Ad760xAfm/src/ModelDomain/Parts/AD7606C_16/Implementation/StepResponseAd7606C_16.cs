@@ -235,7 +235,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             }
             else if (input.FilterOrder == 2) {
                 double a = 4 * (input.CapacitorC1) * input.ResistorR1 * (input.CapacitorC2) * input.ResistorR2;
-                double b = 2 * (input.CapacitorC2) * input.ResistorR2 + 2 * (input.CapacitorC1) * input.ResistorR2 + 2 * (input.CapacitorC2) * input.ResistorR1;
+                double b = 2 * (input.CapacitorC2) * input.ResistorR2 + 2 * (input.CapacitorC1) * input.ResistorR1 + 2 * (input.CapacitorC2) * input.ResistorR1;
                 double c = 1;
                 s1 = 0;
                 // s2 and s3 are roots of a·s² + b·s + 1. A negative discriminant makes them NaN,

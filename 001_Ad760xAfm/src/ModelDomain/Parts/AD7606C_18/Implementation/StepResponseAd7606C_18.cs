@@ -245,7 +245,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                 double a = 4 * input.CapacitorC1 * input.ResistorR1
                     * input.CapacitorC2 * input.ResistorR2;
                 double b = 2 * input.CapacitorC2 * input.ResistorR2
-                    + 2 * input.CapacitorC1 * input.ResistorR2
+                    + 2 * input.CapacitorC1 * input.ResistorR1
                     + 2 * input.CapacitorC2 * input.ResistorR1;
                 double c = 1;
 

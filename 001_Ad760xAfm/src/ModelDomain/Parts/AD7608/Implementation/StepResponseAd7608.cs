@@ -233,7 +233,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             {
                 var aq = 4 * input.CapacitorC1 * input.ResistorR1 * input.CapacitorC2 * input.ResistorR2;
                 var aO = 2 * input.CapacitorC2 * input.ResistorR2 +
-                         2 * input.CapacitorC1 * input.ResistorR2 +
+                         2 * input.CapacitorC1 * input.ResistorR1 +
                          2 * input.CapacitorC2 * input.ResistorR1;
                 double aP = 1;
                 s1 = 0;

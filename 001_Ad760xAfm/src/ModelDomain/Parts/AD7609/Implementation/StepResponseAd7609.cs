@@ -212,7 +212,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             {
                 //Unified Method for Second-Order, http://www.mathcaptain.com/algebra/roots-quadratic-equation.html
                 double a = 4 * input.CapacitorC1 * input.ResistorR1 * input.CapacitorC2 * input.ResistorR2;
-                double b = 2 * input.CapacitorC2 * input.ResistorR2 + 2 * input.CapacitorC1 * input.ResistorR2 + 2 * input.CapacitorC2 * input.ResistorR1;
+                double b = 2 * input.CapacitorC2 * input.ResistorR2 + 2 * input.CapacitorC1 * input.ResistorR1 + 2 * input.CapacitorC2 * input.ResistorR1;
                 double c = 1;
                 // Poles of the step response: s1 = 0 is the input step, and s2 and s3 are the
                 // roots of a*s^2 + b*s + 1.
