@@ -329,8 +329,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             previousPgaResult = result;
 
             var value = result.Magnitude * timeStep;
-            // Magnitude loses the sign, so the sign is restored when either component is negative.
-            if (result.Real < 0 || result.Imaginary < 0)
+            // Magnitude loses the sign, so the sign is restored from the real component.
+            if (result.Real < 0)
                 value *= -1;
 
             return value;

@@ -311,9 +311,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
             double result = currentPga.Magnitude * timeStep;
 
-            // The magnitude loses its sign, so the sign is restored when either complex part is
-            // negative.
-            if (currentPga.Real < 0 || currentPga.Imaginary < 0)
+            // The magnitude loses its sign, so the sign is restored from the real part.
+            if (currentPga.Real < 0)
                 result *= -1;
 
             return result;
