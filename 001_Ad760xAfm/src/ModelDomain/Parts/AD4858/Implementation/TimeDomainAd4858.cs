@@ -47,12 +47,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
             outputDataRate = input.CnvstFrequency / input.OversamplingRatio;
 
             // Only 1 or 2 frames are honoured as given; any other value shows one input period's
-            // worth of output frames, which can be zero when the input is faster than the output
+            // worth of output frames, and at least one when the input is faster than the output
             // rate.
             if (input.TimeDomainNumberOfFrames == 1 || input.TimeDomainNumberOfFrames == 2)
                 numberOfFrames = input.TimeDomainNumberOfFrames;
             else
-                numberOfFrames = (int) Math.Floor(outputDataRate / input.InputFrequency);
+                numberOfFrames = Math.Max(1, (int) Math.Floor(outputDataRate / input.InputFrequency));
 
             phaseDelayValue = input.PhaseDelayCalibration ? input.PhaseDelayRegister : 0;
 

@@ -61,11 +61,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
         private void Setup()
         {
             // One or two frames are used as requested; any other value shows one whole input
-            // period's worth of frames, rounded down.
+            // period's worth of frames, rounded down, with at least one.
             if (input.TimeDomainNumberOfFrames == 1 || input.TimeDomainNumberOfFrames == 2)
                 numberOfFrames = input.TimeDomainNumberOfFrames;
             else
-                numberOfFrames = (int)(Math.Floor(input.CnvstFrequency / input.InputFrequency));
+                numberOfFrames = Math.Max(1, (int)(Math.Floor(input.CnvstFrequency / input.InputFrequency)));
 
 
             // The time axis covers exactly numberOfFrames CNVST periods, split into 4095 steps.

@@ -59,12 +59,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                 outputDataRate = input.CnvstFrequency;
             }
             // One or two frames are taken as given. Otherwise the axis covers one input period's
-            // worth of frames, e.g. 200 kHz / 1 kHz gives 200. Input below outputDataRate gives 0
-            // frames and an empty axis.
+            // worth of frames, e.g. 200 kHz / 1 kHz gives 200. Input above outputDataRate gives
+            // one frame.
             numberOfFrames = ((input.TimeDomainNumberOfFrames == 1 ||
                                input.TimeDomainNumberOfFrames == 2) ?
                               input.TimeDomainNumberOfFrames :
-                              (int)Math.Floor(outputDataRate / input.InputFrequency));
+                              Math.Max(1, (int)Math.Floor(outputDataRate / input.InputFrequency)));
             if (input.PhaseDelayCalibration)
                 phaseDelayValue = input.PhaseDelayRegister;
             else

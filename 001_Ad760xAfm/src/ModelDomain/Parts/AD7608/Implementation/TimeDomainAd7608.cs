@@ -50,11 +50,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
         private void Setup()
         {
             // One or two frames are used as given. Otherwise the chart spans floor(fs/fin) frames,
-            // about one input period.
+            // about one input period, and at least one.
             if (input.TimeDomainNumberOfFrames == 1 || input.TimeDomainNumberOfFrames == 2)
                 numberOfFrames = input.TimeDomainNumberOfFrames;
             else
-                numberOfFrames = (int)Math.Floor(input.CnvstFrequency / input.InputFrequency);
+                numberOfFrames = Math.Max(1, (int)Math.Floor(input.CnvstFrequency / input.InputFrequency));
 
             maxTimeOnScale = numberOfFrames / input.CnvstFrequency;
             // 4096 points give 4095 intervals.

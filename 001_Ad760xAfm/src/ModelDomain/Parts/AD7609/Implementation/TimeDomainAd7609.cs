@@ -66,9 +66,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                 numberOfFrames = input.TimeDomainNumberOfFrames;
             }
 
-            // Else, show the number of clock cycles that fit in one input signal period.
+            // Else, show the number of clock cycles that fit in one input signal period, at least one.
             else
-                numberOfFrames = (int)Math.Floor(input.CnvstFrequency / input.InputFrequency);
+                numberOfFrames = Math.Max(1, (int)Math.Floor(input.CnvstFrequency / input.InputFrequency));
 
 
             // The axis spans whole conversion periods. Across 4096 points there are 4095
