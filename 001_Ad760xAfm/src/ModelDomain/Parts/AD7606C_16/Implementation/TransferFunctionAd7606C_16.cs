@@ -223,7 +223,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             {
                 groupDelayStart = input.PhaseDelayRegister * 1E-6;
                 groupDelayEnd = groupDelayStart + 1E-6 * (input.OversamplingRatio  -1) 
-                    + (input.OversamplingRatio -1) * input.OsPadding * 7.812E-8;
+                    + (input.OversamplingRatio -1) * (input.PhaseDelayCalibration ? 0 : input.OsPadding) * 7.812E-8;
             }
 
             CalculateCoefficients();

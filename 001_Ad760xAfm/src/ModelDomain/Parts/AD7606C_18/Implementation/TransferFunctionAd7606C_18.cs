@@ -216,7 +216,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                 timeConstant = this.input.PhaseDelayRegister * 1.0e-06;
                 // The averaging window ends after ratio-1 padded cycles; half of its start plus
                 // end, added below, is the centre of the averaging window.
-                DFPfilengthEnd = timeConstant + (1.00e-6 * (this.input.OversamplingRatio - 1)) + ((this.input.OversamplingRatio - 1) * this.input.OsPadding * 0.07812e-6);
+                DFPfilengthEnd = timeConstant + (1.00e-6 * (this.input.OversamplingRatio - 1)) + ((this.input.OversamplingRatio - 1) * (this.input.PhaseDelayCalibration ? 0 : this.input.OsPadding) * 0.07812e-6);
             }
 
             this.CalculateCoefficients();
