@@ -260,7 +260,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         {
                             // The first phaseDelayValue samples are skipped, which delays the
                             // averaging window by that many oversampling periods.
-                            if (sample > (this.phaseDelayValue - 1))
+                            if (osStep * sample > (this.phaseDelayValue - 1))
                             {
                                 interpolatedValue = this.GetApproxValueAtTime(this.output.AnalogOutput, currentTime);
                                 this.output.SamplingPoints.Add(new Tuple<double, double>(currentTime, interpolatedValue));

@@ -218,7 +218,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                         currentTime = (frameNumber * (1 / this.outputDataRate)) + (osStep * sample * (this.oversamplingTime + this.oversamplingPadding));
                         if ((currentTime >= this.output.AnalogOutput.First().Item1) && (currentTime < this.output.AnalogOutput.Last().Item1))
                         {
-                            if (sample > (this.phaseDelayValue - 1))
+                            if (osStep * sample > (this.phaseDelayValue - 1))
                             {
                                 interpolatedValue = this.GetApproxValueAtTime(this.output.AnalogOutput, currentTime);
                                 // Each oversample is quantized to a code; codes are summed so the

@@ -151,7 +151,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                             // The first phaseDelayValue oversampling slots are skipped, so the
                             // oversampling loop is lengthened by the same count to keep
                             // OversamplingRatio samples.
-                            if (osdr > phaseDelayValue - 1) {
+                            if (everyOsdrPointToCalculate * osdr > phaseDelayValue - 1) {
                                 sampledValue = GetApproxValueAtTime(output.AnalogOutput, approxTime);
                                 output.SamplingPoints.Add(new Tuple<double, double>(approxTime, sampledValue));
                                 max += sampledValue;

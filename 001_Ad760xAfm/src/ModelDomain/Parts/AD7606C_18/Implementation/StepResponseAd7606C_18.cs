@@ -153,7 +153,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         {
                             // The first phaseDelayValue clocks of each frame are skipped and not
                             // averaged, so only OversamplingRatio samples contribute.
-                            if (k > phaseDelayValue - 1) //due to phase delay
+                            if (precisionFactorClks * k > phaseDelayValue - 1) //due to phase delay
                             {
                                 inputSample = GetApproxValueAtTime(output.AnalogOutput, time);
                                 output.SamplingPoints
