@@ -235,8 +235,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 
                 currentTime = (framesStep * frameNumber * (1 / this.outputDataRate)) + this.conversionTime;
 
-                // Casting to int truncates the averaged code toward zero; if no sample landed, 0/0
-                // gives NaN, and the clamp below does not catch NaN.
+                if (this.numberOfFrames < 200 && numberOfAveragedOsSamples == 0)
+                    continue;
+                // Casting to int truncates the averaged code toward zero.
                 if (this.numberOfFrames < 200)
                     sampledValue = codeWidth * (int)(sum / numberOfAveragedOsSamples);
                 else

@@ -140,9 +140,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
                 approxTime = (everyPointToCalculate * n * (1.0 / outputDataRate)) + conversionTime;
 
+                if (numberOfFrames < 200 && osdrPointsCounter == 0)
+                    continue;
                 if (numberOfFrames < 200) {
-                    // The cast truncates the average toward zero, not to the nearest code. If no
-                    // oversample landed inside the window, 0/0 gives NaN.
+                    // The cast truncates the average toward zero, not to the nearest code.
                     outputValue = digitalStep * (int)(max / osdrPointsCounter);
                 }
                 else {
