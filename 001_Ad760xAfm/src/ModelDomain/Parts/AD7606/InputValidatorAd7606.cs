@@ -92,7 +92,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606
         private void ValidateOversamplingRatio()
         {
             outputValidation.OversamplingRatio.Checked = true;
-            // A ratio of 1 skips this check and leaves OversamplingRatio unchecked as invalid.
+            // A ratio of 1 needs no throughput check and is valid.
             if (input.OversamplingRatio != 1)
             {
                 double convstPeriod = ((input.OversamplingRatio - 1) * 5e-6 + 4e-6);
@@ -107,6 +107,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606
                 else
                     outputValidation.OversamplingRatio.Valid = true;
             }
+            else
+                outputValidation.OversamplingRatio.Valid = true;
         }
 
         private void ValidateInputSignalSingleEnded()

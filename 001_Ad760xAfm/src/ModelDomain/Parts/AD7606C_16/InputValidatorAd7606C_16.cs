@@ -377,7 +377,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
         private void ValidateOversamplingRatio()
         {
             outputValidation.OversamplingRatio.Checked = true;
-            // OSR 1 and the external clock are not checked and are left with Valid false.
+            // OSR 1 and the external clock need no throughput check and are valid.
             if (input.OversamplingRatio != 1 && input.OsClockExternal == false)
             {
                 //Check that Throughput for a given OSR is smaller than new cnvst.
@@ -391,6 +391,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
                 }
                 else outputValidation.OversamplingRatio.Valid = true;
             }
+            else outputValidation.OversamplingRatio.Valid = true;
         }
 
         private void ValidateGainErrorCalibration()

@@ -401,7 +401,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
 
         /// <summary>
         /// Throughput limit for internal-clock oversampling. OSR 1 or an external clock skips the
-        /// test and leaves Valid unset.
+        /// test and is valid.
         /// </summary>
         private void ValidateOversamplingRatio()
         {
@@ -424,6 +424,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
                 }
                 else outputValidation.OversamplingRatio.Valid = true;
             }
+            else outputValidation.OversamplingRatio.Valid = true;
         }
 
         /// <summary>
