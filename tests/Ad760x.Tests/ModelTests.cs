@@ -75,6 +75,26 @@ namespace Ad760x.Tests
                 Assert.NotEmpty(data.TimeDomain.InputSinewave);
                 Assert.Equal(_part == "AD4858", data.ShdrNoise.Valid);
             }
+
+            // A second stage of 1 Ohm and 1 pF barely loads the first, so the second-order filter
+            // settles as the first-order one does.
+            Func<int, double> settling = order => Run(_part, _part, input =>
+            {
+                input.ConfigA.FilterOrder = order;
+                input.ConfigA.ResistorR1 = 2e3; input.ConfigA.CapacitorC1 = 10e-9;
+                input.ConfigA.ResistorR2 = 1; input.ConfigA.CapacitorC2 = 1e-12;
+            }).Printed.ConfigA.Data.StepResponse.SettlingTime;
+            Assert.InRange(settling(2) / settling(1), 0.99, 1.01);
+
+            // Every timing trace runs forward in time, and two conversions swap the data lines back.
+            foreach (var frames in new[] { 1, 2 })
+            {
+                var timing = Run(_part, _part, input => input.ConfigA.TimingDiagramNumberOfFrames = frames).Printed.ConfigA.Data.TimingDiagram;
+                foreach (var trace in new[] { timing.Convst, timing.Busy, timing.Data1, timing.Data2 })
+                    Assert.All(trace.Zip(trace.Skip(1), (a, b) => b.Item1 - a.Item1), step => Assert.True(step >= 0));
+                if (frames == 2)
+                    Assert.Equal(timing.Data1.First().Item2, timing.Data1.Last().Item2);
+            }
         }
 
         [Fact]
