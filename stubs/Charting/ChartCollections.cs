@@ -1,5 +1,5 @@
 // Stand-in for the collection types of System.Windows.Forms.DataVisualization.Charting that
-// 003_Ad760xAfmUI uses (chart areas, legends, series, titles, annotations, data points, custom
+// Ad760x.Afm.UI uses (chart areas, legends, series, titles, annotations, data points, custom
 // labels). Mono's own charting assembly throws NotImplementedException. The collections keep what
 // the code puts in and redraw the owning chart when they change.
 

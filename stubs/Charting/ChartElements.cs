@@ -1,5 +1,5 @@
 // Stand-in for the element types of System.Windows.Forms.DataVisualization.Charting that
-// 003_Ad760xAfmUI uses (chart area, axis, series, data point, legend, title, annotation, hit-test
+// Ad760x.Afm.UI uses (chart area, axis, series, data point, legend, title, annotation, hit-test
 // result). Mono's own charting assembly throws NotImplementedException. Properties keep their
 // values; the axis works out automatic ranges and maps values to pixels.
 

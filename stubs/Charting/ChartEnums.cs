@@ -1,5 +1,5 @@
 // Stand-in for the enumerations of System.Windows.Forms.DataVisualization.Charting that
-// 003_Ad760xAfmUI uses. Mono's own charting assembly throws NotImplementedException, so the form
+// Ad760x.Afm.UI uses. Mono's own charting assembly throws NotImplementedException, so the form
 // builds against this plain replacement. Only the values the form uses, plus each default, exist.
 
 namespace System.Windows.Forms.DataVisualization.Charting

@@ -1,4 +1,4 @@
-// Stand-in for the memory-map library that 002_Ad760xRegisterMapUi is written against and that
+// Stand-in for the memory-map library that Ad760x.RegisterMapUi is written against and that
 // cannot be had. Written from its callers in this repository: it holds only the members they use.
 using System.Collections.Generic;
 using System.Linq;

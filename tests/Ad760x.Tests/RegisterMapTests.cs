@@ -182,9 +182,9 @@ namespace Ad760x.Tests
         private static string UiFolder()
         {
             DirectoryInfo folder = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(folder.FullName, "003_Ad760xAfmUI")))
+            while (!Directory.Exists(Path.Combine(folder.FullName, "Ad760x.Afm.UI")))
                 folder = folder.Parent;
-            return Path.Combine(folder.FullName, "003_Ad760xAfmUI");
+            return Path.Combine(folder.FullName, "Ad760x.Afm.UI");
         }
 
         private static RegisterAggregate Register(RegisterMapModule _module, string _name)
