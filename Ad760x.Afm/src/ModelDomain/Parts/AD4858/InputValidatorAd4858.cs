@@ -221,14 +221,14 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858
         ///</summary>
         private void ValidateInputRange()
         {
-            Double tempD = 0.0D;
-            bool tempB = false;
+            Double rangeValue = 0.0D;
+            bool rangeFound = false;
             // The key must match a dictionary entry exactly, including the ± character; an unknown
             // key throws instead of counting as a validation error.
-            tempB = DictionariesAd4858.inputRange.TryGetValue(this.input.InputRangeKey, out tempD);
-            if (!tempB) // if TryGetValue returns false
+            rangeFound = DictionariesAd4858.inputRange.TryGetValue(this.input.InputRangeKey, out rangeValue);
+            if (!rangeFound) // if TryGetValue returns false
                 throw new ArgumentOutOfRangeException(nameof(this.input.InputRangeKey));
-            this.input.InputRange = tempD;
+            this.input.InputRange = rangeValue;
 
             // The first 10 characters tell bipolar ("SoftSpan ±") from unipolar ("SoftSpan 0");
             // every dictionary key is longer than 10, but SignalTypeKey shorter than the compared

@@ -46,7 +46,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             errors = 0;
 
             //Validation part of calculations
-            var busyTimeErrorFlag = externalRcComponentValidator.Validate(input, outputValidation);
+            var rcComponentsValid = externalRcComponentValidator.Validate(input, outputValidation);
 
             ValidateSupplyVdd();
             ValidateSupplyVio();
@@ -64,7 +64,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
 
             // The inputs count as valid only with no errors here and a passing RC-component check.
             // The single & evaluates both sides, which does no harm because both are plain bools.
-            if (errors == 0 & busyTimeErrorFlag)
+            if (errors == 0 & rcComponentsValid)
                 outputValidation.AllInputsValid = true;
             else
                 outputValidation.AllInputsValid = false;
@@ -77,7 +77,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
         {
             outputValidation.SupplyVdd.Checked = true;
 
-            //3. Check if supply is in proper range
+            //Check if supply is in proper range
             if ((input.SupplyVdd < 4.75) || (input.SupplyVdd > 5.25))
             {
                 errors++;
@@ -91,7 +91,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
         {
             outputValidation.SupplyVio.Checked = true;
 
-            //3. Check if supply is in proper range
+            //Check if supply is in proper range
             if ((input.SupplyVio < 1.71) || (input.SupplyVio > 3.6))
             {
                 errors++;
@@ -211,7 +211,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
         {
             outputValidation.CnvstFrequency.Checked = true;
 
-            //3. Check if frequency smaller is than 800000 Hz
+            //Check if frequency smaller is than 800000 Hz
             if (input.CnvstFrequency < 1 || input.CnvstFrequency > 800e3)
             {
                 errors++;
@@ -410,7 +410,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
         {
             outputValidation.PhaseDelayValue.Checked = true;
 
-            //3. Check if manual phase delay delay is in proper range
+            //Check if manual phase delay delay is in proper range
             if (input.PhaseDelayCalibration)
             {
                 // The upper bound is 255 register steps of 1.25 us, which is 318.75 us.
@@ -783,7 +783,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B
             }
             else
                 outputValidation.VoltageWhenOpen.Valid = true;
-            //3. Check if register is in proper range
+            //Check if register is in proper range
             if ((input.OpenDetectRegister < ConstantsAd7606B.openDetectRegisterMinimum)
                 || (input.OpenDetectRegister > ConstantsAd7606B.openDetectRegisterMaximum))
             {

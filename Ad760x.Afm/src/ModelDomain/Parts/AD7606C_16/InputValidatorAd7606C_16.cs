@@ -205,19 +205,19 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
         private void ValidateInputSignalSingleEnded()
         {
             //Validate specific single ended signal constrains.
-            double vin_pos, vin_pos_min, vin_neg, min_vin_neg, vdiff_min_out, min_input_range;
+            double vin_pos, vin_pos_min, vin_neg, min_vin_neg, vdiff_min_out, max_input_range;
             double min_vin_neg_out = 0;
             double max_vin_neg_out = 0;
 
             outputValidation.InputSignal.Checked = true;
             outputValidation.InputSignal.Valid = false;
 
-            //Determine max and min voltages for vin+,vin-,vdiff_min and min_input_range
+            //Determine max and min voltages for vin+,vin-,vdiff_min and max_input_range
             vin_pos = input.VinpAmp + input.VinpOffset;
             vin_pos_min = (-1.0) * input.VinpAmp + input.VinpOffset;
             min_vin_neg = vin_neg = input.VinmOffset;
 
-            min_input_range = input.InputRange;
+            max_input_range = input.InputRange;
             // The minimum allowed Vdiff is -range for bipolar input and 0 for unipolar input. For
             // example, SE ±10 gives -10 V.
             vdiff_min_out = (input.InputRangeType == RangeType.SEB) ? -1 * input.InputRange : 0;
@@ -282,15 +282,15 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
                 errors++;
                 outputValidation.InputSignal.ErrorMessage = "Vin+ Amp " + input.VinpAmp + " V has to be positive number.";
             }
-            else if (input.VinpAmp > min_input_range)
+            else if (input.VinpAmp > max_input_range)
             {
                 errors++;
-                outputValidation.InputSignal.ErrorMessage = "Vin+ Amp " + input.VinpAmp + " V is greater than max differential of " + min_input_range + "V";
+                outputValidation.InputSignal.ErrorMessage = "Vin+ Amp " + input.VinpAmp + " V is greater than max differential of " + max_input_range + "V";
             }
-            else if (vin_pos - vin_neg > min_input_range)
+            else if (vin_pos - vin_neg > max_input_range)
             {
                 errors++;
-                outputValidation.InputSignal.ErrorMessage = "Vdiff (Vin+-Vin-) " + (vin_pos - vin_neg) + " V is greater than max differential of " + min_input_range + "V";
+                outputValidation.InputSignal.ErrorMessage = "Vdiff (Vin+-Vin-) " + (vin_pos - vin_neg) + " V is greater than max differential of " + max_input_range + "V";
             }
             else if (vin_pos_min - vin_neg < vdiff_min_out)
             {
@@ -478,15 +478,15 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16
             if (input.OffsetErrorCalibration)
             {
                 //Validate that the input value of offset voltage is in between the calibration range.
-                double Vout = (1 * (127) * (input.InputRange * 2)) / Math.Pow(2, (16)); //127 LSBs
-                double Vout2 = (1 * (-128) * (input.InputRange * 2)) / Math.Pow(2, (16)); //-128 LSBs
+                double maxOffsetVoltage = (1 * (127) * (input.InputRange * 2)) / Math.Pow(2, (16)); //127 LSBs
+                double minOffsetVoltage = (1 * (-128) * (input.InputRange * 2)) / Math.Pow(2, (16)); //-128 LSBs
 
                 // The sign is inverted because the register corrects the error. The allowed error
                 // is therefore -127 LSBs to +128 LSBs.
-                if (input.OffsetErrorValue < -Vout || input.OffsetErrorValue > -Vout2)
+                if (input.OffsetErrorValue < -maxOffsetVoltage || input.OffsetErrorValue > -minOffsetVoltage)
                 {
                     errors++;
-                    outputValidation.OffsetErrorValue.ErrorMessage = "Insert an offset voltage between " + (-Vout * 1000).ToString("0..##") + " mV and " + (-Vout2 * 1000).ToString("0..##") + " mV.";
+                    outputValidation.OffsetErrorValue.ErrorMessage = "Insert an offset voltage between " + (-maxOffsetVoltage * 1000).ToString("0..##") + " mV and " + (-minOffsetVoltage * 1000).ToString("0..##") + " mV.";
                 }
                 else outputValidation.OffsetErrorValue.Valid = true;
             }

@@ -225,19 +225,18 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
         {
             // Both stay 0 for any range not listed below, so Vin- must then be exactly 0 V to
             // pass.
-            double maxVinpOffset = 0,
+            double maxVinmOffset = 0,
                    minVinmOffset = 0;
 
-            double vinp, vdiff, vinm;
+            double vinp, vinpMin, vinm;
 
             outputValidation.InputSignal.Checked = true;
             outputValidation.InputSignal.Valid = false;
 
             // Highest point of Vin+.
             vinp = input.VinpAmp + input.VinpOffset;
-            // Despite its name, this is the lowest point of Vin+ (offset minus amplitude). Vin- is
-            // subtracted from it below.
-            vdiff = -1 * input.VinpAmp + input.VinpOffset;
+            // Lowest point of Vin+ (offset minus amplitude). Vin- is subtracted from it below.
+            vinpMin = -1 * input.VinpAmp + input.VinpOffset;
             vinm = input.VinmOffset;
 
             double maxVdiff = input.InputRange;
@@ -249,27 +248,27 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
             {
                 if (input.InputRange == 12.5)
                 {
-                    maxVinpOffset = 1.6;
+                    maxVinmOffset = 1.6;
                     minVinmOffset = -1;
                 }
                 else if (input.InputRange == 10)
                 {
-                    maxVinpOffset = 1.9;
+                    maxVinmOffset = 1.9;
                     minVinmOffset = -0.6;
                 }
                 else if (input.InputRange == 6.25)
                 {
-                    maxVinpOffset = 2.5;
+                    maxVinmOffset = 2.5;
                     minVinmOffset = -0.4;
                 }
                 else if (input.InputRange == 5)
                 {
-                    maxVinpOffset = 2.7;
+                    maxVinmOffset = 2.7;
                     minVinmOffset = -0.1;
                 }
                 else if (input.InputRange == 2.5)
                 {
-                    maxVinpOffset = 3;
+                    maxVinmOffset = 3;
                     minVinmOffset = -0.05;
                 }
             }
@@ -277,17 +276,17 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
             {
                 if (input.InputRange == 12.5)
                 {
-                    maxVinpOffset = 1.2;
+                    maxVinmOffset = 1.2;
                     minVinmOffset = -6.5;
                 }
                 else if (input.InputRange == 10)
                 {
-                    maxVinpOffset = 1.7;
+                    maxVinmOffset = 1.7;
                     minVinmOffset = -4.9;
                 }
                 else if (input.InputRange == 5)
                 {
-                    maxVinpOffset = 4;
+                    maxVinmOffset = 4;
                     minVinmOffset = -2.3;
                 }
             }
@@ -310,15 +309,15 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18
                 errors++;
                 outputValidation.InputSignal.ErrorMessage = "Vdiff (Vin+-Vin-) " + (vinp - vinm).ToString() + " V is greater than max differential of " + maxVdiff.ToString() + "V";
             }
-            else if (vdiff - vinm < minVdiff)
+            else if (vinpMin - vinm < minVdiff)
             {
                 errors++;
-                outputValidation.InputSignal.ErrorMessage = "Vdiff (Vin+-Vin-) " + (vdiff - vinm).ToString() + " V is less than min differential of " + minVdiff.ToString() + "V";
+                outputValidation.InputSignal.ErrorMessage = "Vdiff (Vin+-Vin-) " + (vinpMin - vinm).ToString() + " V is less than min differential of " + minVdiff.ToString() + "V";
             }
-            else if (vinm > maxVinpOffset)
+            else if (vinm > maxVinmOffset)
             {
                 errors++;
-                outputValidation.InputSignal.ErrorMessage = "Vin- Offset " + input.VinmOffset.ToString() + " V is greater than max Vin- Offset of " + maxVinpOffset.ToString() + "V";
+                outputValidation.InputSignal.ErrorMessage = "Vin- Offset " + input.VinmOffset.ToString() + " V is greater than max Vin- Offset of " + maxVinmOffset.ToString() + "V";
             }
             else if (vinm < minVinmOffset)
             {

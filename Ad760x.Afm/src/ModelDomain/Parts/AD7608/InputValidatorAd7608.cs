@@ -42,9 +42,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608
 
             // The RC component check is run even when earlier checks have failed, so that all
             // messages are filled in.
-            bool ratioOfCnvstToInputFrequency = externalRcComponentValidator.Validate(input,outputValidation);
+            bool rcComponentsValid = externalRcComponentValidator.Validate(input,outputValidation);
 
-            outputValidation.AllInputsValid = errors == 0 && ratioOfCnvstToInputFrequency;
+            outputValidation.AllInputsValid = errors == 0 && rcComponentsValid;
 
             return outputValidation;
         }
@@ -119,9 +119,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608
             double VIP;
             double VIPLow;
             double VIN;
-            double vinLowerLimit = 0, vinUpperLimit = 0;
+            double vinmOffsetMax = 0, vinmOffsetMin = 0;
             double valueToCheck1 = 0;
-            double valueToCheck2 = 0;
+            double vinDiffMax = 0;
 
             outputValidation.InputSignal.Checked = true;
             outputValidation.InputSignal.Valid = false;
@@ -129,19 +129,19 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608
             VIP = input.VinpAmp + input.VinpOffset;
             VIPLow = (-1 * input.VinpAmp) + input.VinpOffset;
             valueToCheck1 = VIN = input.VinmOffset;
-            valueToCheck2 = input.InputRange;
+            vinDiffMax = input.InputRange;
 
             // Only ranges 5 and 10 set Vin- offset limits. Any other range leaves both limits at
             // 0.
             if (input.InputRange == 10)
             {
-                vinLowerLimit = 1.9;
-                vinUpperLimit = -0.7;
+                vinmOffsetMax = 1.9;
+                vinmOffsetMin = -0.7;
             }
             else if (input.InputRange == 5)
             {
-                vinLowerLimit = 2.7;
-                vinUpperLimit = -0.1;
+                vinmOffsetMax = 2.7;
+                vinmOffsetMin = -0.1;
             }
 
             // Only the first failing condition is reported, and at most one error is counted for
@@ -151,30 +151,30 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608
                 errors++;
                 outputValidation.InputSignal.ErrorMessage = "Vin+ Amp " + input.VinpAmp.ToString() + " V has to be positive number.";
             }
-            else if (input.VinpAmp > valueToCheck2)
+            else if (input.VinpAmp > vinDiffMax)
             {
                 errors++;
-                outputValidation.InputSignal.ErrorMessage = "Vin+ Amp " + input.VinpAmp.ToString() + " V is greater than max differential of " + valueToCheck2.ToString() + "V";
+                outputValidation.InputSignal.ErrorMessage = "Vin+ Amp " + input.VinpAmp.ToString() + " V is greater than max differential of " + vinDiffMax.ToString() + "V";
             }
-            else if (VIP - VIN > valueToCheck2)
+            else if (VIP - VIN > vinDiffMax)
             {
                 errors++;
-                outputValidation.InputSignal.ErrorMessage = "Vdiff (Vin+-Vin-) " + (VIP - VIN).ToString() + " V is greater than max differential of " + valueToCheck2.ToString() + "V";
+                outputValidation.InputSignal.ErrorMessage = "Vdiff (Vin+-Vin-) " + (VIP - VIN).ToString() + " V is greater than max differential of " + vinDiffMax.ToString() + "V";
             }
-            else if (VIPLow - VIN < valueToCheck2 * -1)
+            else if (VIPLow - VIN < vinDiffMax * -1)
             {
                 errors++;
-                outputValidation.InputSignal.ErrorMessage = "Vdiff (Vin+-Vin-) " + (VIPLow - VIN).ToString() + " V is less than min differential of " + (valueToCheck2 * -1).ToString() + "V";
+                outputValidation.InputSignal.ErrorMessage = "Vdiff (Vin+-Vin-) " + (VIPLow - VIN).ToString() + " V is less than min differential of " + (vinDiffMax * -1).ToString() + "V";
             }
-            else if (valueToCheck1 > vinLowerLimit)
+            else if (valueToCheck1 > vinmOffsetMax)
             {
                 errors++;
-                outputValidation.InputSignal.ErrorMessage = "Vin- Offset " + input.VinmOffset.ToString() + " V is greater than max Vin- Offset of " + vinLowerLimit.ToString() + "V";
+                outputValidation.InputSignal.ErrorMessage = "Vin- Offset " + input.VinmOffset.ToString() + " V is greater than max Vin- Offset of " + vinmOffsetMax.ToString() + "V";
             }
-            else if (VIN < vinUpperLimit)
+            else if (VIN < vinmOffsetMin)
             {
                 errors++;
-                outputValidation.InputSignal.ErrorMessage = "Vin- Offset " + input.VinmOffset.ToString() + " V is less than min Vin- Offset of " + vinUpperLimit.ToString() + "V";
+                outputValidation.InputSignal.ErrorMessage = "Vin- Offset " + input.VinmOffset.ToString() + " V is less than min Vin- Offset of " + vinmOffsetMin.ToString() + "V";
             }
             else
                 outputValidation.InputSignal.Valid = true;

@@ -135,21 +135,21 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609
         {
             // These defaults make min greater than max, so any range other than 20 or 10 fails the
             // common-mode check.
-            double maxInputSignal = -1;
-            double minInputSignal = 1;
+            double commonModeMax = -1;
+            double commonModeMin = 1;
             outputValidation.InputSignal.Checked = true;
             outputValidation.InputSignal.Valid = false;
 
             //Setting limits for Common Mode voltages depending on the Input Range
             if (input.InputRange == 20)
             {
-                minInputSignal = -5;
-                maxInputSignal = 5;
+                commonModeMin = -5;
+                commonModeMax = 5;
             }
             else if (input.InputRange == 10)
             {
-                minInputSignal = -5;
-                maxInputSignal = 5;
+                commonModeMin = -5;
+                commonModeMax = 5;
             }
 
             //Validation
@@ -166,11 +166,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609
                 outputValidation.InputSignal.ErrorMessage =
                     "VdiffAmp " + input.VdiffAmp.ToString() + " V is greater than Max VdiffAmp of " + input.InputRange.ToString() + "V";
             }
-            else if (input.VdiffCommonMode < minInputSignal || input.VdiffCommonMode > maxInputSignal)
+            else if (input.VdiffCommonMode < commonModeMin || input.VdiffCommonMode > commonModeMax)
             {
                 errors++;
                 outputValidation.InputSignal.ErrorMessage =
-                    "Diff Common Mode voltage level can range from " + minInputSignal.ToString() + " V to " + maxInputSignal.ToString() + " V.";
+                    "Diff Common Mode voltage level can range from " + commonModeMin.ToString() + " V to " + commonModeMax.ToString() + " V.";
             }
             else
             {

@@ -24,7 +24,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces
             IConversionTime _conversionTime, 
             IIdd _idd, 
             IDC _dc, 
-            IAntiAliasing _internalSamplingFrequency,
+            IAntiAliasing _antiAliasing,
             ITimeDomain _timeDomain,
             IStepResponse _stepResponse,
             IHistogram _histogram,
@@ -35,9 +35,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.FunctionInterfaces
             ConversionTime = _conversionTime;
             Idd = _idd;
             DC = _dc;
-            // The constructor parameter named _internalSamplingFrequency fills the AntiAliasing
-            // slot, and argument order decides which calculator goes into which slot.
-            AntiAliasing = _internalSamplingFrequency;
+            AntiAliasing = _antiAliasing;
             TimeDomain = _timeDomain;
             StepResponse = _stepResponse;
             Histogram = _histogram;

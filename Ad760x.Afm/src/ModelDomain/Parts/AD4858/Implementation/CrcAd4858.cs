@@ -224,7 +224,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
             int i;
             int j;
             // Mask table where entry j is 1 << j, used to pick out bit j of the current byte.
-            int[] arrayStr1 = { 1, 2, 4, 8, 16, 32, 64, 128, 256, 512, 1024, 2048, 4096, 8192, 16384, 32768 };
+            int[] bitMasks = { 1, 2, 4, 8, 16, 32, 64, 128, 256, 512, 1024, 2048, 4096, 8192, 16384, 32768 };
             int bit0;
             int checkBit;
             int[] newBits = new int[16];
@@ -260,7 +260,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                 for (j = 7; j >= 0; j = j - 1)
                 {
                     // Extract the bit
-                    checkBit = inputs & arrayStr1[j];
+                    checkBit = inputs & bitMasks[j];
 
                     // Shift that bit over
                     bit0 = checkBit >> j;
@@ -315,7 +315,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
             // Declare the ints.
             int i;
             int j;
-            int[] arrayStr1 = { 1, 2, 4, 8, 16, 32, 64, 128 };
+            int[] bitMasks = { 1, 2, 4, 8, 16, 32, 64, 128 };
             int bit0;
             int checkBit;
             int[] newBits = new int[8];
@@ -347,7 +347,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                 for (j = 7; j >= 0; j = j - 1)
                 {
                     // Extract the bit
-                    checkBit = inputs & arrayStr1[j];
+                    checkBit = inputs & bitMasks[j];
 
                     // Shift that bit over
                     bit0 = checkBit >> j;

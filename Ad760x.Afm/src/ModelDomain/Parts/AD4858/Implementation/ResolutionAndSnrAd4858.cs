@@ -134,7 +134,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
         {
             int ampIndex = 0;
             int offIndex = 0;
-            double pnzAdcRld, nzDpsd, nzPsdMatched;
+            double pnzAdcRld, nzDpsd;
             double[,] sineAmp = new double[1, 1];
             double[,] sineOff = new double[1, 1];
             double[,] nzpsdMat = new double[1, 1];
@@ -152,9 +152,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                             ? nzDpsd * Math.Sqrt(500000)
                             : nzDpsd * Math.Sqrt(_pgaAndDspBandwidth * 1.2);
 
-            nzPsdMatched = pnzAdcRld;
-
-            return nzPsdMatched;
+            return pnzAdcRld;
         }
 
         #region Helper Methods For SNR Calculation
@@ -501,7 +499,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
         /// </summary>
         public static double CalculateNoiseDC(double range, double Vdiff, double _pgaAndDspBandwidth, bool _shdrMode, int _oversamplingRatio, double _cnvstFrequency)
         {
-            double _pnzAdcRld = 0, npsd_flat, m1, c1;
+            double _pnzAdcRld = 0, npsd_flat, m1;
             int index = 0;
             int rangeIndex = 0;
 
@@ -543,9 +541,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
 
                 m1 = (ConstantsAd4858.nzpsdSHDOnDC[index, rangeIndex] - ConstantsAd4858.nzpsdSHDOnDC[index - 1, rangeIndex]) / (ConstantsAd4858.sineVampDC[index] - ConstantsAd4858.sineVampDC[index - 1]);
                 // Straight-line interpolation between rows index-1 and index.
-                c1 = ConstantsAd4858.nzpsdSHDOnDC[index - 1, rangeIndex] + m1 * (Vdiff - ConstantsAd4858.sineVampDC[index - 1]);
-
-                npsd_flat = c1;
+                npsd_flat = ConstantsAd4858.nzpsdSHDOnDC[index - 1, rangeIndex] + m1 * (Vdiff - ConstantsAd4858.sineVampDC[index - 1]);
             }
             else
             {
@@ -553,9 +549,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                     index--;
 
                 m1 = (ConstantsAd4858.nzpsdSHDOffDC[index, rangeIndex] - ConstantsAd4858.nzpsdSHDOffDC[index - 1, rangeIndex]) / (ConstantsAd4858.sineVampDC[index] - ConstantsAd4858.sineVampDC[index - 1]);
-                c1 = ConstantsAd4858.nzpsdSHDOffDC[index - 1, rangeIndex] + m1 * (Vdiff - ConstantsAd4858.sineVampDC[index - 1]);
-
-                npsd_flat = c1;
+                npsd_flat = ConstantsAd4858.nzpsdSHDOffDC[index - 1, rangeIndex] + m1 * (Vdiff - ConstantsAd4858.sineVampDC[index - 1]);
             }
 
             if (_oversamplingRatio == 1)

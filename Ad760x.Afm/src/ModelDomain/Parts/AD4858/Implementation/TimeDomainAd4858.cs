@@ -127,7 +127,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
             double sampleTime;
             double sampledValue;
             // One code step across the bipolar range split into 2^20 codes.
-            double vref = 2 * input.InputRange / Math.Pow(2, 20);
+            double lsb = 2 * input.InputRange / Math.Pow(2, 20);
             int conversionDigital;
             double conversionDigitalErr;
 
@@ -171,9 +171,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                             sampleTime < output.AnalogOutput.Last().Item1)
                         {
                             conversionDigitalErr = GetApproxValueAtTime(output.AnalogOutput, sampleTime);
-                            conversionDigital = (int) Math.Round(conversionDigitalErr / vref);
+                            conversionDigital = (int) Math.Round(conversionDigitalErr / lsb);
 
-                            double conversionDigitalErrFloat = vref * conversionDigital;
+                            double conversionDigitalErrFloat = lsb * conversionDigital;
 
                             output.SamplingPoints.Add(new Tuple<double, double>(sampleTime, conversionDigitalErrFloat));
 
@@ -194,8 +194,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                     // With no valid samples the integer division by zero gives an undefined cast
                     // result rather than an exception, since the division is in double.
                     sampledValueErrConverted = input.GainErrorCalibration
-                        ? input.GainErrorValue * (vref * ((int) (sampledValue / _validSamplingPoints)))
-                        : (vref * ((int) (sampledValue / _validSamplingPoints)));
+                        ? input.GainErrorValue * (lsb * ((int) (sampledValue / _validSamplingPoints)))
+                        : (lsb * ((int) (sampledValue / _validSamplingPoints)));
                 }
                 else
                 {

@@ -17,8 +17,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
         private ConfigInputs input;
         private TransferFunctionOutputs output;
         private double firstOrderRcConstant;
-        private double secondOrderRcConstantLinear;
-        private double secondOrderRcConstantQuadratic;
+        private double secondOrderRcS2Coefficient;
+        private double secondOrderRcS1Coefficient;
 
         private double pgaCoeffA0;
         private double pgaCoeffK;
@@ -240,21 +240,21 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
             {
                 case 0:
                     firstOrderRcConstant = 0.0;
-                    secondOrderRcConstantLinear = 0.0;
-                    secondOrderRcConstantQuadratic = 0.0;
+                    secondOrderRcS2Coefficient = 0.0;
+                    secondOrderRcS1Coefficient = 0.0;
                     break;
                 case 1:
                     firstOrderRcConstant = 1 / (2 * input.ResistorR1 * input.CapacitorC1);
-                    secondOrderRcConstantLinear = 0.0;
-                    secondOrderRcConstantQuadratic = 0.0;
+                    secondOrderRcS2Coefficient = 0.0;
+                    secondOrderRcS1Coefficient = 0.0;
                     break;
                 case 2:
                     firstOrderRcConstant = 0.0;
-                    secondOrderRcConstantLinear = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 *
-                                                  input.ResistorR2;
-                    secondOrderRcConstantQuadratic = 2 * input.ResistorR1 * input.CapacitorC1 +
-                                                     2 * input.ResistorR1 * input.CapacitorC2 +
-                                                     2 * input.ResistorR2 * input.CapacitorC2;
+                    secondOrderRcS2Coefficient = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 *
+                                                 input.ResistorR2;
+                    secondOrderRcS1Coefficient = 2 * input.ResistorR1 * input.CapacitorC1 +
+                                                 2 * input.ResistorR1 * input.CapacitorC2 +
+                                                 2 * input.ResistorR2 * input.CapacitorC2;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("FilterOrder");
@@ -281,9 +281,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                 case 2:
                     var firstSquaredSecondOrder = Math.Pow(2 * Math.PI * _frequency, 2);
                     var gainFirstPowSecondOrder =
-                        Math.Pow(1 - firstSquaredSecondOrder * secondOrderRcConstantLinear, 2);
+                        Math.Pow(1 - firstSquaredSecondOrder * secondOrderRcS2Coefficient, 2);
                     var gainSecondPowSecondOrder =
-                        Math.Pow(2 * Math.PI * _frequency * secondOrderRcConstantQuadratic, 2);
+                        Math.Pow(2 * Math.PI * _frequency * secondOrderRcS1Coefficient, 2);
                     toReturn = 1.0 / Math.Sqrt(gainFirstPowSecondOrder + gainSecondPowSecondOrder);
                     break;
                 default:
@@ -326,8 +326,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD4858.Implementation
                     break;
                 case 2:
                     var firstSquaredSecondOrder = Math.Pow(2 * Math.PI * _frequency, 2);
-                    var linearPlusQuadraticSecondOrder = -1 * 2 * Math.PI * _frequency * secondOrderRcConstantQuadratic;
-                    var gainFirstSecondOrder = (1 - firstSquaredSecondOrder * secondOrderRcConstantLinear);
+                    var linearPlusQuadraticSecondOrder = -1 * 2 * Math.PI * _frequency * secondOrderRcS1Coefficient;
+                    var gainFirstSecondOrder = (1 - firstSquaredSecondOrder * secondOrderRcS2Coefficient);
 
                     // Atan alone only returns ±90°. Past resonance the real part turns negative
                     // and the result turns positive, so π is subtracted to keep the phase falling

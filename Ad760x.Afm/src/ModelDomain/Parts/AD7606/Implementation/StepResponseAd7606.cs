@@ -291,23 +291,23 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             // Second Order Filter
             else if (input.FilterOrder == 2)
             {
-                double crc2 = 4 * input.CapacitorC1 * input.ResistorR1 * input.CapacitorC2 * input.ResistorR2;
-                double crc1 = 2 * input.CapacitorC2 * input.ResistorR2 + 2 * input.CapacitorC1 * input.ResistorR1 + 2 * input.CapacitorC2 * input.ResistorR1;
-                double crc0 = 1;
+                double a = 4 * input.CapacitorC1 * input.ResistorR1 * input.CapacitorC2 * input.ResistorR2;
+                double b = 2 * input.CapacitorC2 * input.ResistorR2 + 2 * input.CapacitorC1 * input.ResistorR1 + 2 * input.CapacitorC2 * input.ResistorR1;
+                double c = 1;
 
                 s1 = 0;
-                // s2 and s3 are the roots of crc2·s² + crc1·s + 1; s1 = 0 is the pole added by the
+                // s2 and s3 are the roots of a·s² + b·s + 1; s1 = 0 is the pole added by the
                 // step input.
-                s2 = (-crc1 + Math.Sqrt(Math.Pow(crc1, 2) - 4 * crc2 * crc0)) / (2 * crc2);
-                s3 = (-crc1 - Math.Sqrt(Math.Pow(crc1, 2) - 4 * crc2 * crc0)) / (2 * crc2);
+                s2 = (-b + Math.Sqrt(Math.Pow(b, 2) - 4 * a * c)) / (2 * a);
+                s3 = (-b - Math.Sqrt(Math.Pow(b, 2) - 4 * a * c)) / (2 * a);
 
-                // Each denominator is the derivative of s·(crc2·s² + crc1·s + 1) evaluated at its
+                // Each denominator is the derivative of s·(a·s² + b·s + 1) evaluated at its
                 // root, as in a partial-fraction step response.
-                ratio1denom = Math.Pow(s1, 2) * 3 * crc2 + 2 * crc1 * s1 + 1;
-                ratio2denom = Math.Pow(s2, 2) * 3 * crc2 + 2 * crc1 * s2 + 1;
-                ratio3denom = Math.Pow(s3, 2) * 3 * crc2 + 2 * crc1 * s3 + 1;
+                ratio1denom = Math.Pow(s1, 2) * 3 * a + 2 * b * s1 + 1;
+                ratio2denom = Math.Pow(s2, 2) * 3 * a + 2 * b * s2 + 1;
+                ratio3denom = Math.Pow(s3, 2) * 3 * a + 2 * b * s3 + 1;
                 
-                chartTimeConstant = 1.5 * crc1;
+                chartTimeConstant = 1.5 * b;
             }
             else
             {
@@ -345,7 +345,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
             // The square root of (b1²/4 - b0) is negative for these coefficients, so it is taken
             // as a complex number, giving an oscillating response.
-            sqrtPga = Complex.Sqrt((Complex)(Math.Pow(b1, 2) / 4 - b0));
+            sqrtPga = Complex.Sqrt(Math.Pow(b1, 2) / 4 - b0);
             prePreviousPgaResult = 0;
             previousPgaResult    = 0;
         }
@@ -465,9 +465,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
 
             // Calculating the upper and lower bound of the difference between 
             // Input step and input step * percentage
-            double timeUpper = _vdiff + (percentage / 100) * Math.Abs(_vdiff);
+            double vdiffMax = _vdiff + (percentage / 100) * Math.Abs(_vdiff);
             // The band is ±0.01% of the step; for a 5 V step that is ±0.5 mV.
-            double timeLower = _vdiff - (percentage / 100) * Math.Abs(_vdiff);
+            double vdiffMin = _vdiff - (percentage / 100) * Math.Abs(_vdiff);
 
             // Starting from the end is faster way to get the last point in the steady state
 
@@ -485,7 +485,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
                 // If we get the value in this particular time point which is outside of the boundaries, 
                 // then the previous step is the point where the level was settled. So this will be a
                 // value for the settling time in the response
-                if (valueInTheTimePoint < timeLower || valueInTheTimePoint > timeUpper)
+                if (valueInTheTimePoint < vdiffMin || valueInTheTimePoint > vdiffMax)
                 {
                     // Just in case -  we don't have to worry about it in the end
                     if (i == 4095)

@@ -16,8 +16,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
         private ConfigInputs input;
         private TransferFunctionOutputs output;
         private double firstOrderRcConstant;
-        private double secondOrderRcConstantLinear;
-        private double secondOrderRcConstantQuadratic;
+        private double secondOrderRcS2Coefficient;
+        private double secondOrderRcS1Coefficient;
         private List<double> frequency;
 
         private double pgaCoeffB0;
@@ -242,23 +242,23 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
             {
                 case 0:
                     firstOrderRcConstant = 0;
-                    secondOrderRcConstantLinear = 0;
-                    secondOrderRcConstantQuadratic = 0;
+                    secondOrderRcS2Coefficient = 0;
+                    secondOrderRcS1Coefficient = 0;
                     break;
                 case 1:
                     // For the first-order case this holds 1/(2RC) and is used as a corner angular
                     // frequency. The phase, however, uses 2RC directly.
                     firstOrderRcConstant = 1 / (2 * input.ResistorR1 * input.CapacitorC1);
-                    secondOrderRcConstantLinear = 0;
-                    secondOrderRcConstantQuadratic = 0;
+                    secondOrderRcS2Coefficient = 0;
+                    secondOrderRcS1Coefficient = 0;
                     break;
                 case 2:
                     firstOrderRcConstant = 0;
-                    // The second-order denominator has the form 1 - ω²·Linear + jω·Quadratic. The
-                    // names do not match the powers of ω they multiply.
-                    secondOrderRcConstantLinear = 4 * input.CapacitorC1 * input.CapacitorC2
+                    // The second-order denominator has the form 1 - ω²·S2Coefficient +
+                    // jω·S1Coefficient.
+                    secondOrderRcS2Coefficient = 4 * input.CapacitorC1 * input.CapacitorC2
                         * input.ResistorR1 * input.ResistorR2;
-                    secondOrderRcConstantQuadratic = 2 * input.ResistorR1 * input.CapacitorC1
+                    secondOrderRcS1Coefficient = 2 * input.ResistorR1 * input.CapacitorC1
                         + 2 * input.ResistorR1 * input.CapacitorC2 + 2 * input.ResistorR2 * input.CapacitorC2;
                     break;
                 default:
@@ -305,8 +305,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
                     break;
                 case 2:
                     double bufferOmega = Math.Pow(2 * Math.PI * _frequency, 2.0);
-                    double buffer1 = Math.Pow(1 - bufferOmega * secondOrderRcConstantLinear, 2);
-                    double buffer2 = Math.Pow(2 * Math.PI * _frequency * secondOrderRcConstantQuadratic, 2);
+                    double buffer1 = Math.Pow(1 - bufferOmega * secondOrderRcS2Coefficient, 2);
+                    double buffer2 = Math.Pow(2 * Math.PI * _frequency * secondOrderRcS1Coefficient, 2);
                     gain = 1 / Math.Sqrt(buffer1 + buffer2);
                     break;
                 default:
@@ -353,8 +353,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606.Implementation
                     break;
                 case 2:
                     double angularFrequency = Math.Pow(2 * Math.PI * _frequency, 2);
-                    double numerator = -2 * Math.PI * _frequency * secondOrderRcConstantQuadratic;
-                    double denominator = 1 - angularFrequency * secondOrderRcConstantLinear;
+                    double numerator = -2 * Math.PI * _frequency * secondOrderRcS1Coefficient;
+                    double denominator = 1 - angularFrequency * secondOrderRcS2Coefficient;
                     phase = Math.Atan(numerator / denominator);
                     // Atan only covers ±90°, so positive results are shifted by -π to keep the
                     // lagging phase continuous past the resonance.

@@ -200,9 +200,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             double randNum1 = 1.0 - seed.NextDouble();
             double randNum2 = 1.0 - seed.NextDouble();
             double gaussian = Math.Sqrt(-2.0 * Math.Log(randNum1)) * Math.Sin(2.0 * Math.PI * randNum2);
-            double result = gaussian * _sigma + _mean;
-
-            return result;
+            return gaussian * _sigma + _mean;
         }
 
         #endregion

@@ -19,7 +19,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             input = _configInputs;
             output = new ResolutionAndSnrOutputs();
 
-            double outSqr;
+            double noiseRms;
 
             double pgaAndDspBandwidthOfFilter = _pgaAndDspBandwidth;
             // The oversampled result rate is half the 800 kHz internal rate divided by the ratio.
@@ -28,23 +28,23 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 
             double adcNoise = 0.000000105 * Math.Sqrt(oversamplingFrequency * 1.34);
             double pgaAndResistorNoise = CalculatePgaAndResistorsNoiseContribution(pgaAndDspBandwidthOfFilter);
-            double fileAndExtraNoise = 0.0000387625;
+            double quantizationNoise = 0.0000387625;
 
-            double height = Math.Sqrt(Math.Pow(adcNoise, 2) + Math.Pow(pgaAndResistorNoise, 2) + Math.Pow(fileAndExtraNoise, 2));
+            double totalNoise = Math.Sqrt(Math.Pow(adcNoise, 2) + Math.Pow(pgaAndResistorNoise, 2) + Math.Pow(quantizationNoise, 2));
 
             double analogInputSignal = Math.Abs(input.VinpAmp) / input.InputRange;
             // The SNR is for a sine whose amplitude is the given fraction of the range, scaled to
             // a 4.4 V span: RMS = 4.4 × fraction / √2, divided by the RMS noise.
-            double snr = 20 * Math.Log10(4.4 * analogInputSignal / Math.Sqrt(2) / height);
+            double snr = 20 * Math.Log10(4.4 * analogInputSignal / Math.Sqrt(2) / totalNoise);
             output.Snr = snr;
 
-            output.DynamicRange = 20 * Math.Log10(4.4 / Math.Sqrt(2) / height) + 0.5;
+            output.DynamicRange = 20 * Math.Log10(4.4 / Math.Sqrt(2) / totalNoise) + 0.5;
             output.NumberOfBits = 16; // Absolute sensor resolution
-            output.Noise = height;
+            output.Noise = totalNoise;
             // This works back from the SNR to the RMS noise at the input, then spreads it as a
             // density over the noise bandwidth (π/2 × bandwidth).
-            outSqr = (input.VinpAmp / Math.Sqrt(2) / Math.Pow(10, (output.Snr / 20)));
-            output.NoiseSimulink = (outSqr * outSqr / (_pgaAndDspBandwidth * Math.PI / 2) / 2);
+            noiseRms = (input.VinpAmp / Math.Sqrt(2) / Math.Pow(10, (output.Snr / 20)));
+            output.NoiseSimulink = (noiseRms * noiseRms / (_pgaAndDspBandwidth * Math.PI / 2) / 2);
 
             output.PGA_A2 = 0;  // fixed
             output.PGA_A1 = 1;  // fixed

@@ -18,8 +18,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 
         //RC-CR filter constants
         double firstOrderRcConstant;
-        double secondOrderRcConstantLinear;
-        double secondOrderRcConstantQuadratic;
+        double secondOrderRcS2Coefficient;
+        double secondOrderRcS1Coefficient;
 
         //PGA constants
         double pgaCoeffA0;
@@ -308,20 +308,20 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             {
                 case (0):
                     firstOrderRcConstant = 0;
-                    secondOrderRcConstantLinear = 0;
-                    secondOrderRcConstantQuadratic = 0;
+                    secondOrderRcS2Coefficient = 0;
+                    secondOrderRcS1Coefficient = 0;
                     break;
 
                 case (1):
                     firstOrderRcConstant = 1 / (2 * input.ResistorR1 * input.CapacitorC1);
-                    secondOrderRcConstantLinear = 0;
-                    secondOrderRcConstantQuadratic = 0;
+                    secondOrderRcS2Coefficient = 0;
+                    secondOrderRcS1Coefficient = 0;
                     break;
 
                 case (2):
                     firstOrderRcConstant = 0;
-                    secondOrderRcConstantLinear = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 * input.ResistorR2;
-                    secondOrderRcConstantQuadratic = 2 * input.ResistorR1 * input.CapacitorC1
+                    secondOrderRcS2Coefficient = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 * input.ResistorR2;
+                    secondOrderRcS1Coefficient = 2 * input.ResistorR1 * input.CapacitorC1
                                                      + 2 * input.ResistorR1 * input.CapacitorC2
                                                      + 2 * input.ResistorR2 * input.CapacitorC2;
                     break;
@@ -369,10 +369,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 
                 case (2):
                     double frequencyFactor = Math.Pow(2 * Math.PI * _frequency, 2);
-                    double secondOrderLinear = Math.Pow(1 - (frequencyFactor * secondOrderRcConstantLinear), 2);
-                    double secondOrderQuadratic = Math.Pow(2 * Math.PI * _frequency * secondOrderRcConstantQuadratic, 2);
+                    double realPartSquared = Math.Pow(1 - (frequencyFactor * secondOrderRcS2Coefficient), 2);
+                    double imagPartSquared = Math.Pow(2 * Math.PI * _frequency * secondOrderRcS1Coefficient, 2);
 
-                    gain = 1 / Math.Sqrt(secondOrderLinear + secondOrderQuadratic);
+                    gain = 1 / Math.Sqrt(realPartSquared + imagPartSquared);
                     break;
 
                 default: throw new ArgumentOutOfRangeException("FilterOrder");
@@ -429,8 +429,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
 
                 case (2):
                     double freqFactor = Math.Pow(2 * Math.PI * _frequency, 2);
-                    double numerator = -2 * Math.PI * _frequency * secondOrderRcConstantQuadratic;
-                    double denominator = 1 - (freqFactor * secondOrderRcConstantLinear);
+                    double numerator = -2 * Math.PI * _frequency * secondOrderRcS1Coefficient;
+                    double denominator = 1 - (freqFactor * secondOrderRcS2Coefficient);
                     phase = Math.Atan(numerator / denominator);
                     // Moves the second-order phase past its resonance onto the continuous branch,
                     // keeping it between 0 and -pi.

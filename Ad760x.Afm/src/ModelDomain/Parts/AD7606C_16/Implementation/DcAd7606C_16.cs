@@ -49,24 +49,24 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
         public void CalculateGainReg()
         {
-            double gainErrorPPM = 0;
+            double gainErrorRatio = 0;
 
             if (input.GainErrorCalibration == true)
             {
                 switch (input.FilterOrder)
                 {
                     case FilterOrders.FirstOrder:
-                        gainErrorPPM = 0; //0% error
+                        gainErrorRatio = 0; //0% error
                         output.GainRegisterValue = 0;
                         break;
                     case FilterOrders.SecondOrder:
-                        gainErrorPPM = (0.00015); //150 ppm at 25 'c
+                        gainErrorRatio = (0.00015); //150 ppm at 25 'c
                         // One register step per 1024 Ω. For example, a 10 kΩ R1 gives 10240/1024 =
                         // 10. The division is done in floating point before rounding.
                         output.GainRegisterValue = Convert.ToInt32(Math.Round(input.ResistorR1 / 1024));
                         break;
                     case FilterOrders.ThirdOrder:
-                        gainErrorPPM = (0.00015); //150 ppm at 25 'c
+                        gainErrorRatio = (0.00015); //150 ppm at 25 'c
                         output.GainRegisterValue = Convert.ToInt32(Math.Round((input.ResistorR1 + input.ResistorR2) / 1024));
                         break;
                     default:
@@ -78,17 +78,17 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                 switch (input.FilterOrder)
                 {
                     case FilterOrders.FirstOrder:
-                        gainErrorPPM = 0;
+                        gainErrorRatio = 0;
                         output.GainRegisterValue = 0;
                         break;
                     case FilterOrders.SecondOrder:
                         // Without calibration, the gain error is the resistor divider ratio
                         // against a 1.12 MΩ load.
-                        gainErrorPPM = (input.ResistorR1) / (input.ResistorR1 + 1.12E06);
+                        gainErrorRatio = (input.ResistorR1) / (input.ResistorR1 + 1.12E06);
                         output.GainRegisterValue = 0;
                         break;
                     case FilterOrders.ThirdOrder:
-                        gainErrorPPM = (input.ResistorR1 + input.ResistorR2) / (input.ResistorR1 + input.ResistorR2 + 1.12E06);
+                        gainErrorRatio = (input.ResistorR1 + input.ResistorR2) / (input.ResistorR1 + input.ResistorR2 + 1.12E06);
                         output.GainRegisterValue = 0;
                         break;
                     default:
@@ -98,7 +98,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
             // A zero gain error is reported as 5. Any other value is a ratio scaled to LSBs by
             // 2^15. For example, 150 ppm gives about 4.9 LSBs.
-            output.GainError = gainErrorPPM == 0 ? 5 : gainErrorPPM * Math.Pow(2, 15);
+            output.GainError = gainErrorRatio == 0 ? 5 : gainErrorRatio * Math.Pow(2, 15);
         }
 
         public void CalculateOffsetReg()

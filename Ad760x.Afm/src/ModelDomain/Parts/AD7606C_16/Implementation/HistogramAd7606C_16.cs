@@ -123,7 +123,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                 if (codeRounded > maxCode) codeRounded = maxCode;
                 else if (codeRounded < minCode) codeRounded = minCode;
 
-                codes.Add((double)codeRounded);
+                codes.Add(codeRounded);
             }
 
             // calculate noised code mean and std
@@ -148,7 +148,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             {
                 // Bins are labelled either by code or by volts scaled by ScaleXaxis, matching the
                 // axis chosen in the view.
-                if (input.HistXaxisCode) bins.Add((double)((int)Math.Round(codes.Min()) + i));
+                if (input.HistXaxisCode) bins.Add((int)Math.Round(codes.Min()) + i);
                 else bins.Add((Math.Round(codes.Min()) + i) * lsbAtInp * output.ScaleXaxis);
                 binValues.Add(0);
             }

@@ -563,12 +563,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                         // after.
                         if (4 != this.outputs.DetectSignal.LastOrDefault().Item2)
                         {
-                            this.outputs.DetectSignal.Add(new Tuple<double, double>(this.time, ((double)(4))));
+                            this.outputs.DetectSignal.Add(new Tuple<double, double>(this.time, 4));
                         }
                     }
                     else
                     {
-                        this.outputs.DetectSignal.Add(new Tuple<double, double>(this.time, ((double)(4))));
+                        this.outputs.DetectSignal.Add(new Tuple<double, double>(this.time, 4));
                     }
                 }
                 else
@@ -577,12 +577,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     {
                         if (3 != this.outputs.DetectSignal.LastOrDefault().Item2)
                         {
-                            this.outputs.DetectSignal.Add(new Tuple<double, double>(this.time, ((double)(3))));
+                            this.outputs.DetectSignal.Add(new Tuple<double, double>(this.time, 3));
                         }
                     }
                     else
                     {
-                        this.outputs.DetectSignal.Add(new Tuple<double, double>(this.time, ((double)(3))));
+                        this.outputs.DetectSignal.Add(new Tuple<double, double>(this.time, 3));
                     }
                 }
 
@@ -673,42 +673,42 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
         private double determinePgaVoltageStepWhenVcmChanged(int filterOrder, double inputRange, double r1, double r2, double c1, double c2, double pulldownResistor)
         {
             double result;
-            double rf = 1120000;
+            double inputResistance = 1120000;
 
-            double rg1;
+            double feedbackResistance;
 
             // Range values are matched by exact double equality. In this method any unlisted range
             // falls to the 12.5 V gain resistor, unlike determineDcGainOfFeedbackLoop, which
             // returns 0 for it.
             if (inputRange == 2.5)
             {
-                rg1 = 2016000;
+                feedbackResistance = 2016000;
             }
             else if (inputRange == 5)
             {
-                rg1 = 1008000;
+                feedbackResistance = 1008000;
             }
             else if (inputRange == 6.25)
             {
-                rg1 = 784400;
+                feedbackResistance = 784400;
             }
             else if (inputRange == 10)
             {
-                rg1 = 504000;
+                feedbackResistance = 504000;
             }
             else
             {
-                rg1 = 392000;
+                feedbackResistance = 392000;
             }
 
             switch (filterOrder)
             {
                 case 0:
                     // Correct Transfer Function
-                    double ss11 = pulldownResistor * rg1;
-                    double ss12 = pulldownResistor + rf;
-                    double ss13 = rf + rg1;
-                    double ss14 = (pulldownResistor + rf + rg1) * rf;
+                    double ss11 = pulldownResistor * feedbackResistance;
+                    double ss12 = pulldownResistor + inputResistance;
+                    double ss13 = inputResistance + feedbackResistance;
+                    double ss14 = (pulldownResistor + inputResistance + feedbackResistance) * inputResistance;
 
                     double S4 = ss11;
                     double S3 = ss12 * ss13 + ss14;
@@ -717,22 +717,22 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     result = 2 * S4 / S3;
                     break;
                 case 1:
-                    double sf22 = 2 * Math.Pow(rf, 2);
-                    double sf23 = (2 * rf + 2 * r1 + pulldownResistor) * rg1;
-                    double sf24 = 2 * rf * (2 * r1 + pulldownResistor);
+                    double sf22 = 2 * Math.Pow(inputResistance, 2);
+                    double sf23 = (2 * inputResistance + 2 * r1 + pulldownResistor) * feedbackResistance;
+                    double sf24 = 2 * inputResistance * (2 * r1 + pulldownResistor);
                     double sf25 = 2 * Math.Pow(r1, 2);
                     double sf26 = 2 * r1 * pulldownResistor;
 
                     // Correct Transfer Function
                     double S32 = sf22 + sf23 + sf24 + sf25 + sf26;
-                    double S42 = 2 * rg1 * pulldownResistor;
+                    double S42 = 2 * feedbackResistance * pulldownResistor;
                     result = S42 / S32;
                     break;
                 case 2:
-                    double tf31 = pulldownResistor + r2 + r1 + rf;
-                    double tf32 = rg1 + rf + r1 + r2;
-                    double tf33 = r1 + r2 + rf;
-                    double tf34 = pulldownResistor + r1 + r2 + rf + rg1;
+                    double tf31 = pulldownResistor + r2 + r1 + inputResistance;
+                    double tf32 = feedbackResistance + inputResistance + r1 + r2;
+                    double tf33 = r1 + r2 + inputResistance;
+                    double tf34 = pulldownResistor + r1 + r2 + inputResistance + feedbackResistance;
 
                     // Correct Transfer Function
                     S3 = tf31 * tf32 - tf33 * tf34;
@@ -757,28 +757,28 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
         private double determineDcGainOfFeedbackLoop(double inputRange)
         {
             double result;
-            double rf = 1120000;
-            double rg1;
+            double inputResistance = 1120000;
+            double feedbackResistance;
 
             if (inputRange == 2.5)
             {
-                rg1 = 2016000;
+                feedbackResistance = 2016000;
             }
             else if (inputRange == 5)
             {
-                rg1 = 1008000;
+                feedbackResistance = 1008000;
             }
             else if (inputRange == 6.25)
             {
-                rg1 = 784400;
+                feedbackResistance = 784400;
             }
             else if (inputRange == 10)
             {
-                rg1 = 504000;
+                feedbackResistance = 504000;
             }
             else if (inputRange == 12.5)
             {
-                rg1 = 392000;
+                feedbackResistance = 392000;
             }
             else
             {
@@ -788,7 +788,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             }
 
             // Example: 10 V range gives 504000/1120000 = 0.45.
-            result = rg1 / rf;
+            result = feedbackResistance / inputResistance;
 
             return result;
         }

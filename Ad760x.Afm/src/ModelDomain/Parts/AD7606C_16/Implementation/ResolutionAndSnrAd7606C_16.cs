@@ -21,37 +21,37 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             output = new ResolutionAndSnrOutputs();
 
             double sinAmp;
-            double maxValueOfNoise;
+            double signalRms;
 
             double pgaAndDspBandwidth = _pgaAndDspBandwidth;
 
             // Example: an OversamplingRatio of 4 gives 1e6 / 8 = 125000, the bandwidth used for
             // the oversampling noise term.
-            double filterOrderBandwidth = 1e6 / (2 * input.OversamplingRatio);
-            double noise = 88e-9 * Math.Sqrt(filterOrderBandwidth * 1);
+            double digitalFilterBandwidth = 1e6 / (2 * input.OversamplingRatio);
+            double noise = 88e-9 * Math.Sqrt(digitalFilterBandwidth * 1);
             double pgaAndResistorsNoiseContribution = CalculatePgaAndResistorsNoiseContribution(pgaAndDspBandwidth);
 
-            double constNoiseContributions = 38.7625e-6;
+            double quantizationNoise = 38.7625e-6;
 
             // The three contributions are independent, so they add as root-sum-of-squares rather
             // than linearly.
             double NoiseTotal = Math.Sqrt(Math.Pow(noise, 2) +
                           Math.Pow(pgaAndResistorsNoiseContribution, 2) +
-                          Math.Pow(constNoiseContributions, 2));
+                          Math.Pow(quantizationNoise, 2));
 
             if (input.InputRangeType == RangeType.SEB) {
                 sinAmp = Math.Abs(input.VinpAmp) / input.InputRange;
-                maxValueOfNoise = input.VinpAmp / Math.Sqrt(2);
+                signalRms = input.VinpAmp / Math.Sqrt(2);
             }
             else if (input.InputRangeType == RangeType.SEU) {
                 // Single-ended unipolar scales against half the range, so its sinAmp is twice that
                 // of a bipolar range with the same InputRange.
                 sinAmp = Math.Abs(input.VinpAmp) / (input.InputRange / 2);
-                maxValueOfNoise = input.VinpAmp / Math.Sqrt(2);
+                signalRms = input.VinpAmp / Math.Sqrt(2);
             }
             else {
                 sinAmp = Math.Abs(input.VdiffAmp) / input.InputRange;
-                maxValueOfNoise = input.VdiffAmp / Math.Sqrt(2);
+                signalRms = input.VdiffAmp / Math.Sqrt(2);
             }
             
             /* Snr */
@@ -65,10 +65,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             /* Numberofbits */
             output.NumberOfBits = 16;
             /* Noisefilter */
-            double q = maxValueOfNoise / Math.Pow(10, output.Snr / 20);
+            double noiseRms = signalRms / Math.Pow(10, output.Snr / 20);
             // The noise is divided by the PGA/DSP bandwidth, so a zero bandwidth gives infinity
             // here.
-            output.NoiseSimulink = (q * q)/ (_pgaAndDspBandwidth * Math.PI / 2) / 2;
+            output.NoiseSimulink = (noiseRms * noiseRms)/ (_pgaAndDspBandwidth * Math.PI / 2) / 2;
             /* PGA_a2 */
             output.PGA_A2 = 0;
             output.PGA_A1 = 1;

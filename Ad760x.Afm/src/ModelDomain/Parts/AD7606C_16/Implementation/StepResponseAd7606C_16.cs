@@ -129,7 +129,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
         }
 
         private void CalculateDigitalDomain() {
-            double max, approxTime, sampledValue;
+            double sum, approxTime, sampledValue;
             // The sampling grid is shifted so that a conversion falls half an output period before
             // the step.
             var offset = output.InputStep[stepIndex].Item1 - 1.0 / (2 * outputDataRate);
@@ -139,7 +139,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             var everyOsdrPointToCalculate = numberOfFrames * input.OversamplingRatio > 200 ? (numberOfFrames * input.OversamplingRatio) / 200 : 1;
             var osdrPointsCounter = 0;
             for (var sample = 0; sample < numberOfFrames / everyPointToCalculate; sample++) {
-                max = 0;
+                sum = 0;
                 double outputValue;
                 // Oversampling points are averaged only under 200 frames. Above that, each output
                 // is the analog value read at its conversion time.
@@ -154,7 +154,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                             if (everyOsdrPointToCalculate * osdr > phaseDelayValue - 1) {
                                 sampledValue = GetApproxValueAtTime(output.AnalogOutput, approxTime);
                                 output.SamplingPoints.Add(new Tuple<double, double>(approxTime, sampledValue));
-                                max += sampledValue;
+                                sum += sampledValue;
                                 osdrPointsCounter++;
                             }
                         }
@@ -163,7 +163,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                 approxTime = offset + (everyPointToCalculate * sample / outputDataRate) + conversionTime;
                 if (approxTime >= output.AnalogOutput.First().Item1 && approxTime < output.AnalogOutput.Last().Item1) {
                     if (numberOfFrames < 200 && osdrPointsCounter > 0) {
-                        outputValue = max / osdrPointsCounter;
+                        outputValue = sum / osdrPointsCounter;
                     }
                     else {
                         outputValue = GetApproxValueAtTime(output.AnalogOutput, approxTime);
@@ -216,7 +216,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                 timeAxisSize = 11 * chartTimeConstant;
                 numberOfFrames = ((int)(timeAxisSize * outputDataRate + 2));
             }
-            timeStep = timeAxisSize / (double)(4096 - 1);
+            timeStep = timeAxisSize / (4096 - 1);
 
             // OsPadding is counted in steps of 78.12 ns that are added to each oversampling
             // interval.
@@ -279,7 +279,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
         }
 
         private double CalculateRcFilterResponse(int _timeInPoints, double Vdiff) {
-            double rcFilterResponse;
+            double rcResult;
             double time = GetCurrentTime(_timeInPoints);
 
             if (time < 0) {
@@ -288,21 +288,21 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
             switch (input.FilterOrder) {
                 case 0:
-                   rcFilterResponse = Vdiff;
+                   rcResult = Vdiff;
                    break;
                 case 1:
-                    rcFilterResponse = Vdiff * (1 - Math.Exp(-(1) * time / timeConstant));
+                    rcResult = Vdiff * (1 - Math.Exp(-(1) * time / timeConstant));
                     break;
                 case 2:
-                    double r1 = Math.Exp(time * s1) / (ratio1denom);
-                    double r2 = Math.Exp(time * s2) / (ratio2denom);
-                    double r3 = Math.Exp(time * s3) / (ratio3denom);
-                    rcFilterResponse = Vdiff * (r1 + r2 + r3);
+                    double ratio1 = Math.Exp(time * s1) / (ratio1denom);
+                    double ratio2 = Math.Exp(time * s2) / (ratio2denom);
+                    double ratio3 = Math.Exp(time * s3) / (ratio3denom);
+                    rcResult = Vdiff * (ratio1 + ratio2 + ratio3);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("FilterOrderKey");
             }
-            return rcFilterResponse;
+            return rcResult;
         }
 
         private double CalculatePgaResponse(int _timeInPoints) {
@@ -321,9 +321,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             double preLastOut = output.AnalogOutput[4055].Item2;
             double lastOut = output.AnalogOutput.Last().Item2;
             if (lastOut <= preLastOut + Math.Abs(preLastOut) * 1 / 1000 && lastOut >= preLastOut - Math.Abs(preLastOut) * 1 / 1000) {
-                double diircNorm = output.InputStep.Last().Item2 / lastOut;
+                double normalizationRatio = output.InputStep.Last().Item2 / lastOut;
                 for (int i = 0; i < 4096; i++) {
-                    output.AnalogOutput[i] = new Tuple<double, double>(output.AnalogOutput[i].Item1, diircNorm * output.AnalogOutput[i].Item2);
+                    output.AnalogOutput[i] = new Tuple<double, double>(output.AnalogOutput[i].Item1, normalizationRatio * output.AnalogOutput[i].Item2);
                 }
             }
         }
@@ -343,16 +343,16 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             // The scan runs backwards to find the last point outside the band. If even the final
             // point is outside, the output has not settled, and NaN is reported.
             for (int i = 4095; i >= 0; i--) {
-                var ay = output.AnalogOutput[i].Item2;
-                var ax = output.AnalogOutput[i].Item1;
+                var value = output.AnalogOutput[i].Item2;
+                var time = output.AnalogOutput[i].Item1;
 
-                if (ay < minOK || ay > maxOK) {
+                if (value < minOK || value > maxOK) {
                     if (i == 4095) {
                         output.SettlingTime = double.NaN;
                         return;
                     }
                     else {
-                        output.SettlingTime = ax;
+                        output.SettlingTime = time;
                         return;
                     }
                 }
@@ -363,9 +363,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             // This is a nearest-point lookup with no interpolation, and it scans the whole list,
             // so each call is linear in the 4096 points.
             var closestPoint = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
-            var point = (_signal.IndexOf(closestPoint));
-            double valueAtTime = closestPoint.Item2;
-            return (valueAtTime);
+            return closestPoint.Item2;
         }
     }
 }

@@ -65,7 +65,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             numberOfFrames = (input.TimeDomainNumberOfFrames == 1 || input.TimeDomainNumberOfFrames == 2) ? input.TimeDomainNumberOfFrames : Math.Max(1, (int)(Math.Floor(outputDataRate / input.InputFrequency)));
             phaseDelayValue = (input.PhaseDelayCalibration == true) ? input.PhaseDelayRegister : 0;
             maxTimeOnScale = numberOfFrames / outputDataRate;
-            timeStep = maxTimeOnScale / (double)(4096 - 1);
+            timeStep = maxTimeOnScale / (4096 - 1);
             oversamplingPadding = input.OsPadding * (78.12 * 1E-9);
 
             output.InputSinewave = new List<Tuple<double, double>>();
@@ -77,11 +77,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
         private void CalculateAnalogDomain() {
             // The gain error is in 16-bit codes relative to half scale. Example: 32.768 codes
             // reduces the amplitude by 0.1%.
-            double beta = 1 - gainError / Math.Pow(2, 15);
+            double gainErrorFactor = 1 - gainError / Math.Pow(2, 15);
             double gain = transferFunction.CalculateAnalogGainResponseAtFrequency(input, input.InputFrequency);
             double phase = transferFunction.CalculateAnalogPhaseResponseAtFrequency(input, input.InputFrequency);
 
-            double theta = 0, sineWaveValue = 0, inputSignalValue = 0, inputSignalAmp, dcOffset = 0;
+            double time = 0, sineWaveValue = 0, analogOutputValue = 0, inputSignalAmp, dcOffset = 0;
 
             if (input.InputRangeType == RangeType.SEB || input.InputRangeType == RangeType.SEU) {
                 inputSignalAmp = input.VinpAmp;
@@ -94,17 +94,17 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             }
 
             for (int i = 0; i < 4096; i++) {
-                theta = i * timeStep;
-                sineWaveValue = inputSignalAmp * Math.Sin(2 * Math.PI * input.InputFrequency * theta) + dcOffset;
-                inputSignalValue = beta * inputSignalAmp * Math.Pow(10, (gain / 20)) * Math.Sin(2 * Math.PI * input.InputFrequency * theta + phase) + dcOffset;
+                time = i * timeStep;
+                sineWaveValue = inputSignalAmp * Math.Sin(2 * Math.PI * input.InputFrequency * time) + dcOffset;
+                analogOutputValue = gainErrorFactor * inputSignalAmp * Math.Pow(10, (gain / 20)) * Math.Sin(2 * Math.PI * input.InputFrequency * time + phase) + dcOffset;
 
-                output.InputSinewave.Add(new Tuple<double, double>(theta, sineWaveValue));
-                output.AnalogOutput.Add(new Tuple<double, double>(theta, inputSignalValue));
+                output.InputSinewave.Add(new Tuple<double, double>(time, sineWaveValue));
+                output.AnalogOutput.Add(new Tuple<double, double>(time, analogOutputValue));
             }
         }
 
         private void CalculateDigitalDomain() {
-            double max, approxTime, sampledValue;
+            double codeSum, approxTime, sampledValue;
             // The LSB is the full span 2·InputRange over 2^16 codes. Example: ±10 V gives about
             // 305 µV.
             double digitalStep = 2 * input.InputRange / Math.Pow(2, 16);
@@ -118,7 +118,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             var osdrPointsCounter = 0;
 
             for (var n = 0; n < numberOfFrames / everyPointToCalculate; n++) {
-                max = 0;
+                codeSum = 0;
                 if (numberOfFrames < 200) {
                     osdrPointsCounter = 0;
                     for (var m = 0; m < (input.OversamplingRatio + phaseDelayValue) / everyOsdrPointToCalculate; m++) {
@@ -131,7 +131,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                                 output.SamplingPoints.Add(new Tuple<double, double>(approxTime, outputValue));
                                 // The integer codes are summed so that the average below is taken
                                 // in code units before it is converted back to volts.
-                                max += (double)outValue;
+                                codeSum += outValue;
                                 osdrPointsCounter++;
                             }
                         }
@@ -144,7 +144,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     continue;
                 if (numberOfFrames < 200) {
                     // The cast truncates the average toward zero, not to the nearest code.
-                    outputValue = digitalStep * (int)(max / osdrPointsCounter);
+                    outputValue = digitalStep * (int)(codeSum / osdrPointsCounter);
                 }
                 else {
                     outputValue = GetApproxValueAtTime(output.AnalogOutput, approxTime);
@@ -167,9 +167,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
         private double GetApproxValueAtTime(List<Tuple<double, double>> _signal, double _time) {
             var closestPoint = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
-            var point = (_signal.IndexOf(closestPoint));
-            double valueAtTime = closestPoint.Item2;
-            return (valueAtTime);
+            return closestPoint.Item2;
         }
     }
 }

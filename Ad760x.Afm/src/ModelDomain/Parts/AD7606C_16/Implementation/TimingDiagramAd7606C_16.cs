@@ -388,15 +388,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     this.Data2Info += ")";
                 }
 
-                //Step 1
                 ConvstSamples[0] = 1;
                 if (phaseDelayRegister != 0)
                 {
-                    //Step 2
                     ConvstSamples[1] = phaseDelayRegister + 1;
-                    //Step 3
                     ConvstSamples[2] = (numberOfFrames == 2) ? phaseDelayRegister + 2 : 0;
-                    //Step 4
                     ConvstSamples[3] = (numberOfFrames == 2) ? 2 * phaseDelayRegister + 2 : 0;
                 }
                 else

@@ -21,8 +21,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
         private double firstOrderRcConstant;
 
-        private double secondOrderRcConstantLinear;
-        private double secondOrderRcConstantQuadratic;
+        private double secondOrderRcS2Coefficient;
+        private double secondOrderRcS1Coefficient;
 
         private double pgaCoeffA0;
         private double pgaCoeffK;
@@ -260,22 +260,22 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             switch (input.FilterOrder) {
                 case 0:
                     this.firstOrderRcConstant = 0;
-                    this.secondOrderRcConstantLinear = 0;
-                    this.secondOrderRcConstantQuadratic = 0;
+                    this.secondOrderRcS2Coefficient = 0;
+                    this.secondOrderRcS1Coefficient = 0;
                     break;
                 case 1:
                     // For first order this holds 1/(2RC), whereas the phase uses 2RC. Both give
                     // the same pole at f = 1/(4πRC).
                     this.firstOrderRcConstant = 1 / (2 * input.ResistorR1 * input.CapacitorC1);
-                    this.secondOrderRcConstantLinear = 0;
-                    this.secondOrderRcConstantQuadratic = 0;
+                    this.secondOrderRcS2Coefficient = 0;
+                    this.secondOrderRcS1Coefficient = 0;
                     break;
                 case 2:
                     this.firstOrderRcConstant = 0;
-                    // For second order the linear field is the s² coefficient and the quadratic
-                    // field is the s coefficient.
-                    this.secondOrderRcConstantLinear = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 * input.ResistorR2;
-                    this.secondOrderRcConstantQuadratic = 2 * input.ResistorR1 * input.CapacitorC1 + 2 * input.ResistorR1 * input.CapacitorC2 + 2 * input.ResistorR2 * input.CapacitorC2;
+                    // For second order the fields hold the s² and s coefficients of the RC
+                    // denominator.
+                    this.secondOrderRcS2Coefficient = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 * input.ResistorR2;
+                    this.secondOrderRcS1Coefficient = 2 * input.ResistorR1 * input.CapacitorC1 + 2 * input.ResistorR1 * input.CapacitorC2 + 2 * input.ResistorR2 * input.CapacitorC2;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("FilterOrder");
@@ -319,8 +319,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
                 case 2:
                     var x = Math.Pow(2 * Math.PI * _frequency, 2);
-                    var firstArgument = Math.Pow(1 - x * secondOrderRcConstantLinear, 2);
-                    var secondArgument = Math.Pow(2 * Math.PI * _frequency * this.secondOrderRcConstantQuadratic, 2);
+                    var firstArgument = Math.Pow(1 - x * secondOrderRcS2Coefficient, 2);
+                    var secondArgument = Math.Pow(2 * Math.PI * _frequency * this.secondOrderRcS1Coefficient, 2);
                     result = 1 / Math.Sqrt(firstArgument + secondArgument);
                     break;
 
@@ -369,8 +369,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 
                 case 2:
                     var x = Math.Pow(2 * Math.PI * _frequency, 2);
-                    firstArgument = -2 * Math.PI * _frequency * secondOrderRcConstantQuadratic;
-                    secondArgument = 1 - x * secondOrderRcConstantLinear;
+                    firstArgument = -2 * Math.PI * _frequency * secondOrderRcS1Coefficient;
+                    secondArgument = 1 - x * secondOrderRcS2Coefficient;
                     result = Math.Atan(firstArgument / secondArgument);
                     // Atan only covers ±π/2. Subtracting π keeps the second-order phase continuous
                     // past resonance, down toward -π.

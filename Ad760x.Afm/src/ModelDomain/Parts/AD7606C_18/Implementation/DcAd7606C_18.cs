@@ -123,25 +123,24 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
         /// </summary>
         public void CalculateOffsetReg()
         {
-            // halfTwo is the midscale of the offset register, which the signed correction is added
-            // onto.
-            var halfTwo = (int)Math.Pow(2, ConstantsAd7606C_18.offsetRegisterBits) / 2;
+            // The signed correction is added onto the midscale of the offset register.
+            var offsetRegisterMidpoint = (int)Math.Pow(2, ConstantsAd7606C_18.offsetRegisterBits) / 2;
             // The correction opposes the measured offset, expressed in LSBs and rounded to the
             // nearest whole code.
-            var twsCRegValue = (int)Math.Round((-1 * this.input.OffsetErrorValue) / this.output.LSB);
+            var offsetCorrectionCodes = (int)Math.Round((-1 * this.input.OffsetErrorValue) / this.output.LSB);
             // The stored value is clamped to 0 through 255, so a large offset saturates at the end
             // of the register range.
-            if (twsCRegValue + halfTwo > 255)
+            if (offsetCorrectionCodes + offsetRegisterMidpoint > 255)
             {
                 this.output.OffsetRegisterValue = 255;
             }
-            else if (twsCRegValue + halfTwo < 0)
+            else if (offsetCorrectionCodes + offsetRegisterMidpoint < 0)
             {
                 this.output.OffsetRegisterValue = 0;
             }
             else
             {
-                this.output.OffsetRegisterValue = twsCRegValue + halfTwo;
+                this.output.OffsetRegisterValue = offsetCorrectionCodes + offsetRegisterMidpoint;
             }
         }
 

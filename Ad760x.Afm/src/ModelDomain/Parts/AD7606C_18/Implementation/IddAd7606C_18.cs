@@ -37,14 +37,14 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
 
             this.output = new IddOutputs();
 
-            var convinu = this.input.CnvstFrequency;
+            var frameRate = this.input.CnvstFrequency;
             if (this.input.OsClockExternal)
             {
                 // With the oversampling clock external, the conversion time is 1 µs per extra
                 // oversample plus 0.55 µs, and the per-result rate drops by the ratio, e.g. a
                 // ratio of 4 gives 3.55 µs.
                 _conversionTime = (this.input.OversamplingRatio - 1) * 0.000001 + 0.00000055;
-                convinu = this.input.CnvstFrequency / this.input.OversamplingRatio;
+                frameRate = this.input.CnvstFrequency / this.input.OversamplingRatio;
             }
 
             double standbyTime;
@@ -53,21 +53,21 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                 standbyTime = 0.000001;
                 // Idle time is whatever remains of the period after converting and a 1 µs standby,
                 // and it goes negative when the period is too short.
-                var idleTime = (1.0 / convinu) - _conversionTime - standbyTime;
+                var idleTime = (1.0 / frameRate) - _conversionTime - standbyTime;
 
                 // Each current is a time-weighted average of the per-state currents over one
                 // conversion period.
-                this.output.Ivdd = ((0.0752 * _conversionTime) + (0.00813 * standbyTime) + (0.005 * idleTime)) / (1.0 / convinu);
-                this.output.Ivio = ((0.00327 * _conversionTime) + (0.00000305 * standbyTime) + (0.0000025 * idleTime)) / (1.0 / convinu);
+                this.output.Ivdd = ((0.0752 * _conversionTime) + (0.00813 * standbyTime) + (0.005 * idleTime)) / (1.0 / frameRate);
+                this.output.Ivio = ((0.00327 * _conversionTime) + (0.00000305 * standbyTime) + (0.0000025 * idleTime)) / (1.0 / frameRate);
             }
             else
             {
                 // Without autostandby, the device sits in the standby current for the whole period
                 // outside the conversion.
-                standbyTime = (1.0 / convinu) - _conversionTime;
+                standbyTime = (1.0 / frameRate) - _conversionTime;
 
-                this.output.Ivdd = ((0.0752 * _conversionTime) + (0.00813 * standbyTime)) / (1.0 / convinu);
-                this.output.Ivio = ((0.00327 * _conversionTime) + (0.00000305 * standbyTime)) / (1.0 / convinu);
+                this.output.Ivdd = ((0.0752 * _conversionTime) + (0.00813 * standbyTime)) / (1.0 / frameRate);
+                this.output.Ivio = ((0.00327 * _conversionTime) + (0.00000305 * standbyTime)) / (1.0 / frameRate);
             }
 
             this.output.Valid = true;

@@ -347,11 +347,11 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             // Point 4055 is 40 points before the end. If the curve is still within 1000 ppm of its
             // final value there, it is treated as settled, and the whole curve is rescaled so the
             // last point equals the step amplitude.
-            double maxTimeConstantPoint = output.AnalogOutput[4055].Item2;
+            double valueNearEnd = output.AnalogOutput[4055].Item2;
             double endOfScaleValue = output.AnalogOutput.Last().Item2;
 
             //this point shows us that we have time constant less than the end of scale
-            if (endOfScaleValue <= maxTimeConstantPoint + Math.Abs(maxTimeConstantPoint) * 0.001 && endOfScaleValue >= maxTimeConstantPoint - Math.Abs(maxTimeConstantPoint) * 0.001)
+            if (endOfScaleValue <= valueNearEnd + Math.Abs(valueNearEnd) * 0.001 && endOfScaleValue >= valueNearEnd - Math.Abs(valueNearEnd) * 0.001)
             {
                 //this means that we need more than 4096 points to see the full response and the ratio differs from ideal response by 1000ppm
                 gain = output.InputStep.Last().Item2 / endOfScaleValue;

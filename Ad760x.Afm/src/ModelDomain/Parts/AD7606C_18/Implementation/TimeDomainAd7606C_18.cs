@@ -114,7 +114,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
         private void CalculateDigitalDomain()
         {
             // LSB size = 2·range / 2^18. For a 10 V range this is about 76.3 µV.
-            double V = (2 * input.InputRange / Math.Pow(2, 18));
+            double lsb = (2 * input.InputRange / Math.Pow(2, 18));
             double avgResult;
             int outputSample;
             double correctedOutputSample;
@@ -154,8 +154,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                             if (precisionFactorClks * k > phaseDelayValue - 1) //due to phase delay
                             {
                                 inputSample = GetApproxValueAtTime(output.AnalogOutput, time);
-                                outputSample = (int)Math.Round(inputSample / V);
-                                correctedOutputSample = V * outputSample;
+                                outputSample = (int)Math.Round(inputSample / lsb);
+                                correctedOutputSample = lsb * outputSample;
                                 output.SamplingPoints
                                     .Add(new Tuple<double, double>(
                                         time, correctedOutputSample));
@@ -173,7 +173,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                     continue;
                 double analogOutputResult;
                 if (numberOfFrames < 200)
-                    analogOutputResult = V * (int)(avgResult / sampleCounter);
+                    analogOutputResult = lsb * (int)(avgResult / sampleCounter);
                 else
                     analogOutputResult = GetApproxValueAtTime(
                         output.AnalogOutput,

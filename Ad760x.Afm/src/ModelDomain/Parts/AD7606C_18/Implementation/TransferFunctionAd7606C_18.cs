@@ -15,8 +15,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
         private TransferFunctionOutputs output;
 
         private double firstOrderRcConstant;
-        private double secondOrderRcConstantLinear;
-        private double secondOrderRcConstantQuadratic;
+        private double secondOrderRcS2Coefficient;
+        private double secondOrderRcS1Coefficient;
         private double pgaCoeffA0;
         private double pgaCoeffK;
 
@@ -133,12 +133,12 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             // because the loop stops before reaching the upper end.
             var stepSize = (higher - lower) / defSizeOfFrequencyList;
 
-            var i = lower;
+            var logFrequency = lower;
 
             for (var n = 0; n < defSizeOfFrequencyList; n++)
             {
-                this.frequency.Add(Math.Pow(10, i));
-                i += stepSize;
+                this.frequency.Add(Math.Pow(10, logFrequency));
+                logFrequency += stepSize;
             }
         }
 
@@ -203,20 +203,20 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             var timedelayAtFrequency = 0.0;
             var analogFilterPhase = 0.0;
             var pgaPhase = 0.0;
-            double timeConstant;
-            double DFPfilengthEnd;
+            double dspStart;
+            double dspEnd;
 
             if (this.input.OsClockExternal)
             {
-                timeConstant = this.input.PhaseDelayRegister * (1.0 / this.input.CnvstFrequency);
-                DFPfilengthEnd = timeConstant + (1.0 / this.input.CnvstFrequency * (this.input.OversamplingRatio - 1));
+                dspStart = this.input.PhaseDelayRegister * (1.0 / this.input.CnvstFrequency);
+                dspEnd = dspStart + (1.0 / this.input.CnvstFrequency * (this.input.OversamplingRatio - 1));
             }
             else
             {
-                timeConstant = this.input.PhaseDelayRegister * 1.0e-06;
+                dspStart = this.input.PhaseDelayRegister * 1.0e-06;
                 // The averaging window ends after ratio-1 padded cycles; half of its start plus
                 // end, added below, is the centre of the averaging window.
-                DFPfilengthEnd = timeConstant + (1.00e-6 * (this.input.OversamplingRatio - 1)) + ((this.input.OversamplingRatio - 1) * (this.input.PhaseDelayCalibration ? 0 : this.input.OsPadding) * 0.07812e-6);
+                dspEnd = dspStart + (1.00e-6 * (this.input.OversamplingRatio - 1)) + ((this.input.OversamplingRatio - 1) * (this.input.PhaseDelayCalibration ? 0 : this.input.OsPadding) * 0.07812e-6);
             }
 
             this.CalculateCoefficients();
@@ -232,7 +232,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
 
                 // Group delay is -phase divided by angular frequency, plus the averaging-window
                 // midpoint.
-                timedelayAtFrequency = (-1 * phaseAtFrequency / (2 * Math.PI * eachFrequency)) + ((timeConstant + DFPfilengthEnd) / 2);
+                timedelayAtFrequency = (-1 * phaseAtFrequency / (2 * Math.PI * eachFrequency)) + ((dspStart + dspEnd) / 2);
                 timeDelay.Add(new Tuple<double, double>(eachFrequency, timedelayAtFrequency));
             }
 
@@ -243,7 +243,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             pgaPhase = this.GetPgaPhase(this.input.InputFrequency);
             this.output.PhaseDelayAtInputFrequency = analogFilterPhase + pgaPhase;
             timedelayAtFrequency = (-1 * this.output.PhaseDelayAtInputFrequency) / (2 * Math.PI * this.input.InputFrequency);
-            this.output.TimeDelayAtInputFrequency = timedelayAtFrequency + ((timeConstant + DFPfilengthEnd) / 2);
+            this.output.TimeDelayAtInputFrequency = timedelayAtFrequency + ((dspStart + dspEnd) / 2);
         }
 
         private void CalculateCoefficients()
@@ -254,8 +254,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                     {
                         // No filter.
                         firstOrderRcConstant = 0;
-                        secondOrderRcConstantLinear = 0;
-                        secondOrderRcConstantQuadratic = 0;
+                        secondOrderRcS2Coefficient = 0;
+                        secondOrderRcS1Coefficient = 0;
                         break;
                     }
 
@@ -264,8 +264,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                         // A first-order stage stores 1/(2*R1*C1), so the gain below uses a corner
                         // of 1/(2*R*C) in rad/s, i.e. an effective RC of 2*R1*C1.
                         firstOrderRcConstant = 1 / (2 * this.input.ResistorR1 * this.input.CapacitorC1);
-                        secondOrderRcConstantLinear = 0;
-                        secondOrderRcConstantQuadratic = 0;
+                        secondOrderRcS2Coefficient = 0;
+                        secondOrderRcS1Coefficient = 0;
 
                         break;
                     }
@@ -273,8 +273,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                 case 2:
                     {
                         firstOrderRcConstant = 0;
-                        secondOrderRcConstantLinear = 4 * this.input.CapacitorC1 * this.input.CapacitorC2 * this.input.ResistorR1 * this.input.ResistorR2;
-                        secondOrderRcConstantQuadratic = (2 * this.input.ResistorR1 * this.input.CapacitorC1) + (2 * this.input.ResistorR1 * this.input.CapacitorC2) + (2 * this.input.ResistorR2 * this.input.CapacitorC2);
+                        secondOrderRcS2Coefficient = 4 * this.input.CapacitorC1 * this.input.CapacitorC2 * this.input.ResistorR1 * this.input.ResistorR2;
+                        secondOrderRcS1Coefficient = (2 * this.input.ResistorR1 * this.input.CapacitorC1) + (2 * this.input.ResistorR1 * this.input.CapacitorC2) + (2 * this.input.ResistorR2 * this.input.CapacitorC2);
 
                         break;
                     }
@@ -331,9 +331,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
 
                 case 2:
                     {
-                        var dividingConstPartFrLinear = Math.Pow(2 * Math.PI * _frequency, 2);
-                        var firstResPart = Math.Pow(1 - (dividingConstPartFrLinear * this.secondOrderRcConstantLinear), 2);
-                        var secondResPart = Math.Pow(2 * Math.PI * _frequency * this.secondOrderRcConstantQuadratic, 2);
+                        var omegaSquared = Math.Pow(2 * Math.PI * _frequency, 2);
+                        var firstResPart = Math.Pow(1 - (omegaSquared * this.secondOrderRcS2Coefficient), 2);
+                        var secondResPart = Math.Pow(2 * Math.PI * _frequency * this.secondOrderRcS1Coefficient, 2);
                         gain = 1.0 / Math.Sqrt(firstResPart + secondResPart);
 
                         break;
@@ -365,9 +365,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             // Sinc-like response of averaging ratio samples at the sampling rate; it gives 0/0
             // (NaN) where the sine in the denominator is zero, i.e. at multiples of the sampling
             // rate.
-            var dividePart = Math.Sin(_frequency * Math.PI * this.input.OversamplingRatio / this.input.SamplingFrequency);
-            var dividend = this.input.OversamplingRatio * Math.Sin(_frequency * Math.PI / this.input.SamplingFrequency);
-            gain = dividePart / dividend;
+            var numerator = Math.Sin(_frequency * Math.PI * this.input.OversamplingRatio / this.input.SamplingFrequency);
+            var denominator = this.input.OversamplingRatio * Math.Sin(_frequency * Math.PI / this.input.SamplingFrequency);
+            gain = numerator / denominator;
 
             return gain;
         }
@@ -393,10 +393,10 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
 
                 case 2:
                     {
-                        var linear = Math.Pow(2 * Math.PI * _frequency, 2);
-                        var quad = -2 * Math.PI * _frequency * this.secondOrderRcConstantQuadratic;
-                        var linSub = 1 - (linear * this.secondOrderRcConstantLinear);
-                        phase = Math.Atan(quad / linSub);
+                        var omegaSquared = Math.Pow(2 * Math.PI * _frequency, 2);
+                        var numerator = -2 * Math.PI * _frequency * this.secondOrderRcS1Coefficient;
+                        var denominator = 1 - (omegaSquared * this.secondOrderRcS2Coefficient);
+                        phase = Math.Atan(numerator / denominator);
 
                         // Atan only returns values within ±90 degrees, so once past resonance the
                         // second-order phase is shifted by -pi to stay continuous.

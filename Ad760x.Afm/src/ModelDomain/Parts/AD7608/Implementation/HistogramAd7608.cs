@@ -73,7 +73,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             // Declarations
             int outputCodeDecimalValue;
             double inputBeforeGain;
-            double inputAborder, inputBorder;
+            double noiseMean, noiseSigma;
             double codeSum;
 
             // Create gaussian normal distribution with noise sigma and mean of the input at the adc input terminal
@@ -86,14 +86,14 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             {
                 // In the SEU range type the same input covers twice the internal span, so the mean
                 // is doubled.
-                inputAborder = inputBeforeGain * gain * 2;
+                noiseMean = inputBeforeGain * gain * 2;
             }
             else
             {
-                inputAborder = inputBeforeGain * gain;
+                noiseMean = inputBeforeGain * gain;
             }
             // The overall noise is used directly as sigma in volts at the converter.
-            inputBorder = overallNoise;
+            noiseSigma = overallNoise;
 
             // Find scale of the input x axis
             if (Math.Abs(inputBeforeGain) < 0.000001)
@@ -113,7 +113,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             //// Calculate codes
             for (var i = 0; i < NumberOfSamples; i++)
             {
-                var vint = GenerateNoise(inputAborder, inputBorder, rand);
+                var vint = GenerateNoise(noiseMean, noiseSigma, rand);
                 // Round to the nearest internal code. A sample at 1.4 LSB becomes code 1.
                 outputCodeDecimalValue = (int) Math.Round((vint / lsbAtComp));
 

@@ -231,24 +231,24 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             }
             else if (input.FilterOrder == 2)
             {
-                var aq = 4 * input.CapacitorC1 * input.ResistorR1 * input.CapacitorC2 * input.ResistorR2;
-                var aO = 2 * input.CapacitorC2 * input.ResistorR2 +
+                var a = 4 * input.CapacitorC1 * input.ResistorR1 * input.CapacitorC2 * input.ResistorR2;
+                var b = 2 * input.CapacitorC2 * input.ResistorR2 +
                          2 * input.CapacitorC1 * input.ResistorR1 +
                          2 * input.CapacitorC2 * input.ResistorR1;
-                double aP = 1;
+                double c = 1;
                 s1 = 0;
                 // Poles of the second-order RC network. s1 = 0 is the step term, and s2 and s3 are
-                // the roots of aq*s^2 + aO*s + 1.
-                s2 = (-aO + Math.Sqrt(Math.Pow(aO, 2) - (4 * aq * aP))) / (2 * aq);
-                s3 = (-aO - Math.Sqrt(Math.Pow(aO, 2) - (4 * aq * aP))) / (2 * aq);
+                // the roots of a*s^2 + b*s + 1.
+                s2 = (-b + Math.Sqrt(Math.Pow(b, 2) - (4 * a * c))) / (2 * a);
+                s3 = (-b - Math.Sqrt(Math.Pow(b, 2) - (4 * a * c))) / (2 * a);
 
                 // These are derivative residue denominators for partial-fraction inversion of the
                 // step response.
-                ratio1denom = (Math.Pow(s1, 2) * 3 * aq) + (2 * aO * s1) + 1;
-                ratio2denom = (Math.Pow(s2, 2) * 3 * aq) + (2 * aO * s2) + 1;
-                ratio3denom = (Math.Pow(s3, 2) * 3 * aq) + (2 * aO * s3) + 1;
+                ratio1denom = (Math.Pow(s1, 2) * 3 * a) + (2 * b * s1) + 1;
+                ratio2denom = (Math.Pow(s2, 2) * 3 * a) + (2 * b * s2) + 1;
+                ratio3denom = (Math.Pow(s3, 2) * 3 * a) + (2 * b * s3) + 1;
 
-                chartTimeConstant = 1.5 * aO;
+                chartTimeConstant = 1.5 * b;
             }
             else
             {
@@ -389,9 +389,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             // Nearest-sample lookup by linear scan, with no interpolation. On ties the later point
             // is kept.
             var closestPoint = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
-            var index = _signal.IndexOf(closestPoint);
-            var returnedVal = closestPoint.Item2;
-            return returnedVal;
+            return closestPoint.Item2;
         }
     }
 }

@@ -171,9 +171,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
         private double GetApproxValueAtTime(List<Tuple<double, double>> _signal, double _time)
         {
             var closestPoint = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
-            var index = _signal.IndexOf(closestPoint);
-            var returnedVal = closestPoint.Item2;
-            return returnedVal;
+            return closestPoint.Item2;
         }
     }
 }

@@ -17,8 +17,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
         private ConfigInputs input;
         private TransferFunctionOutputs output;
         private double firstOrderRcConstant;
-        private double secondOrderRcConstantLinear;
-        private double secondOrderRcConstantQuadratic;
+        private double secondOrderRcS2Coefficient;
+        private double secondOrderRcS1Coefficient;
         private List<double> frequency;
         private double pgaCoeffB0;
         private double pgaCoeffB1;
@@ -197,7 +197,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             double pgaPhase = 0;
             // Time spent on the extra oversampled conversions, 5 µs each; half of it is added to
             // the group delay below.
-            double convstPulseWidthHalf = 5e-6 * (input.OversamplingRatio - 1);
+            double oversamplingSpan = 5e-6 * (input.OversamplingRatio - 1);
             double timeResponse = 0;
 
             CalculateCoefficients();
@@ -214,7 +214,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
                 fullPhaseResponse.Add(new Tuple<double, double>(currentFrequency, analogFilterPhase + pgaPhase));
                 // Phase delay in seconds: -phase / (2πf). At 1 kHz, a phase of -0.0628 rad gives
                 // 10 µs.
-                timeResponse = -1 * phaseResponse / (2 * Math.PI * currentFrequency) + convstPulseWidthHalf / 2;
+                timeResponse = -1 * phaseResponse / (2 * Math.PI * currentFrequency) + oversamplingSpan / 2;
                 fullTimeResponse.Add(new Tuple<double, double>(currentFrequency, timeResponse));
             }
 
@@ -226,7 +226,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
 
             output.PhaseDelayAtInputFrequency = analogFilterPhase + pgaPhase;
             timeResponse = -1 * output.PhaseDelayAtInputFrequency / (2 * Math.PI * input.InputFrequency);
-            output.TimeDelayAtInputFrequency = timeResponse + convstPulseWidthHalf / 2;
+            output.TimeDelayAtInputFrequency = timeResponse + oversamplingSpan / 2;
         }
 
         private void CalculateCoefficients()
@@ -235,20 +235,20 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
             {
                 case 0:
                     firstOrderRcConstant = 0;
-                    secondOrderRcConstantLinear = 0;
-                    secondOrderRcConstantQuadratic = 0;
+                    secondOrderRcS2Coefficient = 0;
+                    secondOrderRcS1Coefficient = 0;
                     break;
                 case 1:
                     // Stores 1/(2·R1·C1), which makes the first-order corner 1/(2π·R1·C1) once the
                     // gain formula multiplies by 2πf.
                     firstOrderRcConstant = 1 / (2 * input.ResistorR1 * input.CapacitorC1);
-                    secondOrderRcConstantLinear = 0;
-                    secondOrderRcConstantQuadratic = 0;
+                    secondOrderRcS2Coefficient = 0;
+                    secondOrderRcS1Coefficient = 0;
                     break;
                 case 2:
                     firstOrderRcConstant = 0;
-                    secondOrderRcConstantLinear = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 * input.ResistorR2;
-                    secondOrderRcConstantQuadratic = 2 * input.ResistorR1 * input.CapacitorC1 + 2 * input.ResistorR1 * input.CapacitorC2 + 2 * input.ResistorR2 * input.CapacitorC2;
+                    secondOrderRcS2Coefficient = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 * input.ResistorR2;
+                    secondOrderRcS1Coefficient = 2 * input.ResistorR1 * input.CapacitorC1 + 2 * input.ResistorR1 * input.CapacitorC2 + 2 * input.ResistorR2 * input.CapacitorC2;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("FilterOrder");
@@ -297,8 +297,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
                     break;
                 case 2:
                     first = Math.Pow(2 * Math.PI * _frequency, 2);
-                    second = Math.Pow(1 - first * secondOrderRcConstantLinear, 2);
-                    third = Math.Pow(2 * Math.PI * _frequency * secondOrderRcConstantQuadratic, 2);
+                    second = Math.Pow(1 - first * secondOrderRcS2Coefficient, 2);
+                    third = Math.Pow(2 * Math.PI * _frequency * secondOrderRcS1Coefficient, 2);
                     gain = 1 / Math.Sqrt(second + third);
                     break;
                 default:
@@ -351,8 +351,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7608.Implementation
                 case 2:
                     var twoSquarePiF = Math.Pow(2 * Math.PI * _frequency, 2);
 
-                    var num = -1 * 2 * Math.PI * _frequency * secondOrderRcConstantQuadratic;
-                    var den = 1 - twoSquarePiF * secondOrderRcConstantLinear;
+                    var num = -1 * 2 * Math.PI * _frequency * secondOrderRcS1Coefficient;
+                    var den = 1 - twoSquarePiF * secondOrderRcS2Coefficient;
 
                     phase = Math.Atan(num / den);
 

@@ -84,7 +84,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
         private void CalculateStepResponse(double _vdiff)
         {
-            double pgaOutputPrevious = 0;
+            double pgaOutput = 0;
 
             for (int i = 0; i < 4096; i++)
             {
@@ -100,9 +100,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                     output.InputStep.Add(new Tuple<double, double>(currentTime, 0));
 
                 rcFilterResponse[i] = CalculateRcFilterResponse(i, _vdiff);
-                pgaOutputPrevious = CalculatePgaResponse(i);
+                pgaOutput = CalculatePgaResponse(i);
 
-                output.AnalogOutput.Add(new Tuple<double, double>(currentTime, pgaOutputPrevious));
+                output.AnalogOutput.Add(new Tuple<double, double>(currentTime, pgaOutput));
             }
 
             NormalizePgaResponse();
@@ -378,14 +378,13 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
         private double GetApproxValueAtTime(List<Tuple<double, double>> _signal, double _time)
         {
-            double time;
+            double value;
             // Does a linear search for the nearest time and picks the point, with no
             // interpolation, so each call costs O(n).
-            Tuple<double, double> closestTime = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
-            int closestTimeIndex = _signal.IndexOf(closestTime);
-            time = closestTime.Item2;
+            Tuple<double, double> closestPoint = _signal.Aggregate((x, y) => Math.Abs(x.Item1 - _time) < Math.Abs(y.Item1 - _time) ? x : y);
+            value = closestPoint.Item2;
 
-            return time;
+            return value;
         }
     }
 }

@@ -115,7 +115,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             //Get position corresponding to 4096 points. At 5kHz frequency and a ratio of 8X, we will have 200000/5000=40 frames
             //40 frames*8=320 conversion cycles. Total points possible is 4096. So, at the given parameters, we have the 320 values that are mapped to 262144 (320*819.2=262144)
             double quantizationLevel = (2 * input.InputRange) / Math.Pow(2, 18);
-            double value;
+            double sampleTime;
             double digitalApproximateValue, digitalActualValue;
             double sum; 
 
@@ -144,16 +144,16 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                     sampleNumber = 0;
                     for (int m = 0; m < input.OversamplingRatio / decimatedOversampling; m++)
                     {
-                        value = (frameNumber * (1 / outputDataRate)) + (decimatedOversampling * m) * oversamplingTime; //get the time of every sinewave sample.
+                        sampleTime = (frameNumber * (1 / outputDataRate)) + (decimatedOversampling * m) * oversamplingTime; //get the time of every sinewave sample.
                         // Samples outside the simulated analog window are skipped, because the
                         // nearest-point lookup would otherwise return an edge value.
-                        if (value >= output.AnalogOutput.First().Item1 && value < output.AnalogOutput.Last().Item1)
+                        if (sampleTime >= output.AnalogOutput.First().Item1 && sampleTime < output.AnalogOutput.Last().Item1)
                         {
-                            digitalApproximateValue = GetApproxValueAtTime(output.AnalogOutput, value);
+                            digitalApproximateValue = GetApproxValueAtTime(output.AnalogOutput, sampleTime);
                             
                             digitalActualValue = Math.Round(digitalApproximateValue/quantizationLevel);
                             
-                            output.SamplingPoints.Add(new Tuple<double, double>(value, quantizationLevel * digitalActualValue));
+                            output.SamplingPoints.Add(new Tuple<double, double>(sampleTime, quantizationLevel * digitalActualValue));
                             sum += (int)digitalActualValue;
                             sampleNumber++;
                         }
@@ -161,7 +161,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                 }
 
                 //time at the scope
-                value = (decimatedConversionCycles * frameNumber) * (1 / outputDataRate) + conversionTime;
+                sampleTime = (decimatedConversionCycles * frameNumber) * (1 / outputDataRate) + conversionTime;
                 
                 if (numberOfFrames < 200)
                 {
@@ -173,7 +173,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                 {
                     // With 200 or more frames, no oversampled points were built, so the analog
                     // value at the output time is used directly.
-                    outputValue = GetApproxValueAtTime(output.AnalogOutput, value); //taking a straight value.. 
+                    outputValue = GetApproxValueAtTime(output.AnalogOutput, sampleTime); //taking a straight value.. 
                 }
 
                 //Plot points on fixed range      
@@ -182,7 +182,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                 else if(outputValue < -1 * input.InputRange)
                     outputValue = -1 * input.InputRange;
 
-                output.DigitalOutputPoints.Add(new Tuple<double, double>(value, outputValue));
+                output.DigitalOutputPoints.Add(new Tuple<double, double>(sampleTime, outputValue));
 
             }
          

@@ -19,9 +19,9 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
       
         //Calculation variables     
         double firstOrderRcConstant;
-        double secondOrderRcConstantLinear;
+        double secondOrderRcS2Coefficient;
 
-        double secondOrderRcConstantQuadratic;
+        double secondOrderRcS1Coefficient;
         List<double> frequency;
         double pgaCoeffB0;
         double pgaCoeffB1;
@@ -210,8 +210,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
         void GetFullPhaseResponse()
         {
-            List<Tuple<double, double>> analogFilterPhase = new List<Tuple<double, double>>();
-            List<Tuple<double, double>> pgaPhase = new List<Tuple<double, double>>();
+            List<Tuple<double, double>> phaseResponse = new List<Tuple<double, double>>();
+            List<Tuple<double, double>> timeDelayList = new List<Tuple<double, double>>();
 
             double finalAnalogFilter = 0;
             double finalPga = 0;
@@ -219,7 +219,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             // The averaging filter adds half of its span as delay. For a ratio of 8, the span is 5
             // µs × 7 = 35 µs, which adds 17.5 µs.
             double t = 5*Math.Pow(10,-6) * (input.OversamplingRatio - 1);
-            double phaseDelay = 0;
+            double timeDelay = 0;
 
             CalculateCoefficients();
             double computeFrequency = 0;
@@ -233,23 +233,23 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
 
                 totalPhase = finalAnalogFilter + finalPga;
 
-                analogFilterPhase.Add(new Tuple<double, double>(computeFrequency, finalAnalogFilter + finalPga));
+                phaseResponse.Add(new Tuple<double, double>(computeFrequency, finalAnalogFilter + finalPga));
                 // Group delay is approximated as -phase / ω, plus the averaging delay.
-                phaseDelay = (-1 * totalPhase / (2 * Math.PI * computeFrequency)) + (t / 2);
-                pgaPhase.Add(new Tuple<double, double>(computeFrequency, phaseDelay));
+                timeDelay = (-1 * totalPhase / (2 * Math.PI * computeFrequency)) + (t / 2);
+                timeDelayList.Add(new Tuple<double, double>(computeFrequency, timeDelay));
 
             }          
 
-            output.PhaseDelay = analogFilterPhase;
-            output.TimeDelay = pgaPhase;
+            output.PhaseDelay = phaseResponse;
+            output.TimeDelay = timeDelayList;
 
             //AT INPUT FREQUENCY
             finalAnalogFilter = GetAnalogFilterPhase(input.InputFrequency);
             finalPga = GetPgaPhase(input.InputFrequency);
 
             output.PhaseDelayAtInputFrequency = finalAnalogFilter + finalPga;
-            phaseDelay = (-1 * output.PhaseDelayAtInputFrequency / (2 * Math.PI * input.InputFrequency));
-            output.TimeDelayAtInputFrequency = phaseDelay + (t / 2);
+            timeDelay = (-1 * output.PhaseDelayAtInputFrequency / (2 * Math.PI * input.InputFrequency));
+            output.TimeDelayAtInputFrequency = timeDelay + (t / 2);
         }
 
         void CalculateCoefficients()
@@ -258,22 +258,22 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
             {
                 case 0:
                     firstOrderRcConstant = 0;
-                    secondOrderRcConstantLinear = 0;
-                    secondOrderRcConstantQuadratic = 0;
+                    secondOrderRcS2Coefficient = 0;
+                    secondOrderRcS1Coefficient = 0;
                     break;
                 case 1:
                     // Despite its name, this holds 1 / (2·R1·C1). The gain formula divides ω by
                     // it, which gives ω·2RC.
                     firstOrderRcConstant = 1 / (2 * input.ResistorR1 * input.CapacitorC1);
-                    secondOrderRcConstantLinear = 0;
-                    secondOrderRcConstantQuadratic = 0;                    
+                    secondOrderRcS2Coefficient = 0;
+                    secondOrderRcS1Coefficient = 0;                    
                     break;
                 case 2:
                     firstOrderRcConstant = 0;
-                    // These are the ω² and ω coefficients of the second-order RC denominator: 1 -
-                    // ω²·linear + jω·quadratic.
-                    secondOrderRcConstantLinear = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 * input.ResistorR2;
-                    secondOrderRcConstantQuadratic = 2 * input.ResistorR1 * input.CapacitorC1 + 2 * input.ResistorR1 * input.CapacitorC2 + 2 * input.ResistorR2 * input.CapacitorC2;
+                    // These are the s² and s coefficients of the second-order RC denominator: 1 -
+                    // ω²·s2Coefficient + jω·s1Coefficient.
+                    secondOrderRcS2Coefficient = 4 * input.CapacitorC1 * input.CapacitorC2 * input.ResistorR1 * input.ResistorR2;
+                    secondOrderRcS1Coefficient = 2 * input.ResistorR1 * input.CapacitorC1 + 2 * input.ResistorR1 * input.CapacitorC2 + 2 * input.ResistorR2 * input.CapacitorC2;
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("FilterOrder");
@@ -335,8 +335,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                     double omega = Math.Pow(2 * Math.PI * _frequency, 2);
                     // This is the magnitude of 1 / (1 - ω²a + jωb): the real part and the
                     // imaginary part are squared and summed.
-                    double temp1 = Math.Pow(1 - omega * secondOrderRcConstantLinear, 2); //Real number squared
-                    double temp2 = Math.Pow(2 * Math.PI * _frequency * secondOrderRcConstantQuadratic, 2); //Imaginary number (quadratic omega) squared
+                    double temp1 = Math.Pow(1 - omega * secondOrderRcS2Coefficient, 2); //Real number squared
+                    double temp2 = Math.Pow(2 * Math.PI * _frequency * secondOrderRcS1Coefficient, 2); //Imaginary number squared
                     analogFilterResult = 1 / Math.Sqrt(temp1 + temp2); //r-c constant equal to the length of complex number from origin.
                     break;
 
@@ -391,8 +391,8 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7609.Implementation
                 case 2:
                     //Matlab gives this form.
                     double omega = Math.Pow(2 * Math.PI * _frequency, 2);
-                    double num = -1 * (2 * Math.PI * _frequency * secondOrderRcConstantQuadratic);
-                    double den = 1 - (omega * secondOrderRcConstantLinear);
+                    double num = -1 * (2 * Math.PI * _frequency * secondOrderRcS1Coefficient);
+                    double den = 1 - (omega * secondOrderRcS2Coefficient);
                     analogFilterPhase = Math.Atan((num / den));
                     // Atan only returns values in (-π/2, π/2). When the denominator turns negative
                     // past resonance, the phase is moved down by π to keep it continuous and
