@@ -42,7 +42,7 @@ namespace Ad760x.RegisterMapUi
                 ImportOverSamplingRatioAD4858();
                 ImportOffsetErrorAD4858();
                 ImportGainErrorAD4858();
-                ImportPhaseErrorAD4858();
+                ImportPhaseDelayAD4858();
                 ImportPacketAD4858();
             }
             else
@@ -583,9 +583,9 @@ namespace Ad760x.RegisterMapUi
                                 // ToString("X") prints without leading zeros, so the length of the
                                 // string depends on the value. ParseSlice turns that variable
                                 // length into the right digits for this slice.
-                                string sliceSting = ParseSlice(targetBitField.BitField.Slices.ElementAt(sliceIndex).Name, outputs.DC.OffsetRegisterValue.ToString("X"));
+                                string sliceString = ParseSlice(targetBitField.BitField.Slices.ElementAt(sliceIndex).Name, outputs.DC.OffsetRegisterValue.ToString("X"));
 
-                                int targetValue = int.Parse(sliceSting, System.Globalization.NumberStyles.HexNumber);
+                                int targetValue = int.Parse(sliceString, System.Globalization.NumberStyles.HexNumber);
                                 // The slice is written and the field is reported only when the
                                 // slice data differs, so a field reached through three registers
                                 // can show up in the report as many as three times.
@@ -593,7 +593,7 @@ namespace Ad760x.RegisterMapUi
                                 {
                                     targetBitField.BitField.Slices.ElementAt(sliceIndex).Data = targetValue;
                                     report += targetBitField.BitField.Name.ToUpper() + ", ";
-                                    SetValueToBitSlice(targetBitField, sliceSting);
+                                    SetValueToBitSlice(targetBitField, sliceString);
                                 }
                             }
 
@@ -646,14 +646,14 @@ namespace Ad760x.RegisterMapUi
                         for (int sliceIndex = 0; sliceIndex < targetBitField.BitField.Slices.Count(); sliceIndex++)
                             if (targetBitField.BitField.Slices.ElementAt(sliceIndex).TargetBinding.Element.Name == bitField.Item1)
                             {
-                                string sliceSting = ParseSlice(targetBitField.BitField.Slices.ElementAt(sliceIndex).Name, outputs.DC.GainRegisterValue.ToString("X"));
+                                string sliceString = ParseSlice(targetBitField.BitField.Slices.ElementAt(sliceIndex).Name, outputs.DC.GainRegisterValue.ToString("X"));
 
-                                int targetValue = int.Parse(sliceSting, System.Globalization.NumberStyles.HexNumber);
+                                int targetValue = int.Parse(sliceString, System.Globalization.NumberStyles.HexNumber);
                                 if (targetBitField.BitField.Slices.ElementAt(sliceIndex).Data != targetValue)
                                 {
                                     targetBitField.BitField.Slices.ElementAt(sliceIndex).Data = targetValue;
                                     report += targetBitField.BitField.Name.ToUpper() + ", ";
-                                    SetValueToBitSlice(targetBitField, sliceSting);
+                                    SetValueToBitSlice(targetBitField, sliceString);
                                 }
                             }
 
@@ -662,7 +662,7 @@ namespace Ad760x.RegisterMapUi
             }
         }
 
-        private void ImportPhaseErrorAD4858()
+        private void ImportPhaseDelayAD4858()
         {
             //Phase Error Channel
             List<Tuple<string, string>> bitFields = new List<Tuple<string, string>>()
@@ -708,14 +708,14 @@ namespace Ad760x.RegisterMapUi
                         for (int sliceIndex = 0; sliceIndex < targetBitField.BitField.Slices.Count(); sliceIndex++)
                             if (targetBitField.BitField.Slices.ElementAt(sliceIndex).TargetBinding.Element.Name == bitField.Item1)
                             {
-                                string sliceSting = ParseSlice(targetBitField.BitField.Slices.ElementAt(sliceIndex).Name, outputs.TransferFunction.PhaseDelayRegister.ToString("X"));
+                                string sliceString = ParseSlice(targetBitField.BitField.Slices.ElementAt(sliceIndex).Name, outputs.TransferFunction.PhaseDelayRegister.ToString("X"));
 
-                                int targetValue = int.Parse(sliceSting, System.Globalization.NumberStyles.HexNumber);
+                                int targetValue = int.Parse(sliceString, System.Globalization.NumberStyles.HexNumber);
                                 if (targetBitField.BitField.Slices.ElementAt(sliceIndex).Data != targetValue)
                                 {
                                     targetBitField.BitField.Slices.ElementAt(sliceIndex).Data = targetValue;
                                     report += targetBitField.BitField.Name.ToUpper() + ", ";
-                                    SetValueToBitSlice(targetBitField, sliceSting);
+                                    SetValueToBitSlice(targetBitField, sliceString);
                                 }
                             }
                     }
@@ -725,38 +725,37 @@ namespace Ad760x.RegisterMapUi
         
         /// <summary>
         /// Takes the hex digits of the field's slice named like "X[msb:lsb]" from a hex string.
-        /// Example: BitValue "12345" and slice "X[15:8]" give a width of 8/4 = 2 digits and a shift
+        /// Example: _hexValue "12345" and slice "X[15:8]" give a width of 8/4 = 2 digits and a shift
         /// of 5 - 2 - 8/4 = 1, so the result is "23". The bit positions are treated as whole hex
         /// digits, so the msb and lsb must fall on 4-bit boundaries for the count to be exact.
         /// </summary>
-        private string ParseSlice(string SliceName, string BitValue)
+        private string ParseSlice(string SliceName, string _hexValue)
         {
-            int firstParentesisIndex = SliceName.IndexOf('[');
+            int openBracketIndex = SliceName.IndexOf('[');
             int colonIndex = SliceName.IndexOf(':');
-            int lastParentesisIndex = SliceName.IndexOf(']');
+            int closeBracketIndex = SliceName.IndexOf(']');
 
-            int destinationMSB = int.Parse(SliceName.Substring(firstParentesisIndex + 1, colonIndex - firstParentesisIndex - 1));
-            int destinationLSB = int.Parse(SliceName.Substring(colonIndex + 1, lastParentesisIndex - colonIndex - 1));
+            int destinationMSB = int.Parse(SliceName.Substring(openBracketIndex + 1, colonIndex - openBracketIndex - 1));
+            int destinationLSB = int.Parse(SliceName.Substring(colonIndex + 1, closeBracketIndex - colonIndex - 1));
 
             // The slice width in hex digits, where one digit is 4 bits. A slice narrower than 4
             // bits gives 0 here, and Substring then returns an empty string.
             int bitValueLength = (destinationMSB - destinationLSB + 1) / 4;
-            // This is the index, counted from the left of BitValue, where the slice starts. It
+            // This is the index, counted from the left of _hexValue, where the slice starts. It
             // goes negative when the value has fewer hex digits than the slice position needs,
             // which is why the next two branches exist.
-            int ShiftFromLSB = BitValue.Length - bitValueLength - destinationLSB / 4;
+            int sliceStartIndex = _hexValue.Length - bitValueLength - destinationLSB / 4;
 
             // The value is one digit short of reaching this slice. The missing high digit is
             // filled with "00", and the returned string can be a different length from
             // bitValueLength.
-            if (ShiftFromLSB == -1)
-                return "00" + BitValue.Substring(0, bitValueLength - 1);
-            else if (ShiftFromLSB < -1)
+            if (sliceStartIndex == -1)
+                return "00" + _hexValue.Substring(0, bitValueLength - 1);
+            else if (sliceStartIndex < -1)
                 return "000";
             else
             {
-                string targetBitField = BitValue.Substring(ShiftFromLSB, bitValueLength);
-                return targetBitField;
+                return _hexValue.Substring(sliceStartIndex, bitValueLength);
             }          
         }
         #endregion
@@ -872,7 +871,7 @@ namespace Ad760x.RegisterMapUi
 
         private void SetValueToBitSlice(BitFieldAggregate _bitField, string _value)
         {
-            _bitField.SetValue1(_value);
+            _bitField.SetText(_value);
         }
     }
 }

@@ -14,13 +14,13 @@ namespace Ad760x.RegisterMapUi
         IModelController modelController;
         IAfmView afmView;
         UserInputs userInputs;
-        IAfmToRegMapAdapter adapterAd7606B;
+        IAfmToRegMapAdapter adapter;
 
-        public AfmToRegisterMapAdapterController(IAfmView _view, IModelController _modelController, IAfmToRegMapAdapter _adapterAd7606B)
+        public AfmToRegisterMapAdapterController(IAfmView _view, IModelController _modelController, IAfmToRegMapAdapter _adapter)
         {
             this.afmView = _view;
             this.modelController = _modelController;
-            this.adapterAd7606B = _adapterAd7606B;
+            this.adapter = _adapter;
         }
 
         public void ImportAfmSettingsConfigA(RegisterMapAggregate _registerMapAggregate)
@@ -42,7 +42,7 @@ namespace Ad760x.RegisterMapUi
                 {
                     ConfigInputs configInputs = userInputs.ConfigA;
                     string changedBitFields = null;
-                    changedBitFields = adapterAd7606B.Import(configInputs, modelController.Outputs.ConfigA.Data, _registerMapAggregate);
+                    changedBitFields = adapter.Import(configInputs, modelController.Outputs.ConfigA.Data, _registerMapAggregate);
 
                     // A null result from the adapter means no bit field changed, so the user is
                     // told that nothing was updated.
@@ -84,7 +84,7 @@ namespace Ad760x.RegisterMapUi
                 {
                     ConfigInputs configInputs = userInputs.ConfigB;
                     string changedBitFields = null;
-                    changedBitFields = adapterAd7606B.Import(configInputs, modelController.Outputs.ConfigB.Data, _registerMapAggregate);
+                    changedBitFields = adapter.Import(configInputs, modelController.Outputs.ConfigB.Data, _registerMapAggregate);
 
                     if (changedBitFields != null)
                     {

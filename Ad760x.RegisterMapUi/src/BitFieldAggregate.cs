@@ -224,7 +224,7 @@ namespace Ad760x.RegisterMapUi
         /// Writes the text only and leaves Value and Valid unchanged, so the register totals update
         /// only after the next UpdateValue.
         /// </summary>
-        public void SetValue1(string _value)
+        public void SetText(string _value)
         {
             ((MaskedTextBox)Control).Text = _value;
         }

@@ -53,10 +53,8 @@ namespace Ad760x.RegisterMapUi
                    serialization and deserialization of the memory map structure. */
                 YodaMemoryMapFactory.InitSerializer();
 
-                string path = Directory.GetCurrentDirectory();
-                string fileName = _fileName;
                 // _fileName is used only on the index-0 call and is ignored for other indices.
-                memoryMap = modelFactory.CreateMemoryMap("Chip.ADTest", fileName);
+                memoryMap = modelFactory.CreateMemoryMap("Chip.ADTest", _fileName);
             }
 
             registerCount = memoryMap.RegisterMaps.Count();

@@ -172,7 +172,7 @@ namespace Ad760x.RegisterMapUi
 
                 regString = "0x" + regString;
 
-                ValueLabel.Text = regString.ToString();
+                ValueLabel.Text = regString;
 
                 if (Value == DefaultValue)
                 {
@@ -221,7 +221,7 @@ namespace Ad760x.RegisterMapUi
                 regString = regString.Substring(1, regString.Length - 1);
 
             regString = "0x" + regString;
-            ValueLabel.Text = regString.ToString();
+            ValueLabel.Text = regString;
 
             // Here a mismatch is shown in red with the error font, not the green used by
             // Recalculate and Refresh.
@@ -264,7 +264,7 @@ namespace Ad760x.RegisterMapUi
 
                 regString = "0x" + regString;
 
-                ValueLabel.Text = regString.ToString();
+                ValueLabel.Text = regString;
 
                 if (Value == DefaultValue)
                 {

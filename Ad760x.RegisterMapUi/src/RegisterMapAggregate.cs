@@ -140,7 +140,7 @@ namespace Ad760x.RegisterMapUi
                     foreach (BitFieldAggregate bitField in register.BitFields)
                     {
                         if (bitField.BitField.Name.ToUpper() == "REGMAP_CRC")
-                            bitField.SetValue1(crc16_L);
+                            bitField.SetText(crc16_L);
                     }
                 }
                 else if (register.Register.Name == "REGMAP_CRC_H")
@@ -149,7 +149,7 @@ namespace Ad760x.RegisterMapUi
                     foreach (BitFieldAggregate bitField in register.BitFields)
                     {
                         if (bitField.BitField.Name.ToUpper() == "REGMAP_CRC")
-                            bitField.SetValue1(crc16_H);
+                            bitField.SetText(crc16_H);
                     }
                 }
             }
@@ -250,7 +250,7 @@ namespace Ad760x.RegisterMapUi
             string diff = null;
 
             int value = _value;
-            int temp;
+            int fieldValue;
 
             /*
              * Start from Most Significant Bit, Clear everything
@@ -272,15 +272,15 @@ namespace Ad760x.RegisterMapUi
                 {
                     // Integer division by the weight. The quotient is not capped to the field
                     // width, so a value too big for the top field lands there whole.
-                    temp = (int)Math.Floor(1.0 * value / _register.BitFields[j].BinaryWeight);
-                    if (_register.BitFields[j].Value != temp)
+                    fieldValue = (int)Math.Floor(1.0 * value / _register.BitFields[j].BinaryWeight);
+                    if (_register.BitFields[j].Value != fieldValue)
                     {
-                        _register.BitFields[j].SetValue(temp);
+                        _register.BitFields[j].SetValue(fieldValue);
                         /*Un-set the value that was set*/
-                        value -= _register.BitFields[j].BinaryWeight * temp;
+                        value -= _register.BitFields[j].BinaryWeight * fieldValue;
                         // A field's name is added to the list only when the new value differs from
                         // its default, not whenever the field is written.
-                        if (_register.BitFields[j].DefaultValue != temp)
+                        if (_register.BitFields[j].DefaultValue != fieldValue)
                             diff += _register.BitFields[j].BitField.Name.ToUpper() + ", ";
 
                         if (value == 0)
