@@ -102,7 +102,7 @@ namespace Ad760x.Afm.UI
             gainCalBCheckBox.Size = new System.Drawing.Size(15, 14);
             gainCalBCheckBox.TabIndex = 57;
             gainCalBCheckBox.UseVisualStyleBackColor = true;
-            gainCalBCheckBox.CheckedChanged += new System.EventHandler(gainErrorCalBComboBox_SelectedIndexChanged);
+            gainCalBCheckBox.CheckedChanged += new System.EventHandler(gainCalBCheckBox_CheckedChanged);
             // 
             // gainCalACheckBox
             // 
@@ -112,7 +112,7 @@ namespace Ad760x.Afm.UI
             gainCalACheckBox.Size = new System.Drawing.Size(15, 14);
             gainCalACheckBox.TabIndex = 56;
             gainCalACheckBox.UseVisualStyleBackColor = true;
-            gainCalACheckBox.CheckedChanged += new System.EventHandler(gainErrorCalAComboBox_SelectedIndexChanged);
+            gainCalACheckBox.CheckedChanged += new System.EventHandler(gainCalACheckBox_CheckedChanged);
             // 
             // phaseValueLabel
             // 
@@ -152,7 +152,7 @@ namespace Ad760x.Afm.UI
             offsetCalBCheckBox.Size = new System.Drawing.Size(15, 14);
             offsetCalBCheckBox.TabIndex = 52;
             offsetCalBCheckBox.UseVisualStyleBackColor = true;
-            offsetCalBCheckBox.CheckedChanged += new System.EventHandler(offserCalBCheckBox_CheckedChanged);
+            offsetCalBCheckBox.CheckedChanged += new System.EventHandler(offsetCalBCheckBox_CheckedChanged);
             // 
             // offsetErrorValueUnitLabel
             // 
@@ -222,7 +222,7 @@ namespace Ad760x.Afm.UI
             offsetCalACheckBox.Size = new System.Drawing.Size(15, 14);
             offsetCalACheckBox.TabIndex = 6;
             offsetCalACheckBox.UseVisualStyleBackColor = true;
-            offsetCalACheckBox.CheckedChanged += new System.EventHandler(offserCalACheckBox_CheckedChanged);
+            offsetCalACheckBox.CheckedChanged += new System.EventHandler(offsetCalACheckBox_CheckedChanged);
             // 
             // phaseCalACheckBox
             // 

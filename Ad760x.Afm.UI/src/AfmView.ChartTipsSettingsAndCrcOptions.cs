@@ -629,7 +629,7 @@ namespace Ad760x.Afm.UI
         /// <summary>
         /// updates the appropriate input when crcNumberOfDoutsComboBox is changed
         /// </summary>
-        private void crcNumberOfDoutsComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void crcDoutLinesComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!suppressEvents)
             {
@@ -669,7 +669,7 @@ namespace Ad760x.Afm.UI
         /// <summary>
         /// updates the appropriate input when crcStatusComboBox is changed
         /// </summary>
-        private void crcStatusAppendComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void crcStatusComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!suppressEvents)
             {
@@ -691,7 +691,7 @@ namespace Ad760x.Afm.UI
         /// <summary>
         /// updates the appropriate input when crcOversamplingComboBox is changed
         /// </summary>
-        private void crcOversamplingCheckComboBox_SelectedIndexChanged(object sender, EventArgs e)
+        private void crcOversamplingComboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!suppressEvents)
             {
@@ -887,7 +887,7 @@ namespace Ad760x.Afm.UI
             if (!suppressEvents)
             {
                 // The register data is limited to 4 hex characters.
-                if (TextBoxTryParseHex(sender as TextBox, 4, out int val))
+                if (TextBoxTryParseHex(sender as TextBox, CommonConstants.crcMaxRegisterDataCharacters, out int val))
                 {
                     input.ConfigA.Crc.RegisterData = val;
                     input.ConfigB.Crc.RegisterData = val;

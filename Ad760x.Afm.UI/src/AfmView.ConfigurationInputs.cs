@@ -7,8 +7,6 @@ namespace Ad760x.Afm.UI
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
 
-    using ToolButton = System.Windows.Forms.ToolStripButton;
-
     using Ad760x.Afm;
     using Ad760x.Afm.CommonInterfaces;
 
@@ -386,7 +384,7 @@ namespace Ad760x.Afm.UI
         #endregion
         #region Calibration Tab Controls
 
-        private void gainErrorCalAComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void gainCalACheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!this.suppressEvents)
             {
@@ -404,7 +402,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void gainErrorCalBComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
+        private void gainCalBCheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!this.suppressEvents)
             {
@@ -448,7 +446,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void offserCalACheckBox_CheckedChanged(object sender, System.EventArgs e)
+        private void offsetCalACheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!this.suppressEvents)
             {
@@ -463,7 +461,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void offserCalBCheckBox_CheckedChanged(object sender, System.EventArgs e)
+        private void offsetCalBCheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!this.suppressEvents)
             {

@@ -82,11 +82,11 @@ namespace Ad760x.Afm.UI
         }
 
         /// <summary>
-        /// Four-output boxes come in pairs (A1/A2 through D1/D2) that write the properties ending
+        /// Four-output boxes come in pairs (A0/A1 through D0/D1) that write the properties ending
         /// in 0 and 1. Both boxes of a pair clear the same label, so a valid entry in either one
         /// clears it.
         /// </summary>
-        private void crc4DoutA1TextBox_TextChanged(object sender, EventArgs e)
+        private void crc4DoutA0TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -103,7 +103,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc4DoutA2TextBox_TextChanged(object sender, EventArgs e)
+        private void crc4DoutA1TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -120,7 +120,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc4DoutB1TextBox_TextChanged(object sender, EventArgs e)
+        private void crc4DoutB0TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -137,7 +137,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc4DoutB2TextBox_TextChanged(object sender, EventArgs e)
+        private void crc4DoutB1TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -154,7 +154,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc4DoutC1TextBox_TextChanged(object sender, EventArgs e)
+        private void crc4DoutC0TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -171,7 +171,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc4DoutC2TextBox_TextChanged(object sender, EventArgs e)
+        private void crc4DoutC1TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -188,7 +188,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc4DoutD1TextBox_TextChanged(object sender, EventArgs e)
+        private void crc4DoutD0TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -205,7 +205,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc4DoutD2TextBox_TextChanged(object sender, EventArgs e)
+        private void crc4DoutD1TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -223,10 +223,10 @@ namespace Ad760x.Afm.UI
         }
 
         /// <summary>
-        /// Two-output boxes A1 to A4 write TwoSdoA0 to TwoSdoA3, one index lower than the box
-        /// number, and all four share crc2DoutALabel.
+        /// Two-output boxes A0 to A3 write TwoSdoA0 to TwoSdoA3, and all four share
+        /// crc2DoutALabel.
         /// </summary>
-        private void crc2DoutA1TextBox_TextChanged(object sender, EventArgs e)
+        private void crc2DoutA0TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -243,7 +243,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc2DoutA2TextBox_TextChanged(object sender, EventArgs e)
+        private void crc2DoutA1TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -260,7 +260,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc2DoutA3TextBox_TextChanged(object sender, EventArgs e)
+        private void crc2DoutA2TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -277,7 +277,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc2DoutA4TextBox_TextChanged(object sender, EventArgs e)
+        private void crc2DoutA3TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -295,9 +295,9 @@ namespace Ad760x.Afm.UI
         }
 
         /// <summary>
-        /// B1 to B4 follow the same offset into TwoSdoB0 to TwoSdoB3 and share crc2DoutBLabel.
+        /// B0 to B3 write TwoSdoB0 to TwoSdoB3 and share crc2DoutBLabel.
         /// </summary>
-        private void crc2DoutB1TextBox_TextChanged(object sender, EventArgs e)
+        private void crc2DoutB0TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -314,7 +314,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc2DoutB2TextBox_TextChanged(object sender, EventArgs e)
+        private void crc2DoutB1TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -331,7 +331,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc2DoutB3TextBox_TextChanged(object sender, EventArgs e)
+        private void crc2DoutB2TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -348,7 +348,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc2DoutB4TextBox_TextChanged(object sender, EventArgs e)
+        private void crc2DoutB3TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -366,11 +366,10 @@ namespace Ad760x.Afm.UI
         }
 
         /// <summary>
-        /// One-output boxes are numbered 1 to 8 while the properties run OneSdoA0 to OneSdoA7, so
-        /// box n writes index n−1. For example, A5 writes OneSdoA4. All eight boxes share
+        /// One-output boxes A0 to A7 write OneSdoA0 to OneSdoA7. All eight boxes share
         /// crc1DoutALabel.
         /// </summary>
-        private void crc1DoutA1TextBox_TextChanged(object sender, EventArgs e)
+        private void crc1DoutA0TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -387,7 +386,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc1DoutA2TextBox_TextChanged(object sender, EventArgs e)
+        private void crc1DoutA1TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -404,7 +403,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc1DoutA3TextBox_TextChanged(object sender, EventArgs e)
+        private void crc1DoutA2TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -421,7 +420,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc1DoutA4TextBox_TextChanged(object sender, EventArgs e)
+        private void crc1DoutA3TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -438,7 +437,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc1DoutA5TextBox_TextChanged(object sender, EventArgs e)
+        private void crc1DoutA4TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -455,7 +454,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc1DoutA6TextBox_TextChanged(object sender, EventArgs e)
+        private void crc1DoutA5TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -472,7 +471,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc1DoutA7TextBox_TextChanged(object sender, EventArgs e)
+        private void crc1DoutA6TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -489,7 +488,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crc1DoutA8TextBox_TextChanged(object sender, EventArgs e)
+        private void crc1DoutA7TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -507,10 +506,10 @@ namespace Ad760x.Afm.UI
         }
 
         /// <summary>
-        /// Parallel boxes use GetCrcParallelMaxCharacters instead of the serial limit. Numbering is
-        /// again one lower in the model: Sdo1 goes to Parallel0 and Sdo8 goes to Parallel7.
+        /// Parallel boxes use GetCrcParallelMaxCharacters instead of the serial limit. Sdo0 to Sdo7
+        /// go to Parallel0 to Parallel7.
         /// </summary>
-        private void crcParallelSdo1TextBox_TextChanged(object sender, EventArgs e)
+        private void crcParallelSdo0TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -527,7 +526,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crcParallelSdo2TextBox_TextChanged(object sender, EventArgs e)
+        private void crcParallelSdo1TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -544,7 +543,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crcParallelSdo3TextBox_TextChanged(object sender, EventArgs e)
+        private void crcParallelSdo2TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -561,7 +560,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crcParallelSdo4TextBox_TextChanged(object sender, EventArgs e)
+        private void crcParallelSdo3TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -578,7 +577,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crcParallelSdo5TextBox_TextChanged(object sender, EventArgs e)
+        private void crcParallelSdo4TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -595,7 +594,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crcParallelSdo6TextBox_TextChanged(object sender, EventArgs e)
+        private void crcParallelSdo5TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -612,7 +611,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crcParallelSdo7TextBox_TextChanged(object sender, EventArgs e)
+        private void crcParallelSdo6TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -629,7 +628,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void crcParallelSdo8TextBox_TextChanged(object sender, EventArgs e)
+        private void crcParallelSdo7TextBox_TextChanged(object sender, EventArgs e)
         {
             if (this.suppressEvents == false)
             {
@@ -1022,7 +1021,7 @@ namespace Ad760x.Afm.UI
         /// one variable named PartSimulinkName plus a suffix. For example, with PartSimulinkName
         /// "ad7606" and 16 bits, the file ad7606_param.m contains "ad7606_resolution = 16;".
         /// </summary>
-        private void saveSimuluLinkAToolStripMenuItem_Click(object sender, EventArgs e)
+        private void generateConfigAToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var saveFile = new SaveFileDialog();
             saveFile.FileName = input.ConfigA.PartSimulinkName + "_param.m";

@@ -12,8 +12,8 @@ namespace Ad760x.Afm.UI
     {
         private void InitializeComponentPart5()
         {
-            this.crcStatusComboBox.SelectedIndexChanged += new System.EventHandler(this.crcStatusAppendComboBox_SelectedIndexChanged);
-            this.crcStatusComboBox.SystemColorsChanged += new System.EventHandler(this.crcStatusAppendComboBox_SelectedIndexChanged);
+            this.crcStatusComboBox.SelectedIndexChanged += new System.EventHandler(this.crcStatusComboBox_SelectedIndexChanged);
+            this.crcStatusComboBox.SystemColorsChanged += new System.EventHandler(this.crcStatusComboBox_SelectedIndexChanged);
             // 
             // crcStatusAppendLabel
             // 
@@ -34,7 +34,7 @@ namespace Ad760x.Afm.UI
             this.crcDoutLinesComboBox.Name = "crcDoutLinesComboBox";
             this.crcDoutLinesComboBox.Size = new System.Drawing.Size(37, 23);
             this.crcDoutLinesComboBox.TabIndex = 32;
-            this.crcDoutLinesComboBox.SelectedIndexChanged += new System.EventHandler(this.crcNumberOfDoutsComboBox_SelectedIndexChanged);
+            this.crcDoutLinesComboBox.SelectedIndexChanged += new System.EventHandler(this.crcDoutLinesComboBox_SelectedIndexChanged);
             // 
             // crcNumDoutLabel
             // 
@@ -130,7 +130,7 @@ namespace Ad760x.Afm.UI
             // 
             // crc8SdosAd4858ResultGroupBox
             // 
-            this.crc8SdosAd4858ResultGroupBox.Controls.Add(this.crc8Sd0Hex0);
+            this.crc8SdosAd4858ResultGroupBox.Controls.Add(this.crc8SdoResultUnit0Label);
             this.crc8SdosAd4858ResultGroupBox.Controls.Add(this.crc8SdoResult0TextBox);
             this.crc8SdosAd4858ResultGroupBox.Controls.Add(this.crc8SdoLabel0);
             this.crc8SdosAd4858ResultGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -141,15 +141,15 @@ namespace Ad760x.Afm.UI
             this.crc8SdosAd4858ResultGroupBox.TabStop = false;
             this.crc8SdosAd4858ResultGroupBox.Text = "Result";
             // 
-            // crc8Sd0Hex0
+            // crc8SdoResultUnit0Label
             // 
-            this.crc8Sd0Hex0.AutoSize = true;
-            this.crc8Sd0Hex0.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.crc8Sd0Hex0.Location = new System.Drawing.Point(111, 105);
-            this.crc8Sd0Hex0.Name = "crc8Sd0Hex0";
-            this.crc8Sd0Hex0.Size = new System.Drawing.Size(27, 15);
-            this.crc8Sd0Hex0.TabIndex = 18;
-            this.crc8Sd0Hex0.Text = "hex";
+            this.crc8SdoResultUnit0Label.AutoSize = true;
+            this.crc8SdoResultUnit0Label.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.crc8SdoResultUnit0Label.Location = new System.Drawing.Point(111, 105);
+            this.crc8SdoResultUnit0Label.Name = "crc8SdoResultUnit0Label";
+            this.crc8SdoResultUnit0Label.Size = new System.Drawing.Size(27, 15);
+            this.crc8SdoResultUnit0Label.TabIndex = 18;
+            this.crc8SdoResultUnit0Label.Text = "hex";
             // 
             // crc8SdoResult0TextBox
             // 
@@ -205,14 +205,14 @@ namespace Ad760x.Afm.UI
             this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo4TextBox);
             this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo0TextBox);
             this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo0OrUrTextBox);
-            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.csSdo0ChIDTextBox);
-            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.csSdo1ChIDTextBox);
-            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.csSdo2ChIDTextBox);
-            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.csSdo3ChIDTextBox);
-            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.csSdo4ChIDTextBox);
-            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.csSdo5ChIDTextBox);
-            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.csSdo6ChIDTextBox);
-            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.csSdo7ChIDTextBox);
+            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo0ChIDTextBox);
+            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo1ChIDTextBox);
+            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo2ChIDTextBox);
+            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo3ChIDTextBox);
+            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo4ChIDTextBox);
+            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo5ChIDTextBox);
+            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo6ChIDTextBox);
+            this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo7ChIDTextBox);
             this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo0Label);
             this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo0ChIDLabel);
             this.crc8SdosAd4858DataGroupBox.Controls.Add(this.crcSdo1ChIDLabel);
@@ -565,77 +565,77 @@ namespace Ad760x.Afm.UI
             this.crcSdo0OrUrTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.crcSdo0OrUrTextBox.TextChanged += new System.EventHandler(this.crcSdo0OrUrTextBox_TextChanged);
             // 
-            // csSdo0ChIDTextBox
+            // crcSdo0ChIDTextBox
             // 
-            this.csSdo0ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.csSdo0ChIDTextBox.Location = new System.Drawing.Point(312, 16);
-            this.csSdo0ChIDTextBox.Name = "csSdo0ChIDTextBox";
-            this.csSdo0ChIDTextBox.Size = new System.Drawing.Size(20, 21);
-            this.csSdo0ChIDTextBox.TabIndex = 40;
-            this.csSdo0ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.crcSdo0ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.crcSdo0ChIDTextBox.Location = new System.Drawing.Point(312, 16);
+            this.crcSdo0ChIDTextBox.Name = "crcSdo0ChIDTextBox";
+            this.crcSdo0ChIDTextBox.Size = new System.Drawing.Size(20, 21);
+            this.crcSdo0ChIDTextBox.TabIndex = 40;
+            this.crcSdo0ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // csSdo1ChIDTextBox
+            // crcSdo1ChIDTextBox
             // 
-            this.csSdo1ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.csSdo1ChIDTextBox.Location = new System.Drawing.Point(312, 41);
-            this.csSdo1ChIDTextBox.Name = "csSdo1ChIDTextBox";
-            this.csSdo1ChIDTextBox.Size = new System.Drawing.Size(20, 21);
-            this.csSdo1ChIDTextBox.TabIndex = 42;
-            this.csSdo1ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.crcSdo1ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.crcSdo1ChIDTextBox.Location = new System.Drawing.Point(312, 41);
+            this.crcSdo1ChIDTextBox.Name = "crcSdo1ChIDTextBox";
+            this.crcSdo1ChIDTextBox.Size = new System.Drawing.Size(20, 21);
+            this.crcSdo1ChIDTextBox.TabIndex = 42;
+            this.crcSdo1ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // csSdo2ChIDTextBox
+            // crcSdo2ChIDTextBox
             // 
-            this.csSdo2ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.csSdo2ChIDTextBox.Location = new System.Drawing.Point(312, 69);
-            this.csSdo2ChIDTextBox.Name = "csSdo2ChIDTextBox";
-            this.csSdo2ChIDTextBox.Size = new System.Drawing.Size(20, 21);
-            this.csSdo2ChIDTextBox.TabIndex = 41;
-            this.csSdo2ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.crcSdo2ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.crcSdo2ChIDTextBox.Location = new System.Drawing.Point(312, 69);
+            this.crcSdo2ChIDTextBox.Name = "crcSdo2ChIDTextBox";
+            this.crcSdo2ChIDTextBox.Size = new System.Drawing.Size(20, 21);
+            this.crcSdo2ChIDTextBox.TabIndex = 41;
+            this.crcSdo2ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // csSdo3ChIDTextBox
+            // crcSdo3ChIDTextBox
             // 
-            this.csSdo3ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.csSdo3ChIDTextBox.Location = new System.Drawing.Point(312, 98);
-            this.csSdo3ChIDTextBox.Name = "csSdo3ChIDTextBox";
-            this.csSdo3ChIDTextBox.Size = new System.Drawing.Size(20, 21);
-            this.csSdo3ChIDTextBox.TabIndex = 43;
-            this.csSdo3ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.crcSdo3ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.crcSdo3ChIDTextBox.Location = new System.Drawing.Point(312, 98);
+            this.crcSdo3ChIDTextBox.Name = "crcSdo3ChIDTextBox";
+            this.crcSdo3ChIDTextBox.Size = new System.Drawing.Size(20, 21);
+            this.crcSdo3ChIDTextBox.TabIndex = 43;
+            this.crcSdo3ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // csSdo4ChIDTextBox
+            // crcSdo4ChIDTextBox
             // 
-            this.csSdo4ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.csSdo4ChIDTextBox.Location = new System.Drawing.Point(312, 124);
-            this.csSdo4ChIDTextBox.Name = "csSdo4ChIDTextBox";
-            this.csSdo4ChIDTextBox.Size = new System.Drawing.Size(20, 21);
-            this.csSdo4ChIDTextBox.TabIndex = 44;
-            this.csSdo4ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.crcSdo4ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.crcSdo4ChIDTextBox.Location = new System.Drawing.Point(312, 124);
+            this.crcSdo4ChIDTextBox.Name = "crcSdo4ChIDTextBox";
+            this.crcSdo4ChIDTextBox.Size = new System.Drawing.Size(20, 21);
+            this.crcSdo4ChIDTextBox.TabIndex = 44;
+            this.crcSdo4ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // csSdo5ChIDTextBox
+            // crcSdo5ChIDTextBox
             // 
-            this.csSdo5ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.csSdo5ChIDTextBox.Location = new System.Drawing.Point(312, 152);
-            this.csSdo5ChIDTextBox.Name = "csSdo5ChIDTextBox";
-            this.csSdo5ChIDTextBox.Size = new System.Drawing.Size(20, 21);
-            this.csSdo5ChIDTextBox.TabIndex = 45;
-            this.csSdo5ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.crcSdo5ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.crcSdo5ChIDTextBox.Location = new System.Drawing.Point(312, 152);
+            this.crcSdo5ChIDTextBox.Name = "crcSdo5ChIDTextBox";
+            this.crcSdo5ChIDTextBox.Size = new System.Drawing.Size(20, 21);
+            this.crcSdo5ChIDTextBox.TabIndex = 45;
+            this.crcSdo5ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // csSdo6ChIDTextBox
+            // crcSdo6ChIDTextBox
             // 
-            this.csSdo6ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.csSdo6ChIDTextBox.Location = new System.Drawing.Point(312, 178);
-            this.csSdo6ChIDTextBox.Name = "csSdo6ChIDTextBox";
-            this.csSdo6ChIDTextBox.Size = new System.Drawing.Size(20, 21);
-            this.csSdo6ChIDTextBox.TabIndex = 46;
-            this.csSdo6ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.crcSdo6ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.crcSdo6ChIDTextBox.Location = new System.Drawing.Point(312, 178);
+            this.crcSdo6ChIDTextBox.Name = "crcSdo6ChIDTextBox";
+            this.crcSdo6ChIDTextBox.Size = new System.Drawing.Size(20, 21);
+            this.crcSdo6ChIDTextBox.TabIndex = 46;
+            this.crcSdo6ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
-            // csSdo7ChIDTextBox
+            // crcSdo7ChIDTextBox
             // 
-            this.csSdo7ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.csSdo7ChIDTextBox.Location = new System.Drawing.Point(312, 204);
-            this.csSdo7ChIDTextBox.Name = "csSdo7ChIDTextBox";
-            this.csSdo7ChIDTextBox.Size = new System.Drawing.Size(20, 21);
-            this.csSdo7ChIDTextBox.TabIndex = 47;
-            this.csSdo7ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.crcSdo7ChIDTextBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.crcSdo7ChIDTextBox.Location = new System.Drawing.Point(312, 204);
+            this.crcSdo7ChIDTextBox.Name = "crcSdo7ChIDTextBox";
+            this.crcSdo7ChIDTextBox.Size = new System.Drawing.Size(20, 21);
+            this.crcSdo7ChIDTextBox.TabIndex = 47;
+            this.crcSdo7ChIDTextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
             // crcSdo0Label
             // 

@@ -650,7 +650,7 @@ namespace Ad760x.Afm.UI
             this.crcParallelSdo7TextBox.Size = new System.Drawing.Size(68, 21);
             this.crcParallelSdo7TextBox.TabIndex = 27;
             this.crcParallelSdo7TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crcParallelSdo7TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo8TextBox_TextChanged);
+            this.crcParallelSdo7TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo7TextBox_TextChanged);
             // 
             // crcParallelSdo6TextBox
             // 
@@ -660,7 +660,7 @@ namespace Ad760x.Afm.UI
             this.crcParallelSdo6TextBox.Size = new System.Drawing.Size(68, 21);
             this.crcParallelSdo6TextBox.TabIndex = 26;
             this.crcParallelSdo6TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crcParallelSdo6TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo7TextBox_TextChanged);
+            this.crcParallelSdo6TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo6TextBox_TextChanged);
             // 
             // crcParallelSdo5TextBox
             // 
@@ -670,7 +670,7 @@ namespace Ad760x.Afm.UI
             this.crcParallelSdo5TextBox.Size = new System.Drawing.Size(68, 21);
             this.crcParallelSdo5TextBox.TabIndex = 25;
             this.crcParallelSdo5TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crcParallelSdo5TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo6TextBox_TextChanged);
+            this.crcParallelSdo5TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo5TextBox_TextChanged);
             // 
             // crcParallelSdo4TextBox
             // 
@@ -680,7 +680,7 @@ namespace Ad760x.Afm.UI
             this.crcParallelSdo4TextBox.Size = new System.Drawing.Size(68, 21);
             this.crcParallelSdo4TextBox.TabIndex = 24;
             this.crcParallelSdo4TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crcParallelSdo4TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo5TextBox_TextChanged);
+            this.crcParallelSdo4TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo4TextBox_TextChanged);
             // 
             // crcParallelSdo3TextBox
             // 
@@ -690,7 +690,7 @@ namespace Ad760x.Afm.UI
             this.crcParallelSdo3TextBox.Size = new System.Drawing.Size(68, 21);
             this.crcParallelSdo3TextBox.TabIndex = 23;
             this.crcParallelSdo3TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crcParallelSdo3TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo4TextBox_TextChanged);
+            this.crcParallelSdo3TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo3TextBox_TextChanged);
             // 
             // crcParallelSdo2TextBox
             // 
@@ -700,7 +700,7 @@ namespace Ad760x.Afm.UI
             this.crcParallelSdo2TextBox.Size = new System.Drawing.Size(68, 21);
             this.crcParallelSdo2TextBox.TabIndex = 22;
             this.crcParallelSdo2TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crcParallelSdo2TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo3TextBox_TextChanged);
+            this.crcParallelSdo2TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo2TextBox_TextChanged);
             // 
             // crcParallelSdoUnitLabel
             // 
@@ -720,7 +720,7 @@ namespace Ad760x.Afm.UI
             this.crcParallelSdo1TextBox.Size = new System.Drawing.Size(68, 21);
             this.crcParallelSdo1TextBox.TabIndex = 20;
             this.crcParallelSdo1TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crcParallelSdo1TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo2TextBox_TextChanged);
+            this.crcParallelSdo1TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo1TextBox_TextChanged);
             // 
             // crcParallelSdo0TextBox
             // 
@@ -730,7 +730,7 @@ namespace Ad760x.Afm.UI
             this.crcParallelSdo0TextBox.Size = new System.Drawing.Size(68, 21);
             this.crcParallelSdo0TextBox.TabIndex = 19;
             this.crcParallelSdo0TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crcParallelSdo0TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo1TextBox_TextChanged);
+            this.crcParallelSdo0TextBox.TextChanged += new System.EventHandler(this.crcParallelSdo0TextBox_TextChanged);
             // 
             // crcParallelSdoLabel
             // 
@@ -840,7 +840,7 @@ namespace Ad760x.Afm.UI
             this.crc1DoutA7TextBox.Size = new System.Drawing.Size(58, 21);
             this.crc1DoutA7TextBox.TabIndex = 27;
             this.crc1DoutA7TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crc1DoutA7TextBox.TextChanged += new System.EventHandler(this.crc1DoutA8TextBox_TextChanged);
+            this.crc1DoutA7TextBox.TextChanged += new System.EventHandler(this.crc1DoutA7TextBox_TextChanged);
             // 
             // crc1DoutA6TextBox
             // 
@@ -850,7 +850,7 @@ namespace Ad760x.Afm.UI
             this.crc1DoutA6TextBox.Size = new System.Drawing.Size(58, 21);
             this.crc1DoutA6TextBox.TabIndex = 26;
             this.crc1DoutA6TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crc1DoutA6TextBox.TextChanged += new System.EventHandler(this.crc1DoutA7TextBox_TextChanged);
+            this.crc1DoutA6TextBox.TextChanged += new System.EventHandler(this.crc1DoutA6TextBox_TextChanged);
             // 
             // crc1DoutA5TextBox
             // 
@@ -860,7 +860,7 @@ namespace Ad760x.Afm.UI
             this.crc1DoutA5TextBox.Size = new System.Drawing.Size(58, 21);
             this.crc1DoutA5TextBox.TabIndex = 25;
             this.crc1DoutA5TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crc1DoutA5TextBox.TextChanged += new System.EventHandler(this.crc1DoutA6TextBox_TextChanged);
+            this.crc1DoutA5TextBox.TextChanged += new System.EventHandler(this.crc1DoutA5TextBox_TextChanged);
             // 
             // crc1DoutA4TextBox
             // 
@@ -870,7 +870,7 @@ namespace Ad760x.Afm.UI
             this.crc1DoutA4TextBox.Size = new System.Drawing.Size(58, 21);
             this.crc1DoutA4TextBox.TabIndex = 24;
             this.crc1DoutA4TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crc1DoutA4TextBox.TextChanged += new System.EventHandler(this.crc1DoutA5TextBox_TextChanged);
+            this.crc1DoutA4TextBox.TextChanged += new System.EventHandler(this.crc1DoutA4TextBox_TextChanged);
             // 
             // crc1DoutA3TextBox
             // 
@@ -880,7 +880,7 @@ namespace Ad760x.Afm.UI
             this.crc1DoutA3TextBox.Size = new System.Drawing.Size(58, 21);
             this.crc1DoutA3TextBox.TabIndex = 23;
             this.crc1DoutA3TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crc1DoutA3TextBox.TextChanged += new System.EventHandler(this.crc1DoutA4TextBox_TextChanged);
+            this.crc1DoutA3TextBox.TextChanged += new System.EventHandler(this.crc1DoutA3TextBox_TextChanged);
             // 
             // crc1DoutA2TextBox
             // 
@@ -890,7 +890,7 @@ namespace Ad760x.Afm.UI
             this.crc1DoutA2TextBox.Size = new System.Drawing.Size(58, 21);
             this.crc1DoutA2TextBox.TabIndex = 22;
             this.crc1DoutA2TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crc1DoutA2TextBox.TextChanged += new System.EventHandler(this.crc1DoutA3TextBox_TextChanged);
+            this.crc1DoutA2TextBox.TextChanged += new System.EventHandler(this.crc1DoutA2TextBox_TextChanged);
             // 
             // crc1SdosDataUnitLabelA
             // 
@@ -910,7 +910,7 @@ namespace Ad760x.Afm.UI
             this.crc1DoutA1TextBox.Size = new System.Drawing.Size(58, 21);
             this.crc1DoutA1TextBox.TabIndex = 20;
             this.crc1DoutA1TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crc1DoutA1TextBox.TextChanged += new System.EventHandler(this.crc1DoutA2TextBox_TextChanged);
+            this.crc1DoutA1TextBox.TextChanged += new System.EventHandler(this.crc1DoutA1TextBox_TextChanged);
             // 
             // crc1DoutA0TextBox
             // 
@@ -920,7 +920,7 @@ namespace Ad760x.Afm.UI
             this.crc1DoutA0TextBox.Size = new System.Drawing.Size(58, 21);
             this.crc1DoutA0TextBox.TabIndex = 19;
             this.crc1DoutA0TextBox.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
-            this.crc1DoutA0TextBox.TextChanged += new System.EventHandler(this.crc1DoutA1TextBox_TextChanged);
+            this.crc1DoutA0TextBox.TextChanged += new System.EventHandler(this.crc1DoutA0TextBox_TextChanged);
             // 
             // crc1DoutALabel
             // 

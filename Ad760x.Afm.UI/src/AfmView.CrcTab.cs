@@ -193,14 +193,14 @@ namespace Ad760x.Afm.UI
             crcSdo7OrUrTextBox.Text = "0";
 
             // Each channel ID box starts at its own SDO index, 0 through 7.
-            csSdo0ChIDTextBox.Text = "0";
-            csSdo1ChIDTextBox.Text = "1";
-            csSdo2ChIDTextBox.Text = "2";
-            csSdo3ChIDTextBox.Text = "3";
-            csSdo4ChIDTextBox.Text = "4";
-            csSdo5ChIDTextBox.Text = "5";
-            csSdo6ChIDTextBox.Text = "6";
-            csSdo7ChIDTextBox.Text = "7";
+            crcSdo0ChIDTextBox.Text = "0";
+            crcSdo1ChIDTextBox.Text = "1";
+            crcSdo2ChIDTextBox.Text = "2";
+            crcSdo3ChIDTextBox.Text = "3";
+            crcSdo4ChIDTextBox.Text = "4";
+            crcSdo5ChIDTextBox.Text = "5";
+            crcSdo6ChIDTextBox.Text = "6";
+            crcSdo7ChIDTextBox.Text = "7";
 
             crcSdo0SoftSpanTextBox.Text = "0";
             crcSdo1SoftSpanTextBox.Text = "0";
@@ -284,24 +284,24 @@ namespace Ad760x.Afm.UI
             crcSdo6ChIDLabel.Visible = false;
             crcSdo7ChIDLabel.Visible = false;
 
-            csSdo0ChIDTextBox.Visible = false;
-            csSdo1ChIDTextBox.Visible = false;
-            csSdo2ChIDTextBox.Visible = false;
-            csSdo3ChIDTextBox.Visible = false;
-            csSdo4ChIDTextBox.Visible = false;
-            csSdo5ChIDTextBox.Visible = false;
-            csSdo6ChIDTextBox.Visible = false;
-            csSdo7ChIDTextBox.Visible = false;
+            crcSdo0ChIDTextBox.Visible = false;
+            crcSdo1ChIDTextBox.Visible = false;
+            crcSdo2ChIDTextBox.Visible = false;
+            crcSdo3ChIDTextBox.Visible = false;
+            crcSdo4ChIDTextBox.Visible = false;
+            crcSdo5ChIDTextBox.Visible = false;
+            crcSdo6ChIDTextBox.Visible = false;
+            crcSdo7ChIDTextBox.Visible = false;
 
             // Since by default, all values will be uneditable in the UI, no need to remove this
-            csSdo0ChIDTextBox.Enabled = false;
-            csSdo1ChIDTextBox.Enabled = false;
-            csSdo2ChIDTextBox.Enabled = false;
-            csSdo3ChIDTextBox.Enabled = false;
-            csSdo4ChIDTextBox.Enabled = false;
-            csSdo5ChIDTextBox.Enabled = false;
-            csSdo6ChIDTextBox.Enabled = false;
-            csSdo7ChIDTextBox.Enabled = false;
+            crcSdo0ChIDTextBox.Enabled = false;
+            crcSdo1ChIDTextBox.Enabled = false;
+            crcSdo2ChIDTextBox.Enabled = false;
+            crcSdo3ChIDTextBox.Enabled = false;
+            crcSdo4ChIDTextBox.Enabled = false;
+            crcSdo5ChIDTextBox.Enabled = false;
+            crcSdo6ChIDTextBox.Enabled = false;
+            crcSdo7ChIDTextBox.Enabled = false;
 
             crcSdo0SoftSpanLabel.Visible = false;
             crcSdo1SoftSpanLabel.Visible = false;
@@ -367,23 +367,23 @@ namespace Ad760x.Afm.UI
                     crcSdo6ChIDLabel.Visible = true;
                     crcSdo7ChIDLabel.Visible = true;
 
-                    csSdo0ChIDTextBox.Enabled = false;
-                    csSdo1ChIDTextBox.Enabled = false;
-                    csSdo2ChIDTextBox.Enabled = false;
-                    csSdo3ChIDTextBox.Enabled = false;
-                    csSdo4ChIDTextBox.Enabled = false;
-                    csSdo5ChIDTextBox.Enabled = false;
-                    csSdo6ChIDTextBox.Enabled = false;
-                    csSdo7ChIDTextBox.Enabled = false;
+                    crcSdo0ChIDTextBox.Enabled = false;
+                    crcSdo1ChIDTextBox.Enabled = false;
+                    crcSdo2ChIDTextBox.Enabled = false;
+                    crcSdo3ChIDTextBox.Enabled = false;
+                    crcSdo4ChIDTextBox.Enabled = false;
+                    crcSdo5ChIDTextBox.Enabled = false;
+                    crcSdo6ChIDTextBox.Enabled = false;
+                    crcSdo7ChIDTextBox.Enabled = false;
 
-                    csSdo0ChIDTextBox.Visible = true;
-                    csSdo1ChIDTextBox.Visible = true;
-                    csSdo2ChIDTextBox.Visible = true;
-                    csSdo3ChIDTextBox.Visible = true;
-                    csSdo4ChIDTextBox.Visible = true;
-                    csSdo5ChIDTextBox.Visible = true;
-                    csSdo6ChIDTextBox.Visible = true;
-                    csSdo7ChIDTextBox.Visible = true;
+                    crcSdo0ChIDTextBox.Visible = true;
+                    crcSdo1ChIDTextBox.Visible = true;
+                    crcSdo2ChIDTextBox.Visible = true;
+                    crcSdo3ChIDTextBox.Visible = true;
+                    crcSdo4ChIDTextBox.Visible = true;
+                    crcSdo5ChIDTextBox.Visible = true;
+                    crcSdo6ChIDTextBox.Visible = true;
+                    crcSdo7ChIDTextBox.Visible = true;
                 }
 
                 // Data + SoftSpan and Data + SoftSpan + Channel ID have softspan data
@@ -438,23 +438,23 @@ namespace Ad760x.Afm.UI
                     crcSerialHexFormatting = "X4";
                     serialSetupFormattingZeros = "00000";
                     serialSetupFormattingDatabits = "[15:0]";
-                    crcSerialLength = 4;
+                    crcSerialLength = CommonConstants.crcMaxSerialStatusOffCharacters16b;
 
                     crcParallelHexFormatting = "X4";
                     parallelSetupFormattingDatabits = "[15:0]";
-                    crcParallelLength = 4;
+                    crcParallelLength = CommonConstants.crcMaxParallelStatusOffCharacters16b;
                 }
                 else
                 {
                     crcSerialHexFormatting = "X6";
                     serialSetupFormattingZeros = "000000";
                     serialSetupFormattingDatabits = "[23:0]";
-                    crcSerialLength = 6;
+                    crcSerialLength = CommonConstants.crcMaxSerialStatusOnCharacters16b;
 
                     crcParallelHexFormatting = "X8";
                     parallelSetupFormattingZeros = "00000000";
                     parallelSetupFormattingDatabits = "[31:0]";
-                    crcParallelLength = 8;
+                    crcParallelLength = CommonConstants.crcMaxParallelStatusOnCharacters16b;
                 }
             }
             else if (crcAd7606C18RadioButton.Checked)
@@ -466,24 +466,24 @@ namespace Ad760x.Afm.UI
                     crcSerialHexFormatting = "X5";
                     serialSetupFormattingZeros = "00000";
                     serialSetupFormattingDatabits = "[18:0]";
-                    crcSerialLength = 5;
+                    crcSerialLength = CommonConstants.crcMaxSerialStatusOffCharacters18b;
 
                     crcParallelHexFormatting = "X8";
                     parallelSetupFormattingZeros = "00000000";
                     parallelSetupFormattingDatabits = "[31:0]";
-                    crcParallelLength = 8;
+                    crcParallelLength = CommonConstants.crcMaxParallelStatusOffCharacters18b;
                 }
                 else
                 {
                     crcSerialHexFormatting = "X7";
                     serialSetupFormattingZeros = "0000000";
                     serialSetupFormattingDatabits = "[25:0]";
-                    crcSerialLength = 7;
+                    crcSerialLength = CommonConstants.crcMaxSerialStatusOnCharacters18b;
 
                     crcParallelHexFormatting = "X8";
                     parallelSetupFormattingZeros = "00000000";
                     parallelSetupFormattingDatabits = "[31:0]";
-                    crcParallelLength = 8;
+                    crcParallelLength = CommonConstants.crcMaxParallelStatusOnCharacters18b;
                 }
             }
             else if (crcAd4858RadioButton.Checked)
@@ -497,7 +497,7 @@ namespace Ad760x.Afm.UI
                         crcSerialHexFormatting = "X5";
                         serialSetupFormattingZeros = "00000";
                         serialSetupFormattingDatabits = "[19:0]";
-                        crcSerialLength = 5;
+                        crcSerialLength = CommonConstants.crcMaxSerialCharacters20b;
                     }
                     else
                     {
@@ -505,7 +505,7 @@ namespace Ad760x.Afm.UI
                         crcSerialHexFormatting = "X6";
                         serialSetupFormattingZeros = "000000";
                         serialSetupFormattingDatabits = "[23:0]";
-                        crcSerialLength = 6;
+                        crcSerialLength = CommonConstants.crcMaxSerialCharacters24b;
                     }
                 }
                 else
@@ -645,16 +645,16 @@ namespace Ad760x.Afm.UI
                     input.ConfigA.Part == "AD7606B")
                 {
                     if (input.ConfigA.Crc.StatusAppend)
-                        maxCharacters = 6;
+                        maxCharacters = CommonConstants.crcMaxSerialStatusOnCharacters16b;
                     else
-                        maxCharacters = 4;
+                        maxCharacters = CommonConstants.crcMaxSerialStatusOffCharacters16b;
                 }
                 else if (input.ConfigA.Part == "AD7606C-18")
                 {
                     if (input.ConfigA.Crc.StatusAppend)
-                        maxCharacters = 7;
+                        maxCharacters = CommonConstants.crcMaxSerialStatusOnCharacters18b;
                     else
-                        maxCharacters = 5;
+                        maxCharacters = CommonConstants.crcMaxSerialStatusOffCharacters18b;
                 }
                 else
                 {
@@ -663,9 +663,9 @@ namespace Ad760x.Afm.UI
                     // Any part that is not one of the three named above lands here and is sized
                     // like the AD4858.
                     if (!input.ConfigA.Crc.Oversampling || (input.ConfigA.Crc.Oversampling && input.ConfigA.Crc.Packet == 0))
-                        maxCharacters = 5;
+                        maxCharacters = CommonConstants.crcMaxSerialCharacters20b;
                     else
-                        maxCharacters = 6;
+                        maxCharacters = CommonConstants.crcMaxSerialCharacters24b;
                 }
             }
             else
@@ -674,23 +674,23 @@ namespace Ad760x.Afm.UI
                     input.ConfigB.Part == "AD7606B")
                 {
                     if (input.ConfigB.Crc.StatusAppend)
-                        maxCharacters = 6;
+                        maxCharacters = CommonConstants.crcMaxSerialStatusOnCharacters16b;
                     else
-                        maxCharacters = 4;
+                        maxCharacters = CommonConstants.crcMaxSerialStatusOffCharacters16b;
                 }
                 else if (input.ConfigB.Part == "AD7606C-18")
                 {
                     if (input.ConfigB.Crc.StatusAppend)
-                        maxCharacters = 7;
+                        maxCharacters = CommonConstants.crcMaxSerialStatusOnCharacters18b;
                     else
-                        maxCharacters = 5;
+                        maxCharacters = CommonConstants.crcMaxSerialStatusOffCharacters18b;
                 }
                 else
                 {
                     if (!input.ConfigB.Crc.Oversampling || (input.ConfigB.Crc.Oversampling && input.ConfigB.Crc.Packet == 0))
-                        maxCharacters = 5;
+                        maxCharacters = CommonConstants.crcMaxSerialCharacters20b;
                     else
-                        maxCharacters = 6;
+                        maxCharacters = CommonConstants.crcMaxSerialCharacters24b;
                 }
             }
 
@@ -718,18 +718,18 @@ namespace Ad760x.Afm.UI
                 if (input.ConfigA.Part != "AD7606C-18")
                 {
                     if (input.ConfigA.Crc.StatusAppend)
-                        maxCharacters = 8;
+                        maxCharacters = CommonConstants.crcMaxParallelStatusOnCharacters16b;
                     else
-                        maxCharacters = 4;
+                        maxCharacters = CommonConstants.crcMaxParallelStatusOffCharacters16b;
                 }
                 else
                 {
                     // Both outcomes are 8 here, so StatusAppend does not change the AD7606C-18
                     // result.
                     if (input.ConfigA.Crc.StatusAppend)
-                        maxCharacters = 8;
+                        maxCharacters = CommonConstants.crcMaxParallelStatusOnCharacters18b;
                     else
-                        maxCharacters = 8;
+                        maxCharacters = CommonConstants.crcMaxParallelStatusOffCharacters18b;
                 }
             }
             else
@@ -737,16 +737,16 @@ namespace Ad760x.Afm.UI
                 if (input.ConfigB.Part != "AD7606C-18")
                 {
                     if (input.ConfigB.Crc.StatusAppend)
-                        maxCharacters = 8;
+                        maxCharacters = CommonConstants.crcMaxParallelStatusOnCharacters16b;
                     else
-                        maxCharacters = 4;
+                        maxCharacters = CommonConstants.crcMaxParallelStatusOffCharacters16b;
                 }
                 else
                 {
                     if (input.ConfigB.Crc.StatusAppend)
-                        maxCharacters = 8;
+                        maxCharacters = CommonConstants.crcMaxParallelStatusOnCharacters18b;
                     else
-                        maxCharacters = 8;
+                        maxCharacters = CommonConstants.crcMaxParallelStatusOffCharacters18b;
                 }
             }
 

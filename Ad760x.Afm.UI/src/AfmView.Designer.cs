@@ -163,7 +163,7 @@ namespace Ad760x.Afm.UI
             this.saveEvaluationModelStateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadEvaluationModelStateFromFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.saveRegisterMapDataToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.saveRegisterMapStateToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.fileMenuSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.histogramATableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.histogramChartA = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.histogramBTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
@@ -560,7 +560,7 @@ namespace Ad760x.Afm.UI
             this.ad7609ToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.showSchematicMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.shdrTabPage = new System.Windows.Forms.TabPage();
-            this.shdrALayoutPanel = new System.Windows.Forms.TableLayoutPanel();
+            this.shdrTableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.shdrDomainChartA = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.shdrDomainChartB = new System.Windows.Forms.DataVisualization.Charting.Chart();
             this.histogramXaxisALabel = new System.Windows.Forms.Label();
@@ -603,7 +603,7 @@ namespace Ad760x.Afm.UI
             this.crc8SdosAd4858groupBox = new System.Windows.Forms.GroupBox();
             this.crc8SdoAd4858TableLayoutPanel = new System.Windows.Forms.TableLayoutPanel();
             this.crc8SdosAd4858ResultGroupBox = new System.Windows.Forms.GroupBox();
-            this.crc8Sd0Hex0 = new System.Windows.Forms.Label();
+            this.crc8SdoResultUnit0Label = new System.Windows.Forms.Label();
             this.crc8SdoResult0TextBox = new System.Windows.Forms.TextBox();
             this.crc8SdoLabel0 = new System.Windows.Forms.Label();
             this.crc8SdosAd4858DataGroupBox = new System.Windows.Forms.GroupBox();
@@ -647,14 +647,14 @@ namespace Ad760x.Afm.UI
             this.crcSdo5ChIDLabel = new System.Windows.Forms.Label();
             this.crcSdo6ChIDLabel = new System.Windows.Forms.Label();
             this.crcSdo7ChIDLabel = new System.Windows.Forms.Label();
-            this.csSdo0ChIDTextBox = new System.Windows.Forms.TextBox();
-            this.csSdo1ChIDTextBox = new System.Windows.Forms.TextBox();
-            this.csSdo2ChIDTextBox = new System.Windows.Forms.TextBox();
-            this.csSdo3ChIDTextBox = new System.Windows.Forms.TextBox();
-            this.csSdo4ChIDTextBox = new System.Windows.Forms.TextBox();
-            this.csSdo5ChIDTextBox = new System.Windows.Forms.TextBox();
-            this.csSdo6ChIDTextBox = new System.Windows.Forms.TextBox();
-            this.csSdo7ChIDTextBox = new System.Windows.Forms.TextBox();
+            this.crcSdo0ChIDTextBox = new System.Windows.Forms.TextBox();
+            this.crcSdo1ChIDTextBox = new System.Windows.Forms.TextBox();
+            this.crcSdo2ChIDTextBox = new System.Windows.Forms.TextBox();
+            this.crcSdo3ChIDTextBox = new System.Windows.Forms.TextBox();
+            this.crcSdo4ChIDTextBox = new System.Windows.Forms.TextBox();
+            this.crcSdo5ChIDTextBox = new System.Windows.Forms.TextBox();
+            this.crcSdo6ChIDTextBox = new System.Windows.Forms.TextBox();
+            this.crcSdo7ChIDTextBox = new System.Windows.Forms.TextBox();
             this.crcSdo0SoftSpanLabel = new System.Windows.Forms.Label();
             this.crcSdo1SoftSpanLabel = new System.Windows.Forms.Label();
             this.crcSdo2SoftSpanLabel = new System.Windows.Forms.Label();
@@ -726,7 +726,7 @@ namespace Ad760x.Afm.UI
             this.histogramResultBGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.histogramChartB)).BeginInit();
             this.shdrTabPage.SuspendLayout();
-            this.shdrALayoutPanel.SuspendLayout();
+            this.shdrTableLayoutPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.shdrDomainChartB)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.shdrDomainChartA)).BeginInit();
             this.openDetectTabPage.SuspendLayout();
@@ -833,7 +833,7 @@ namespace Ad760x.Afm.UI
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.saveEvaluationModelStateToolStripMenuItem,
             this.loadEvaluationModelStateFromFileToolStripMenuItem,
-            this.saveRegisterMapStateToolStripMenuItem,
+            this.fileMenuSeparator,
             this.saveRegisterMapDataToolStripMenuItem,
             this.loadRegisterMapDataToolStripMenuItem,
             this.simulinkToolStripMenuItem,
@@ -856,10 +856,10 @@ namespace Ad760x.Afm.UI
             this.loadEvaluationModelStateFromFileToolStripMenuItem.Text = "Load Evaluation Model State From File";
             this.loadEvaluationModelStateFromFileToolStripMenuItem.Click += new System.EventHandler(this.loadEvaluationModelStateFromFileToolStripMenuItem_Click);
             // 
-            // saveRegisterMapStateToolStripMenuItem
+            // fileMenuSeparator
             // 
-            this.saveRegisterMapStateToolStripMenuItem.Name = "saveRegisterMapStateToolStripMenuItem";
-            this.saveRegisterMapStateToolStripMenuItem.Size = new System.Drawing.Size(287, 6);
+            this.fileMenuSeparator.Name = "fileMenuSeparator";
+            this.fileMenuSeparator.Size = new System.Drawing.Size(287, 6);
             // 
             // saveRegisterMapDataToolStripMenuItem
             // 
@@ -889,14 +889,14 @@ namespace Ad760x.Afm.UI
             this.generateConfigAToolStripMenuItem.Name = "generateConfigAToolStripMenuItem";
             this.generateConfigAToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
             this.generateConfigAToolStripMenuItem.Text = "Generate Config A";
-            this.generateConfigAToolStripMenuItem.Click += new System.EventHandler(this.saveSimuluLinkAToolStripMenuItem_Click);
+            this.generateConfigAToolStripMenuItem.Click += new System.EventHandler(this.generateConfigAToolStripMenuItem_Click);
             // 
             // generateConfigBToolStripMenuItem
             // 
             this.generateConfigBToolStripMenuItem.Name = "generateConfigBToolStripMenuItem";
             this.generateConfigBToolStripMenuItem.Size = new System.Drawing.Size(175, 22);
             this.generateConfigBToolStripMenuItem.Text = "Generate Config B";
-            this.generateConfigBToolStripMenuItem.Click += new System.EventHandler(this.saveSimuluLinkBToolStripMenuItem_Click);
+            this.generateConfigBToolStripMenuItem.Click += new System.EventHandler(this.generateConfigBToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 

@@ -306,7 +306,7 @@ namespace Ad760x.Afm.UI
             // Parenting the label to the picture box lets the transparent back colour show the
             // schematic image behind it. With the form as parent, the form background would be
             // painted instead.
-            Label labelA = new Label()
+            new Label()
             {
                 Text = "Config A",
                 BackColor = Color.Transparent,
@@ -314,7 +314,7 @@ namespace Ad760x.Afm.UI
                 ForeColor = Color.Black,
                 Font = new Font("Microsoft Sans Serif", 10, FontStyle.Bold)
             };
-            Label labelB = new Label()
+            new Label()
             {
                 Text = "Config B",
                 BackColor = Color.Transparent,

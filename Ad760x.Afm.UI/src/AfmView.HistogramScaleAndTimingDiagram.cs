@@ -70,24 +70,24 @@ namespace Ad760x.Afm.UI
             // 470. The span of 920 selects step 100, and the offsets round out to -500 and 500.
             max = Math.Ceiling(max1uV / ADCStepsInDeltaLSB) * ADCStepsInDeltaLSB;
             min = Math.Floor(min1uV / ADCStepsInDeltaLSB) * ADCStepsInDeltaLSB;
-            double absy1 = Math.Ceiling(max);
-            double absy2 = Math.Floor(min);
+            double maxOffset = Math.Ceiling(max);
+            double minOffset = Math.Floor(min);
             // The rounded offsets are turned back into the original units on top of the rounded
             // middle. In the example, min becomes 2.4995 and max becomes 2.5005.
-            max = middle + absy1 / 1000000;
-            min = middle + absy2 / 1000000;
-            // No "+" is inserted in the lower two labels; when absy2 is negative, its own minus
+            max = middle + maxOffset / 1000000;
+            min = middle + minOffset / 1000000;
+            // No "+" is inserted in the lower two labels; when minOffset is negative, its own minus
             // sign appears in the text. The example gives "2.5-500u", "2.5-250u", "2.5",
             // "2.5+250u" and "2.5+500u". Convert.ToString uses the current culture, so the decimal
             // separator follows the machine's settings.
-            xaxisLabels[0] = Convert.ToString(middle) + Convert.ToString(absy2) + "u";
-            xaxisLabels[1] = Convert.ToString(middle) + Convert.ToString(absy2 / 2) + "u";
+            xaxisLabels[0] = Convert.ToString(middle) + Convert.ToString(minOffset) + "u";
+            xaxisLabels[1] = Convert.ToString(middle) + Convert.ToString(minOffset / 2) + "u";
             xaxisLabels[2] = Convert.ToString(middle);
-            xaxisLabels[3] = Convert.ToString(middle) + "+" + Convert.ToString(absy1 / 2) + "u";
-            xaxisLabels[4] = Convert.ToString(middle) + "+" + Convert.ToString(absy1) + "u";
+            xaxisLabels[3] = Convert.ToString(middle) + "+" + Convert.ToString(maxOffset / 2) + "u";
+            xaxisLabels[4] = Convert.ToString(middle) + "+" + Convert.ToString(maxOffset) + "u";
             // Adjust table graph limits to adjust to the histogram dot size
-            double halfbinmin = Math.Abs(absy2 / 2000000);
-            double halfbinmax = Math.Abs(absy1 / 2000000);
+            double halfbinmin = Math.Abs(minOffset / 2000000);
+            double halfbinmax = Math.Abs(maxOffset / 2000000);
             // Each label gets a band centred on the value it names: min, halfway to middle,
             // middle, halfway to max, and max. The lower two bands are halfbinmin wide and the
             // upper two halfbinmax wide. The middle band starts half a lower band below middle and
@@ -129,36 +129,36 @@ namespace Ad760x.Afm.UI
             TimingDiagramOutputs outputs = output.ConfigA.Data.TimingDiagram;
 
             // Change timing diagram time scale to nanoseconds if needed
-            double absx;
+            double timeScaleA;
             // Times are multiplied by 1e6 to get microseconds, so they arrive in seconds. The unit
             // is chosen from the first Convst point alone: beyond 1 us on either side means
             // microseconds, otherwise nanoseconds. First and Last throw if Convst is empty.
             if (Math.Abs(1000000 * outputs.Convst.First().Item1) > 1)
             {
-                absx = 1000000;
+                timeScaleA = 1000000;
                 this.timingDiagramAChart.ChartAreas["ChartArea"].AxisX.Title = "Time [uSec]";
             }
             else
             {
-                absx = 1000000000;
+                timeScaleA = 1000000000;
                 this.timingDiagramAChart.ChartAreas["ChartArea"].AxisX.Title = "Time [nSec]";
             }
 
             // Load DataPoint object
             foreach (Tuple<double, double> p in outputs.Convst)
-                this.timingDiagramAChart.Series["Convst"].Points.AddXY(absx * p.Item1, p.Item2);
+                this.timingDiagramAChart.Series["Convst"].Points.AddXY(timeScaleA * p.Item1, p.Item2);
 
             foreach (Tuple<double, double> p in outputs.InternalConvst)
-                this.timingDiagramAChart.Series["IntConvst"].Points.AddXY(absx * p.Item1, p.Item2);
+                this.timingDiagramAChart.Series["IntConvst"].Points.AddXY(timeScaleA * p.Item1, p.Item2);
 
             foreach (Tuple<double, double> p in outputs.Busy)
-                this.timingDiagramAChart.Series["Busy"].Points.AddXY(absx * p.Item1, p.Item2);
+                this.timingDiagramAChart.Series["Busy"].Points.AddXY(timeScaleA * p.Item1, p.Item2);
 
             foreach (Tuple<double, double> p in outputs.Data1)
-                this.timingDiagramAChart.Series["Data1"].Points.AddXY(absx * p.Item1, p.Item2);
+                this.timingDiagramAChart.Series["Data1"].Points.AddXY(timeScaleA * p.Item1, p.Item2);
 
             foreach (Tuple<double, double> p in outputs.Data2)
-                this.timingDiagramAChart.Series["Data2"].Points.AddXY(absx * p.Item1, p.Item2);
+                this.timingDiagramAChart.Series["Data2"].Points.AddXY(timeScaleA * p.Item1, p.Item2);
 
             // Setup the plot, parameters are plot window width (max-min) and
             // XaxisInterval - total spacing of each tic
@@ -168,11 +168,11 @@ namespace Ad760x.Afm.UI
             // If the last Convst time, rounded up, is under 100 units, the axis end is rounded to
             // a whole unit. Otherwise it is rounded to a multiple of 10.
             int XaxisInterval;
-            if (Math.Ceiling(absx * outputs.Convst.Last().Item1) < 100)
+            if (Math.Ceiling(timeScaleA * outputs.Convst.Last().Item1) < 100)
                 XaxisInterval = 1;
             else
                 XaxisInterval = 10;
-            double Xaxismax = Math.Ceiling(absx * outputs.Convst.Last().Item1
+            double Xaxismax = Math.Ceiling(timeScaleA * outputs.Convst.Last().Item1
                 / XaxisInterval) * XaxisInterval;
             // This leaves a left margin of about a tenth of the axis end. A last Convst at 245 ns
             // gives maximum 250, minimum -25 and a gridline interval of 275 / 11 = 25. A last
@@ -311,33 +311,33 @@ namespace Ad760x.Afm.UI
             TimingDiagramOutputs outputs = output.ConfigB.Data.TimingDiagram;
 
             // Change timing diagram time scale to nanoseconds if needed
-            double Xaxisabs;
+            double timeScaleB;
             if (Math.Abs(1000000 * outputs.Convst.First().Item1) > 1)
             {
-                Xaxisabs = 1000000;
+                timeScaleB = 1000000;
                 timingDiagramBChart.ChartAreas["ChartArea"].AxisX.Title = "Time [uSec]";
             }
             else
             {
-                Xaxisabs = 1000000000;
+                timeScaleB = 1000000000;
                 timingDiagramBChart.ChartAreas["ChartArea"].AxisX.Title = "Time [nSec]";
             }
 
             // Load DataPoint object
             foreach (Tuple<double, double> p in outputs.Convst)
-                this.timingDiagramBChart.Series["Convst"].Points.AddXY(Xaxisabs * p.Item1, p.Item2);
+                this.timingDiagramBChart.Series["Convst"].Points.AddXY(timeScaleB * p.Item1, p.Item2);
 
             foreach (Tuple<double, double> p in outputs.InternalConvst)
-                this.timingDiagramBChart.Series["IntConvst"].Points.AddXY(Xaxisabs * p.Item1, p.Item2);
+                this.timingDiagramBChart.Series["IntConvst"].Points.AddXY(timeScaleB * p.Item1, p.Item2);
 
             foreach (Tuple<double, double> p in outputs.Busy)
-                this.timingDiagramBChart.Series["Busy"].Points.AddXY(Xaxisabs * p.Item1, p.Item2);
+                this.timingDiagramBChart.Series["Busy"].Points.AddXY(timeScaleB * p.Item1, p.Item2);
 
             foreach (Tuple<double, double> p in outputs.Data1)
-                this.timingDiagramBChart.Series["Data1"].Points.AddXY(Xaxisabs * p.Item1, p.Item2);
+                this.timingDiagramBChart.Series["Data1"].Points.AddXY(timeScaleB * p.Item1, p.Item2);
 
             foreach (Tuple<double, double> p in outputs.Data2)
-                this.timingDiagramBChart.Series["Data2"].Points.AddXY(Xaxisabs * p.Item1, p.Item2);
+                this.timingDiagramBChart.Series["Data2"].Points.AddXY(timeScaleB * p.Item1, p.Item2);
 
             // Setup the plot, parameters are plot window width (max-min) and
             // XaxisInterval - total spacing of each tic
@@ -345,11 +345,11 @@ namespace Ad760x.Afm.UI
                 input.ConfigB.Part == "AD4858" ? false : true;
 
             int XaxisInterval;
-            if (Math.Ceiling(Xaxisabs * outputs.Convst.Last().Item1) < 100)
+            if (Math.Ceiling(timeScaleB * outputs.Convst.Last().Item1) < 100)
                 XaxisInterval = 1;
             else
                 XaxisInterval = 10;
-            double Xaxismax = Math.Ceiling(Xaxisabs * outputs.Convst.Last().Item1
+            double Xaxismax = Math.Ceiling(timeScaleB * outputs.Convst.Last().Item1
                 / XaxisInterval) * XaxisInterval;
             double Xaxismin = Math.Floor(-Xaxismax / 10);
             timingDiagramBChart.ChartAreas["ChartArea"].AxisX.Minimum = Xaxismin;

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Ad760x.Afm.CommonInterfaces;
+using Ad760x.Afm.CommonTypes;
 using Ad760x.Afm.DataTransferObjects;
 using Ad760x.RegisterMapUi;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -15,7 +16,7 @@ namespace Ad760x.Afm.UI
     public partial class AfmView : Form, IAfmView
     {
         #region Saving, Loading and other Menu Button Clicks
-        private void saveSimuluLinkBToolStripMenuItem_Click(object sender, EventArgs e)
+        private void generateConfigBToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.FileName = input.ConfigB.PartSimulinkName + "_param.m";
@@ -23,11 +24,11 @@ namespace Ad760x.Afm.UI
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                StatusPopUp writeProcesStatePopUp = new StatusPopUp()
+                StatusPopUp statusPopUp = new StatusPopUp()
                 {
                     Text = "Writing to file..."
                 };
-                writeProcesStatePopUp.Show();
+                statusPopUp.Show();
 
                 StreamWriter sw = new StreamWriter(saveFileDialog.OpenFile());
                 sw.WriteLine("% Simulink Model Parameters");
@@ -44,7 +45,7 @@ namespace Ad760x.Afm.UI
                 sw.Dispose();
                 sw.Close();
 
-                writeProcesStatePopUp.Dispose();
+                statusPopUp.Dispose();
                 MessageBox.Show(
                     "Register Map Data written successfully to path" + Environment.NewLine + saveFileDialog.FileName,
                     "Save Register Map Data Success",
@@ -99,7 +100,7 @@ namespace Ad760x.Afm.UI
                     BinaryFormatter formatter = new BinaryFormatter();
 
                     input = (UserInputs)formatter.Deserialize(stream);
-                    if (input.version == "Version 3.1")
+                    if (input.version == CommonConstants.currentVersion)
                     {
                         suppressEvents = true;
                         this.input = input;
@@ -218,8 +219,7 @@ namespace Ad760x.Afm.UI
 
             foreach (Control child in _container.Controls)
             {
-                bool find = FindControlInControl(child, _target);
-                if (find)
+                if (FindControlInControl(child, _target))
                     return true;
             }
             return false;
@@ -263,8 +263,7 @@ namespace Ad760x.Afm.UI
         {
             if (_input.Length > _maxLength)
             {
-                string _output = _input.Substring(_input.Length - _maxLength, _maxLength);
-                return _output;
+                return _input.Substring(_input.Length - _maxLength, _maxLength);
             }
             else
             {

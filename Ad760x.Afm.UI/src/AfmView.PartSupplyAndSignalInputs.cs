@@ -183,7 +183,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void SetupNumberOfFramesStuff()
+        private void SetupNumberOfFrames()
         {
             numberOfFramesTimeDomainComboBox.SelectedIndex = 0;
             numberOfFramesStepResponseComboBox.SelectedIndex = 0;
@@ -204,7 +204,7 @@ namespace Ad760x.Afm.UI
 
                 // dispatch a series of defaults (common in generics, part specific init, setup axis, etc.)
                 input.ConfigA.DefaultCommonInGenerics();
-                SetupNumberOfFramesStuff();
+                SetupNumberOfFrames();
                 switch (input.ConfigA.Part)
                 {
                     case "AD4858": input.ConfigA.DefaultAD4858(); break;
@@ -243,7 +243,7 @@ namespace Ad760x.Afm.UI
 
                 // dispatch a series of defaults (common in generics, part specific init, setup axis, etc.)
                 input.ConfigB.DefaultCommonInGenerics();
-                SetupNumberOfFramesStuff();
+                SetupNumberOfFrames();
                 switch (input.ConfigB.Part)
                 {
                     case "AD4858": input.ConfigB.DefaultAD4858(); break;
@@ -466,7 +466,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void useldoAcheckBox_CheckedChanged(object sender, System.EventArgs e)
+        private void useLdoACheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!suppressEvents)
             {
@@ -508,7 +508,7 @@ namespace Ad760x.Afm.UI
             }
         }
 
-        private void useldoBcheckBox_CheckedChanged(object sender, System.EventArgs e)
+        private void useLdoBCheckBox_CheckedChanged(object sender, System.EventArgs e)
         {
             if (!suppressEvents)
             {

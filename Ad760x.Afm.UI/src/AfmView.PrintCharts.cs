@@ -74,8 +74,8 @@ namespace Ad760x.Afm.UI
             int subSampling = 8;
             Tuple<double, double> leftPoint;
             Tuple<double, double> rightPoint; 
-            double leftEnda = 0;
-            double leftEndb = 0; 
+            double endTimeA = 0;
+            double endTimeB = 0; 
 
             // clear the old chart
             foreach (var series in timeDomainChartA.Series)
@@ -119,9 +119,9 @@ namespace Ad760x.Afm.UI
                 }
                 // Last() needs a non-empty InputSinewave. The end time is rounded up to a whole
                 // unit, so 40.2 becomes 41 and the last sample stays inside the axis.
-                leftEnda = Math.Ceiling(output.ConfigA.Data.TimeDomain.InputSinewave.Last().Item1 * 1e6);
+                endTimeA = Math.Ceiling(output.ConfigA.Data.TimeDomain.InputSinewave.Last().Item1 * 1e6);
                 timeDomainChartA.ChartAreas["ChartArea"].AxisX.Minimum = 0;
-                timeDomainChartA.ChartAreas["ChartArea"].AxisX.Maximum = leftEnda;
+                timeDomainChartA.ChartAreas["ChartArea"].AxisX.Maximum = endTimeA;
             }
 
             if (output.ConfigB.Data.TransferFunction.Valid)
@@ -150,15 +150,15 @@ namespace Ad760x.Afm.UI
 
                 timeDomainChartB.ChartAreas["ChartArea"].AxisX.Minimum = 0;
                 // As for A, the end is rounded up so the last sample stays inside the axis.
-                leftEndb = Math.Ceiling(output.ConfigB.Data.TimeDomain.InputSinewave.Last().Item1 * 1e6);
-                timeDomainChartB.ChartAreas["ChartArea"].AxisX.Maximum = leftEndb;
+                endTimeB = Math.Ceiling(output.ConfigB.Data.TimeDomain.InputSinewave.Last().Item1 * 1e6);
+                timeDomainChartB.ChartAreas["ChartArea"].AxisX.Maximum = endTimeB;
 
-                // The shared maximum is applied only when B is valid. If A was not drawn, leftEnda
+                // The shared maximum is applied only when B is valid. If A was not drawn, endTimeA
                 // is still 0, so both charts take B's end.
                 if (sameAxisTimeDomainCheckBox.Checked)
                 {
-                    timeDomainChartA.ChartAreas["ChartArea"].AxisX.Maximum = Math.Max(leftEnda, leftEndb);
-                    timeDomainChartB.ChartAreas["ChartArea"].AxisX.Maximum = Math.Max(leftEnda, leftEndb);
+                    timeDomainChartA.ChartAreas["ChartArea"].AxisX.Maximum = Math.Max(endTimeA, endTimeB);
+                    timeDomainChartB.ChartAreas["ChartArea"].AxisX.Maximum = Math.Max(endTimeA, endTimeB);
                 }
             }
         }
@@ -444,17 +444,17 @@ namespace Ad760x.Afm.UI
         void PrintHistogram()
         {
             // min max of left and right axises
-            double lmin = 0, lmax = 0;
-            double rmin = 0, rmax = 0;
+            double maxXA = 0, minXA = 0;
+            double maxXB = 0, minXB = 0;
             double lmn, lmx;
 
-            double[] posV2 = new double[5];
-            double[] posx2 = new double[5];
-            string[] nameV = new string[] { "", "", "", "", "" };
+            double[] labelToA = new double[5];
+            double[] labelFromA = new double[5];
+            string[] labelTextA = new string[] { "", "", "", "", "" };
 
-            double[] posVB = new double[5];
-            double[] posxB = new double[5];
-            string[] nameVB = new string[] { "", "", "", "", "" };
+            double[] labelToB = new double[5];
+            double[] labelFromB = new double[5];
+            string[] labelTextB = new string[] { "", "", "", "", "" };
 
             // clear the old chart
             foreach (var series in histogramChartA.Series)
@@ -472,25 +472,24 @@ namespace Ad760x.Afm.UI
             // left
             if (output.ConfigA.Data.Histogram.Valid)
             {
-                // After the descending sort, lmin holds the largest X and lmax the smallest. The
-                // axis below therefore takes lmin as its Maximum and lmax as its Minimum. Data
-                // must be non-empty, or First() throws.
-                lmin = output.ConfigA.Data.Histogram.Data.OrderByDescending(x => x.Item1).First().Item1;
-                lmax = output.ConfigA.Data.Histogram.Data.OrderByDescending(x => x.Item1).Last().Item1;
+                // maxXA and minXA are the largest and smallest X. Data must be non-empty, or First()
+                // throws.
+                maxXA = output.ConfigA.Data.Histogram.Data.OrderByDescending(x => x.Item1).First().Item1;
+                minXA = output.ConfigA.Data.Histogram.Data.OrderByDescending(x => x.Item1).Last().Item1;
 
                 if (input.ConfigA.HistXaxisCode)
                 {
                     // In code mode the range widens by one code on each side. For example, codes
                     // 100..120 give an axis from 99 to 121.
-                    lmin++;
-                    lmax--;
+                    maxXA++;
+                    minXA--;
                     histogramChartA.ChartAreas["ChartArea"].AxisX.Title = "Output Code [LSB]";
                 }
                 else
                 {
                     // The limits and label arrays are passed by reference, so the axis and custom
                     // labels below use their values as they stand after this call.
-                    HistogramScale(ref lmax, ref lmin, ref nameV, ref posx2, ref posV2, output.ConfigA.Data.Histogram.ScaleXaxis);
+                    HistogramScale(ref minXA, ref maxXA, ref labelTextA, ref labelFromA, ref labelToA, output.ConfigA.Data.Histogram.ScaleXaxis);
 
                     if (output.ConfigA.Data.Histogram.ScaleXaxis == 1e6)
                         histogramChartA.ChartAreas["ChartArea"].AxisX.Title = "Output Voltage [uV]";
@@ -504,13 +503,13 @@ namespace Ad760x.Afm.UI
                         // used.
                         for (int i = 0; i <= 4; i++)
                         {
-                            CustomLabel label = new CustomLabel(posx2[i], posV2[i], nameV[i], 0, LabelMarkStyle.SideMark);
+                            CustomLabel label = new CustomLabel(labelFromA[i], labelToA[i], labelTextA[i], 0, LabelMarkStyle.SideMark);
                             histogramChartA.ChartAreas["ChartArea"].AxisX.CustomLabels.Add(label);
                         }
                     }
                 }
-                histogramChartA.ChartAreas["ChartArea"].AxisX.Maximum = lmin;
-                histogramChartA.ChartAreas["ChartArea"].AxisX.Minimum = lmax;
+                histogramChartA.ChartAreas["ChartArea"].AxisX.Maximum = maxXA;
+                histogramChartA.ChartAreas["ChartArea"].AxisX.Minimum = minXA;
                 // The axis has four divisions, so 99..121 gives an interval of 5.5.
                 histogramChartA.ChartAreas["ChartArea"].AxisX.Interval = (histogramChartA.ChartAreas["ChartArea"].AxisX.Maximum - histogramChartA.ChartAreas["ChartArea"].AxisX.Minimum) / 4;
 
@@ -534,17 +533,17 @@ namespace Ad760x.Afm.UI
             // right
             if (output.ConfigB.Data.Histogram.Valid)
             {
-                rmin = output.ConfigB.Data.Histogram.Data.OrderByDescending(x => x.Item1).First().Item1;
-                rmax = output.ConfigB.Data.Histogram.Data.OrderByDescending(x => x.Item1).Last().Item1;
+                maxXB = output.ConfigB.Data.Histogram.Data.OrderByDescending(x => x.Item1).First().Item1;
+                minXB = output.ConfigB.Data.Histogram.Data.OrderByDescending(x => x.Item1).Last().Item1;
                 if (input.ConfigB.HistXaxisCode)
                 {
-                    rmin++;
-                    rmax--;
+                    maxXB++;
+                    minXB--;
                     histogramChartB.ChartAreas["ChartArea"].AxisX.Title = "Output Code [LSB]";
                 }
                 else
                 {
-                    HistogramScale(ref rmax, ref rmin, ref nameVB, ref posxB, ref posVB, output.ConfigB.Data.Histogram.ScaleXaxis);
+                    HistogramScale(ref minXB, ref maxXB, ref labelTextB, ref labelFromB, ref labelToB, output.ConfigB.Data.Histogram.ScaleXaxis);
 
                     if (output.ConfigB.Data.Histogram.ScaleXaxis == 1e6)
                         histogramChartB.ChartAreas["ChartArea"].AxisX.Title = "Output Voltage [uV]";
@@ -555,13 +554,13 @@ namespace Ad760x.Afm.UI
                         histogramChartB.ChartAreas["ChartArea"].AxisX.Title = "Output Voltage [V]";
                         for (int i = 0; i <= 4; i++)
                         {
-                            CustomLabel label = new CustomLabel(posxB[i], posVB[i], nameVB[i], 0, LabelMarkStyle.SideMark);
+                            CustomLabel label = new CustomLabel(labelFromB[i], labelToB[i], labelTextB[i], 0, LabelMarkStyle.SideMark);
                             histogramChartB.ChartAreas["ChartArea"].AxisX.CustomLabels.Add(label);
                         }
                     }
                 }
-                histogramChartB.ChartAreas["ChartArea"].AxisX.Maximum = rmin;
-                histogramChartB.ChartAreas["ChartArea"].AxisX.Minimum = rmax;
+                histogramChartB.ChartAreas["ChartArea"].AxisX.Maximum = maxXB;
+                histogramChartB.ChartAreas["ChartArea"].AxisX.Minimum = minXB;
                 histogramChartB.ChartAreas["ChartArea"].AxisX.Interval = (histogramChartB.ChartAreas["ChartArea"].AxisX.Maximum - histogramChartB.ChartAreas["ChartArea"].AxisX.Minimum) / 4;
 
                 foreach (var datum in output.ConfigB.Data.Histogram.Data)
@@ -582,10 +581,9 @@ namespace Ad760x.Afm.UI
             // syncronization
             if (sameAxisHistogramCheckBox.Checked && output.ConfigA.Data.Histogram.Valid && output.ConfigB.Data.Histogram.Valid)
             {
-                // lmax and rmax hold each chart's smallest X, and lmin and rmin the largest, so
                 // lmn..lmx spans both histograms.
-                lmn = Math.Min(lmax, rmax);
-                lmx = Math.Max(lmin, rmin);
+                lmn = Math.Min(minXA, minXB);
+                lmx = Math.Max(maxXA, maxXB);
 
                 histogramChartA.ChartAreas["ChartArea"].AxisX.Minimum = lmn;
                 histogramChartB.ChartAreas["ChartArea"].AxisX.Minimum = lmn;
@@ -604,11 +602,11 @@ namespace Ad760x.Afm.UI
                     histogramChartB.ChartAreas["ChartArea"].AxisX.CustomLabels.Clear();
 
                     // lmn goes into the same slot that the per-chart calls fill with the smaller
-                    // value (lmax/rmax).
-                    HistogramScale(ref lmn, ref lmx, ref nameV, ref posx2, ref posV2, output.ConfigA.Data.Histogram.ScaleXaxis);
+                    // value (minXA/minXB).
+                    HistogramScale(ref lmn, ref lmx, ref labelTextA, ref labelFromA, ref labelToA, output.ConfigA.Data.Histogram.ScaleXaxis);
                     for (int i = 0; i <= 4; i++)
                     {
-                        CustomLabel label = new CustomLabel(posx2[i], posV2[i], nameV[i], 0, LabelMarkStyle.SideMark);
+                        CustomLabel label = new CustomLabel(labelFromA[i], labelToA[i], labelTextA[i], 0, LabelMarkStyle.SideMark);
                         histogramChartA.ChartAreas["ChartArea"].AxisX.CustomLabels.Add(label);
                         histogramChartB.ChartAreas["ChartArea"].AxisX.CustomLabels.Add(label);
                     }

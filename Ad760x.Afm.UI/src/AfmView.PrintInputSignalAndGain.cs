@@ -299,13 +299,12 @@ namespace Ad760x.Afm.UI
                     offset = input.ConfigB.InputRange >= 10 ? 2:1;
                     if (input.ConfigB.InputRangeType == RangeType.DIFF)
                     {
-                        // The temp steps give the same bounds as the nested Max/Min for config A.
-                        double temp = Math.Max(input.ConfigB.VdiffAmp + input.ConfigB.VdiffCommonMode,
-                            Math.Ceiling(input.ConfigB.InputRange));
-                        max = Math.Max(input.ConfigB.SupplyVcc - 3.2, temp);
-                        temp = Math.Min(-1 * input.ConfigB.VdiffAmp + input.ConfigB.VdiffCommonMode,
-                            -1 * Math.Ceiling(input.ConfigB.InputRange));
-                        min = Math.Min(input.ConfigB.SupplyVee + 3.2, temp);
+                        max = Math.Max(input.ConfigB.SupplyVcc - 3.2,
+                            Math.Max(input.ConfigB.VdiffAmp + input.ConfigB.VdiffCommonMode,
+                            Math.Ceiling(input.ConfigB.InputRange)));
+                        min = Math.Min(input.ConfigB.SupplyVee + 3.2,
+                            Math.Min(-1 * input.ConfigB.VdiffAmp + input.ConfigB.VdiffCommonMode,
+                            -1 * Math.Ceiling(input.ConfigB.InputRange)));
                     }
                     else if (input.ConfigB.InputRangeType == RangeType.SEB || input.ConfigB.InputRangeType == RangeType.SEU)
                     {
@@ -448,8 +447,6 @@ namespace Ad760x.Afm.UI
             // config A
             if (output.ConfigA.Data.TransferFunction.Valid)
             {
-                var currentAnnotation = new TextAnnotation();
-                var annotationAfterBandwidth = new TextAnnotation();
                 foreach (var point in output.ConfigA.Data.TransferFunction.Gain)
                 {
                     // X is Item1 divided by 1E3 and Y is Item2 unchanged. For example, Item1 =
@@ -459,8 +456,6 @@ namespace Ad760x.Afm.UI
             }// config B
             if (output.ConfigB.Data.TransferFunction.Valid)
             {
-                var currentAnnotation = new TextAnnotation();
-                var annotationAfterBandwidth = new TextAnnotation();
                 foreach (var point in output.ConfigB.Data.TransferFunction.Gain)
                 {
                     // Config B is plotted with the same scaling as config A, so both series share

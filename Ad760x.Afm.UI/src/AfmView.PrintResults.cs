@@ -265,9 +265,9 @@ namespace Ad760x.Afm.UI
         {
             // All rail powers start at zero. A rail that is not reported for the current part or
             // supply mode therefore adds nothing to the total printed at the end.
-            double powerTotalA = 0.0, powerTotalB = 0.0, powerVccA = 0.0,
-                powerVeeA = 0.0, powerVddlA = 0.0, powerVddhA = 0.0,
-                powerVccB = 0.0, powerVeeB = 0.0, powerVddlB = 0.0, powerVddhB = 0.0;
+            double powerVddVioA = 0.0, powerVddVioB = 0.0, powerVccVeeA = 0.0,
+                powerVddlA = 0.0, powerVddhA = 0.0,
+                powerVccVeeB = 0.0, powerVddlB = 0.0, powerVddhB = 0.0;
 
             if (output.ConfigA.Data.Idd.Valid)
             {
@@ -275,9 +275,8 @@ namespace Ad760x.Afm.UI
                 iddVioATextBox.Text = (output.ConfigA.Data.Idd.Ivio * 1000.0).ToString("0.#");
                 // Supply currents are scaled by 1000 before being multiplied by the supply
                 // voltage, so each term is in milliamps times volts. For example, Ivdd 0.012 at
-                // SupplyVdd 5 gives 60, and Ivio 0.002 at SupplyVio 1.8 gives 3.6, for a running
-                // total of 63.6.
-                powerTotalA = ((output.ConfigA.Data.Idd.Ivdd * 1000) * input.ConfigA.SupplyVdd) + ((output.ConfigA.Data.Idd.Ivio * 1000) * input.ConfigA.SupplyVio);
+                // SupplyVdd 5 gives 60, and Ivio 0.002 at SupplyVio 1.8 gives 3.6, together 63.6.
+                powerVddVioA = ((output.ConfigA.Data.Idd.Ivdd * 1000) * input.ConfigA.SupplyVdd) + ((output.ConfigA.Data.Idd.Ivio * 1000) * input.ConfigA.SupplyVio);
 
                 // Only this one part reports the VCC/VEE and VDDL/VDDH currents. The comparison is
                 // an exact, case-sensitive string match. Any other part shows N/A in those boxes,
@@ -286,7 +285,7 @@ namespace Ad760x.Afm.UI
                 {
                     iddVccATextBox.Text = (output.ConfigA.Data.Idd.Ivcc * 1000.0).ToString("0.#");
                     iddVeeATextBox.Text = (output.ConfigA.Data.Idd.Ivee * 1000.0).ToString("0.#");
-                    powerVccA = ((output.ConfigA.Data.Idd.Ivcc * 1000) * input.ConfigA.SupplyVcc) + ((output.ConfigA.Data.Idd.Ivee * 1000) * input.ConfigA.SupplyVee);
+                    powerVccVeeA = ((output.ConfigA.Data.Idd.Ivcc * 1000) * input.ConfigA.SupplyVcc) + ((output.ConfigA.Data.Idd.Ivee * 1000) * input.ConfigA.SupplyVee);
 
                     // With the LDO in use only VDDH is reported and counted, otherwise only VDDL.
                     // The other box shows N/A, so exactly one of powerVddlA and powerVddhA can be
@@ -314,20 +313,20 @@ namespace Ad760x.Afm.UI
 
                 // The total is written only inside the Valid block. When Idd is invalid, every box
                 // in this section keeps the text from the previous run.
-                powerTotalATextbox.Text = (powerTotalA + powerVccA + powerVddlA + powerVddhA).ToString("0.#");
+                powerTotalATextbox.Text = (powerVddVioA + powerVccVeeA + powerVddlA + powerVddhA).ToString("0.#");
             }
 
             if (output.ConfigB.Data.Idd.Valid)
             {
                 iddVddBTextBox.Text = (output.ConfigB.Data.Idd.Ivdd * 1000.0).ToString("0.#");
                 iddVioBTextBox.Text = (output.ConfigB.Data.Idd.Ivio * 1000.0).ToString("0.#");
-                powerTotalB = ((output.ConfigB.Data.Idd.Ivdd * 1000) * input.ConfigB.SupplyVdd) + ((output.ConfigB.Data.Idd.Ivio * 1000) * input.ConfigB.SupplyVio);
+                powerVddVioB = ((output.ConfigB.Data.Idd.Ivdd * 1000) * input.ConfigB.SupplyVdd) + ((output.ConfigB.Data.Idd.Ivio * 1000) * input.ConfigB.SupplyVio);
 
                 if (input.ConfigB.Part == "AD4858")
                 {
                     iddVccBTextBox.Text = (output.ConfigB.Data.Idd.Ivcc * 1000.0).ToString("0.#");
                     iddVeeBTextBox.Text = (output.ConfigB.Data.Idd.Ivee * 1000.0).ToString("0.#");
-                    powerVccB = ((output.ConfigB.Data.Idd.Ivcc * 1000) * input.ConfigB.SupplyVcc) + ((output.ConfigB.Data.Idd.Ivee * 1000) * input.ConfigB.SupplyVee);
+                    powerVccVeeB = ((output.ConfigB.Data.Idd.Ivcc * 1000) * input.ConfigB.SupplyVcc) + ((output.ConfigB.Data.Idd.Ivee * 1000) * input.ConfigB.SupplyVee);
 
                     if (input.ConfigB.UseLdo)
                     {
@@ -350,7 +349,7 @@ namespace Ad760x.Afm.UI
                     iddVddhBTextBox.Text = "N/A";
                 }
 
-                powerTotalBTextBox.Text = (powerTotalB + powerVccB + powerVddlB + powerVddhB).ToString("0.#");
+                powerTotalBTextBox.Text = (powerVddVioB + powerVccVeeB + powerVddlB + powerVddhB).ToString("0.#");
             }
         }
 

@@ -747,7 +747,7 @@ namespace Ad760x.Afm.UI
 			((System.ComponentModel.ISupportInitialize)(this.histogramChartB)).EndInit();
 			this.shdrTabPage.ResumeLayout(false);
 			this.shdrTabPage.PerformLayout();
-			this.shdrALayoutPanel.ResumeLayout(false);
+			this.shdrTableLayoutPanel.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.shdrDomainChartB)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.shdrDomainChartA)).EndInit();
 			this.openDetectTabPage.ResumeLayout(false);

@@ -48,7 +48,7 @@ namespace Ad760x.Afm.UI
             // shdrTabPage
             // 
             this.shdrTabPage.Controls.Add(this.sameAxisSHDRCheckBox);
-            this.shdrTabPage.Controls.Add(this.shdrALayoutPanel);
+            this.shdrTabPage.Controls.Add(this.shdrTableLayoutPanel);
             this.shdrTabPage.Location = new System.Drawing.Point(4, 24);
             this.shdrTabPage.Name = "shdrTabPage";
             this.shdrTabPage.Padding = new System.Windows.Forms.Padding(3);
@@ -64,23 +64,23 @@ namespace Ad760x.Afm.UI
             this.sameAxisSHDRCheckBox.TabIndex = 30;
             this.sameAxisSHDRCheckBox.Text = "Same Y-Axis";
             this.sameAxisSHDRCheckBox.UseVisualStyleBackColor = true;
-            this.shdrALayoutPanel.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
-            this.shdrALayoutPanel.ColumnCount = 1;
-            this.shdrALayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.shdrALayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.shdrALayoutPanel.Controls.Add(this.shdrDomainChartB, 0, 1);
-            this.shdrALayoutPanel.Controls.Add(this.shdrDomainChartA, 0, 0);
-            this.shdrALayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.shdrALayoutPanel.Location = new System.Drawing.Point(3, 3);
-            this.shdrALayoutPanel.Name = "shdrALayoutPanel";
-            this.shdrALayoutPanel.RowCount = 3;
-            this.shdrALayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.shdrALayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.shdrALayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.shdrALayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.shdrALayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
-            this.shdrALayoutPanel.Size = new System.Drawing.Size(880, 372);
-            this.shdrALayoutPanel.TabIndex = 4;
+            this.shdrTableLayoutPanel.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
+            this.shdrTableLayoutPanel.ColumnCount = 1;
+            this.shdrTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.shdrTableLayoutPanel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.shdrTableLayoutPanel.Controls.Add(this.shdrDomainChartB, 0, 1);
+            this.shdrTableLayoutPanel.Controls.Add(this.shdrDomainChartA, 0, 0);
+            this.shdrTableLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.shdrTableLayoutPanel.Location = new System.Drawing.Point(3, 3);
+            this.shdrTableLayoutPanel.Name = "shdrTableLayoutPanel";
+            this.shdrTableLayoutPanel.RowCount = 3;
+            this.shdrTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.shdrTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.shdrTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.shdrTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.shdrTableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.shdrTableLayoutPanel.Size = new System.Drawing.Size(880, 372);
+            this.shdrTableLayoutPanel.TabIndex = 4;
             chartArea9.AxisX.LabelStyle.Format = "### ### ### ##0.#";
             chartArea9.AxisX.Title = "Time [mSec]";
             chartArea9.AxisX.TitleFont = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -690,7 +690,7 @@ namespace Ad760x.Afm.UI
             this.crcOversamplingComboBox.Name = "crcOversamplingComboBox";
             this.crcOversamplingComboBox.Size = new System.Drawing.Size(43, 23);
             this.crcOversamplingComboBox.TabIndex = 40;
-            this.crcOversamplingComboBox.SelectedIndexChanged += new System.EventHandler(this.crcOversamplingCheckComboBox_SelectedIndexChanged);
+            this.crcOversamplingComboBox.SelectedIndexChanged += new System.EventHandler(this.crcOversamplingComboBox_SelectedIndexChanged);
             this.crcOversamplingLabel.AutoSize = true;
             this.crcOversamplingLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.crcOversamplingLabel.Location = new System.Drawing.Point(475, 18);

@@ -159,7 +159,7 @@ namespace Ad760x.Afm.UI {
             useLdoACheckBox.Size = new System.Drawing.Size(15, 14);
             useLdoACheckBox.TabIndex = 50;
             useLdoACheckBox.UseVisualStyleBackColor = true;
-            useLdoACheckBox.CheckedChanged += new System.EventHandler(useldoAcheckBox_CheckedChanged);
+            useLdoACheckBox.CheckedChanged += new System.EventHandler(useLdoACheckBox_CheckedChanged);
             // 
             // useLdoBCheckBox
             // 
@@ -169,7 +169,7 @@ namespace Ad760x.Afm.UI {
             useLdoBCheckBox.Size = new System.Drawing.Size(15, 14);
             useLdoBCheckBox.TabIndex = 48;
             useLdoBCheckBox.UseVisualStyleBackColor = true;
-            useLdoBCheckBox.CheckedChanged += new System.EventHandler(useldoBcheckBox_CheckedChanged);
+            useLdoBCheckBox.CheckedChanged += new System.EventHandler(useLdoBCheckBox_CheckedChanged);
             // 
             // label10
             // 

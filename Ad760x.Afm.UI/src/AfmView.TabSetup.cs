@@ -262,7 +262,7 @@ namespace Ad760x.Afm.UI
         }
 
         /// <summary>
-        /// Both configs share shdrALayoutPanel: ConfigA sits in column 0 and ConfigB in column 1.
+        /// Both configs share shdrTableLayoutPanel: ConfigA sits in column 0 and ConfigB in column 1.
         /// Only AD4858 gets a chart; any other part gets the disabled label in that cell.
         /// </summary>
         private void SetupSHDRTab()
@@ -272,34 +272,34 @@ namespace Ad760x.Afm.UI
             {
                 // The chart is taken out before the label is placed, so the two never compete for
                 // the same cell.
-                if (shdrALayoutPanel.Contains(shdrDomainChartA)) { shdrALayoutPanel.Controls.Remove(shdrDomainChartA); }
-                shdrALayoutPanel.Controls.Add(shdrDisabledALabel, 0, 0);
+                if (shdrTableLayoutPanel.Contains(shdrDomainChartA)) { shdrTableLayoutPanel.Controls.Remove(shdrDomainChartA); }
+                shdrTableLayoutPanel.Controls.Add(shdrDisabledALabel, 0, 0);
                 shdrDisabledALabel.Dock = DockStyle.Fill;
                 shdrDisabledALabel.Visible = true;
             }
             else
             {
-                shdrALayoutPanel.Enabled = true;
+                shdrTableLayoutPanel.Enabled = true;
                 // Removing a control that is not in the collection does nothing in Windows Forms,
                 // so this is safe on the first call.
-                shdrALayoutPanel.Controls.Remove(shdrDisabledALabel);
-                if (shdrALayoutPanel.Contains(shdrDomainChartA) == false) { shdrALayoutPanel.Controls.Add(shdrDomainChartA, 0, 0); }
+                shdrTableLayoutPanel.Controls.Remove(shdrDisabledALabel);
+                if (shdrTableLayoutPanel.Contains(shdrDomainChartA) == false) { shdrTableLayoutPanel.Controls.Add(shdrDomainChartA, 0, 0); }
             }
 
             //Set up ConfigB tableLayoutPanels
             if (input.ConfigB.Part != "AD4858")
             {
-                // ConfigB's chart and label also live in shdrALayoutPanel, at column 1.
-                if (shdrALayoutPanel.Contains(shdrDomainChartB)) { shdrALayoutPanel.Controls.Remove(shdrDomainChartB); }
-                shdrALayoutPanel.Controls.Add(shdrDisabledBLabel, 1, 0);
+                // ConfigB's chart and label also live in shdrTableLayoutPanel, at column 1.
+                if (shdrTableLayoutPanel.Contains(shdrDomainChartB)) { shdrTableLayoutPanel.Controls.Remove(shdrDomainChartB); }
+                shdrTableLayoutPanel.Controls.Add(shdrDisabledBLabel, 1, 0);
                 shdrDisabledBLabel.Dock = DockStyle.Fill;
                 shdrDisabledBLabel.Visible = true;
             }
             else
             {
-                shdrALayoutPanel.Enabled = true;
-                shdrALayoutPanel.Controls.Remove(shdrDisabledBLabel);
-                if (shdrALayoutPanel.Contains(shdrDomainChartB) == false) { shdrALayoutPanel.Controls.Add(shdrDomainChartB, 1, 0); }
+                shdrTableLayoutPanel.Enabled = true;
+                shdrTableLayoutPanel.Controls.Remove(shdrDisabledBLabel);
+                if (shdrTableLayoutPanel.Contains(shdrDomainChartB) == false) { shdrTableLayoutPanel.Controls.Add(shdrDomainChartB, 1, 0); }
             }
         }
 

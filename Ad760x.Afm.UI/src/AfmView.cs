@@ -196,11 +196,7 @@ namespace Ad760x.Afm.UI
         private ToolStripMenuItem saveEvaluationModelStateToolStripMenuItem;
         private ToolStripMenuItem loadEvaluationModelStateFromFileToolStripMenuItem;
         private ToolStripMenuItem saveRegisterMapDataToolStripMenuItem;
-        /// <summary>
-        /// This field is a ToolStripSeparator, not a ToolStripMenuItem, so it has no Click event to
-        /// handle. Code that treats it as a menu item will not compile.
-        /// </summary>
-        private ToolStripSeparator saveRegisterMapStateToolStripMenuItem;
+        private ToolStripSeparator fileMenuSeparator;
         private TableLayoutPanel histogramATableLayoutPanel;
         /// <summary>
         /// The histogram charts are independent Chart instances too. sameAxisHistogramCheckBox can
@@ -612,7 +608,7 @@ namespace Ad760x.Afm.UI
         private ToolStripMenuItem ad7609ToolStripMenuItem1;
         private ToolStripMenuItem showSchematicMenuItem;
         private TabPage shdrTabPage;
-        private TableLayoutPanel shdrALayoutPanel;
+        private TableLayoutPanel shdrTableLayoutPanel;
         private Chart shdrDomainChartA;
         private Chart shdrDomainChartB;
         private Label histogramXaxisALabel;
@@ -655,7 +651,7 @@ namespace Ad760x.Afm.UI
         private GroupBox crc8SdosAd4858groupBox;
         private TableLayoutPanel crc8SdoAd4858TableLayoutPanel;
         private GroupBox crc8SdosAd4858ResultGroupBox;
-        private Label crc8Sd0Hex0;
+        private Label crc8SdoResultUnit0Label;
         private TextBox crc8SdoResult0TextBox;
         private Label crc8SdoLabel0;
         private GroupBox crc8SdosAd4858DataGroupBox;
@@ -699,14 +695,14 @@ namespace Ad760x.Afm.UI
         private Label crcSdo5ChIDLabel;
         private Label crcSdo6ChIDLabel;
         private Label crcSdo7ChIDLabel;
-        private TextBox csSdo0ChIDTextBox;
-        private TextBox csSdo1ChIDTextBox;
-        private TextBox csSdo2ChIDTextBox;
-        private TextBox csSdo3ChIDTextBox;
-        private TextBox csSdo4ChIDTextBox;
-        private TextBox csSdo5ChIDTextBox;
-        private TextBox csSdo6ChIDTextBox;
-        private TextBox csSdo7ChIDTextBox;
+        private TextBox crcSdo0ChIDTextBox;
+        private TextBox crcSdo1ChIDTextBox;
+        private TextBox crcSdo2ChIDTextBox;
+        private TextBox crcSdo3ChIDTextBox;
+        private TextBox crcSdo4ChIDTextBox;
+        private TextBox crcSdo5ChIDTextBox;
+        private TextBox crcSdo6ChIDTextBox;
+        private TextBox crcSdo7ChIDTextBox;
         private Label crcSdo0SoftSpanLabel;
         private Label crcSdo1SoftSpanLabel;
         private Label crcSdo2SoftSpanLabel;

@@ -12,7 +12,7 @@ using Xunit;
 namespace Ad760x.Tests
 {
     /// <summary>
-    /// The register map jobs of RegisterMapModule, on the definition files shipped with 003.
+    /// The register map jobs of RegisterMapModule, on the definition files shipped with Ad760x.Afm.UI.
     /// </summary>
     public class RegisterMapTests
     {
@@ -177,7 +177,7 @@ namespace Ad760x.Tests
         }
 
         /// <summary>
-        /// The 003 folder, whose Resources hold the definition files.
+        /// The Ad760x.Afm.UI folder, whose Resources hold the definition files.
         /// </summary>
         private static string UiFolder()
         {

@@ -46,7 +46,7 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
 
             // diff, yp and ym are assigned here because C# requires ref arguments to be definitely
             // assigned before the call.
-            double u;
+            double unipolar;
             double vspan;
             double vcmb;
             double diff=0;
@@ -62,7 +62,7 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                 {
                     // i runs from -250 to 249, so PI*i/250 covers one full period from -PI to just
                     // below PI. The peak is at i = 125.
-                    VdiffA = input.ConfigA.VinpAmp * Math.Sin(Math.PI * (double)i / 250.0); //Calculate current "SINEWAVE" value
+                    VdiffA = input.ConfigA.VinpAmp * Math.Sin(Math.PI * i / 250.0); //Calculate current "SINEWAVE" value
                     output.SineWaveDiffA.Add(VdiffA + input.ConfigA.VinpOffset - input.ConfigA.VinmOffset); //Store Difference value
                     output.SineWaveVinpA.Add(VdiffA + input.ConfigA.VinpOffset); //Store current "Sine Wave" value
                     output.SineWaveVinmA.Add(input.ConfigA.VinmOffset); //Vin- takes no AC amplitude
@@ -72,10 +72,10 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                     // Example: Vcc 15 and Vee -15 give vcmb 0 and vspan 23.6.
                     vcmb = (input.ConfigA.SupplyVcc + input.ConfigA.SupplyVee) / 2;
                     vspan = input.ConfigA.SupplyVcc - input.ConfigA.SupplyVee - 6.4;
-                    // u is 1 or 0. ArbWaveforms uses it both as a flag and as a number in its
+                    // unipolar is 1 or 0. ArbWaveforms uses it both as a flag and as a number in its
                     // formulas.
-                    u = input.ConfigA.InputRangeType == RangeType.ARB_UN ? 1 : 0;
-                    ArbWaveforms(i, u, input.ConfigA.InputRange, vspan, vcmb, ref diff, ref yp, ref ym); //Store current "Sine Wave" value
+                    unipolar = input.ConfigA.InputRangeType == RangeType.ARB_UN ? 1 : 0;
+                    ArbWaveforms(i, unipolar, input.ConfigA.InputRange, vspan, vcmb, ref diff, ref yp, ref ym); //Store current "Sine Wave" value
                     output.SineWaveDiffA.Add(diff);
                     output.SineWaveVinpA.Add(yp);
                     output.SineWaveVinmA.Add(ym);
@@ -85,7 +85,7 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                     // Each input takes half the amplitude with opposite sign, so Vinp - Vinm peaks
                     // at VdiffAmp. Example: VdiffAmp 10 and common mode 2.5 give Vinp peak 7.5,
                     // Vinm -2.5 and Diff 10.
-                    VdiffA = (input.ConfigA.VdiffAmp / 2) * Math.Sin(Math.PI * (double)i / 250.0); //Calculate current "SINEWAVE" value
+                    VdiffA = (input.ConfigA.VdiffAmp / 2) * Math.Sin(Math.PI * i / 250.0); //Calculate current "SINEWAVE" value
                     output.SineWaveDiffA.Add(2 * VdiffA); //Store Difference value
                     output.SineWaveVinpA.Add(VdiffA + input.ConfigA.VdiffCommonMode); //Store current "Sine Wave" value
                     output.SineWaveVinmA.Add((-1 * VdiffA) + input.ConfigA.VdiffCommonMode); //Store 'inverse' of "Sine Wave" value
@@ -96,7 +96,7 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                 if (input.ConfigB.InputRangeType == RangeType.SEB || input.ConfigB.InputRangeType == RangeType.SEU)
                 {
                     // Same three cases as channel A, using ConfigB.
-                    VdiffB = input.ConfigB.VinpAmp * Math.Sin(Math.PI * (double)i / 250.0); //Calculate current "SINEWAVE" value
+                    VdiffB = input.ConfigB.VinpAmp * Math.Sin(Math.PI * i / 250.0); //Calculate current "SINEWAVE" value
                     output.SineWaveDiffB.Add(VdiffB + input.ConfigB.VinpOffset - input.ConfigB.VinmOffset); //Store Difference value
                     output.SineWaveVinpB.Add(VdiffB + input.ConfigB.VinpOffset); //Store current "Sine Wave" value
                     output.SineWaveVinmB.Add(input.ConfigB.VinmOffset); //Vin- takes no AC amplitude
@@ -106,16 +106,16 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
                     vcmb = (input.ConfigB.SupplyVcc + input.ConfigB.SupplyVee) / 2;
                     vspan = input.ConfigB.SupplyVcc - input.ConfigB.SupplyVee - 6.4;
 
-                    u = input.ConfigB.InputRangeType == RangeType.ARB_UN ? 1 : 0;
+                    unipolar = input.ConfigB.InputRangeType == RangeType.ARB_UN ? 1 : 0;
 
-                    ArbWaveforms(i, u, input.ConfigB.InputRange, vspan, vcmb, ref diff, ref yp, ref ym); //Store current "Sine Wave" value
+                    ArbWaveforms(i, unipolar, input.ConfigB.InputRange, vspan, vcmb, ref diff, ref yp, ref ym); //Store current "Sine Wave" value
                     output.SineWaveDiffB.Add(diff);
                     output.SineWaveVinpB.Add(yp);
                     output.SineWaveVinmB.Add(ym);
                 }
                 else
                 {
-                    VdiffB = (input.ConfigB.VdiffAmp / 2) * Math.Sin(Math.PI * (double)i / 250.0); //Calculate current "SINEWAVE" value
+                    VdiffB = (input.ConfigB.VdiffAmp / 2) * Math.Sin(Math.PI * i / 250.0); //Calculate current "SINEWAVE" value
                     output.SineWaveDiffB.Add(2 * VdiffB); //Store Difference value
                     output.SineWaveVinpB.Add(VdiffB + input.ConfigB.VdiffCommonMode); //Store current "Sine Wave" value
                     output.SineWaveVinmB.Add((-1 * VdiffB) + input.ConfigB.VdiffCommonMode); //Store 'inverse' of "Sine Wave" value
@@ -138,7 +138,7 @@ namespace Ad760x.Afm.UI.InputSignalVisualisation
         {
             double period = 1.5;
             // 2*PI*1.5, so F*i/250 spans three sine cycles over the 500 points.
-            double F = 6.283185307179586 * period;
+            double F = 2 * Math.PI * period;
             // Unipolar halves both limits because V then reaches 2*Vpk. Example: vdmRails 23.6 and
             // Range 10 give Vpk 5 for unipolar and 10 for bipolar.
             double Vpk = unipolar == 1 ? Math.Min(vdmRails / (1 + unipolar), Range / 2) : Math.Min(vdmRails / (1 + unipolar), Range);
