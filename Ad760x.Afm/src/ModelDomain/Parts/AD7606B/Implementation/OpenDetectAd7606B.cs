@@ -46,7 +46,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
         double outputSettledTolerance;
         int convstCounter;
         int oversamplingRatioCounter;
-        int sampledOutputCounter;
         double outputPrevious;
         bool settledOutput;
         bool settledOutputSaved;
@@ -75,7 +74,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
         double firstPartOutput;
         double secondPartOutput;
         double thirdPartOutput;
-        double[] sampledOutput;
 
         // Using substitutions taken from the Simulink model
         double substitutionOne;
@@ -167,7 +165,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             lastSampledOutput = voltageWhenOpen;
             convstCounter = 0;
             oversamplingRatioCounter = 0;
-            sampledOutputCounter = 0;
             outputPrevious = 0;
             settledOutput = false;
             settledOutputSaved = false;
@@ -229,10 +226,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
             chargConstantOne = 1 / (Math.Pow(chargRootOne, 2) * 3 * chargSubstitutionOne + 2 * chargRootOne * chargSubstitutionTwo + 1);
             chargConstantTwo = 1 / (Math.Pow(chargRootTwo, 2) * 3 * chargSubstitutionOne + 2 * chargRootTwo * chargSubstitutionTwo + 1);
             chargConstantThree = 1 / (Math.Pow(chargRootThree, 2) * 3 * chargSubstitutionOne + 2 * chargRootThree * chargSubstitutionTwo + 1);
-
-            // The sample buffer holds 8000 entries. Writes stop at that limit; the later checks use
-            // the current output directly, so tracking more samples than that is harmless.
-            sampledOutput = new double[8000];
 
             outputs.InputSignal = new List<Tuple<double, double>>();
             outputs.Convst = new List<Tuple<double, double>>();
@@ -442,12 +435,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                     // If the output is below the first threshold, or the input voltage is negative and the output is above 0 (because of direction)
                     if (((output < firstPartOutputThreshold) && (voltageWhenOpen >= 0)) || ((output > 0) && (voltageWhenOpen <= 0)))
                     {
-                        // Save the output only if no open detect was yet released
-                        if (sampledOutputCounter < 8000)
-                        {
-                            sampledOutput[sampledOutputCounter] = output;
-                        }
-
                         if (secondPartOutputIsOver)
                         {
                             checkDirectionCounter++; // End count for open detect release
@@ -545,8 +532,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606B.Implementation
                                 }
                             }
                         }
-
-                        sampledOutputCounter++;
 
                         lastSampledOutput = output;
                     }

@@ -40,7 +40,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
         private double outputSettledTolerance;
         private int convstCounter;
         private int oversamplingRatioCounter;
-        private int sampledOutputCounter;
         private double outputPrevious;
         private bool settledOutput;
         private bool settledOutputSaved;
@@ -68,7 +67,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
         private double firstPartOutput;
         private double secondPartOutput;
         private double thirdPartOutput;
-        private double[] sampledOutput;
         private int samplesWithinToleranceRange = 0;
 
         // Declare variables for 2-nd order filter only.
@@ -159,7 +157,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             this.lastSampledOutput = this.voltageWhenOpen;
             this.convstCounter = 0;
             this.oversamplingRatioCounter = 0;
-            this.sampledOutputCounter = 0;
             this.outputPrevious = 0;
             this.settledOutput = false;
             this.settledOutputSaved = false;
@@ -223,9 +220,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
             this.chargConstantOne = (1 / ((Math.Pow(this.chargRootOne, 2) * 3 * this.chargSubstitutionOne) + (2 * this.chargRootOne * this.chargSubstitutionTwo) + 1));
             this.chargConstantTwo = (1 / ((Math.Pow(this.chargRootTwo, 2) * 3 * this.chargSubstitutionOne) + (2 * this.chargRootTwo * this.chargSubstitutionTwo) + 1));
             this.chargConstantThree = (1 / ((Math.Pow(this.chargRootThree, 2) * 3 * this.chargSubstitutionOne) + (2 * this.chargRootThree * this.chargSubstitutionTwo) + 1));
-
-            // Buffer for the samples taken.
-            this.sampledOutput = new double[10000];
 
             this.outputs.InputSignal = new List<Tuple<double, double>>();
             this.outputs.Convst = new List<Tuple<double, double>>();
@@ -433,12 +427,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                     // First part output check. Before OpenDetect settles.
                     if (this.output < this.firstPartOutputThreshold && this.voltageWhenOpen >= 0 || this.output > 0 && this.voltageWhenOpen <= 0)
                     {
-                        // sampledOutput variable is used to store OpenDetect signal samples that are taken.
-                        if (this.sampledOutputCounter < this.sampledOutput.Length)
-						{
-                            this.sampledOutput[this.sampledOutputCounter] = this.output;
-						}
-
                         if(this.secondPartOutputIsOver == true)
 						{
                             this.checkDirectionCounter++;
@@ -480,9 +468,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                         if(this.settledOutput == true && this.settledOutputSaved == false && this.waitOneConversion >= 1)
 						{
                             this.timeWhenSettled = this.time;
-                            // This reads the buffer slot at the current counter, which holds the
-                            // sample just taken; the buffer has one slot per loop step.
-                            this.outputWhenSettled = this.sampledOutput[this.sampledOutputCounter]; 
+                            this.outputWhenSettled = this.output; 
                             this.settledOutputSaved = true;
 						}
 
@@ -496,7 +482,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
                                 if(this.secondPartOutputCounter >= 2)
 								{
                                     this.secondPartOutputIsOver = true;
-                                    this.outputAfterSecondPart = this.sampledOutput[this.sampledOutputCounter];
+                                    this.outputAfterSecondPart = this.output;
                                     this.timeAfterSecondPart = this.time;
 
                                     this.outputs.CommonModeStepMaximum = this.output / this.dcGain;
@@ -509,7 +495,7 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 						{
                             // Detection occurs when the signal comes back down to within one
                             // tolerance of the settled level after the step.
-                            if(this.sampledOutput[this.sampledOutputCounter] <= this.outputWhenSettled + this.outputSettledTolerance && this.secondPartOutputIsOver == true)
+                            if(this.output <= this.outputWhenSettled + this.outputSettledTolerance && this.secondPartOutputIsOver == true)
 							{
                                 this.openDetectFlag = true;
 
@@ -526,7 +512,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_16.Implementation
 							}
 						}
 
-                        this.sampledOutputCounter++;
                         this.lastSampledOutput = this.output;
                     }
 

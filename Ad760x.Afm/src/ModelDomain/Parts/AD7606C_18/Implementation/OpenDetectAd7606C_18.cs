@@ -41,7 +41,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
         private double outputSettledTolerance;
         private int convstCounter;
         private int oversamplingRatioCounter;
-        private int sampledOutputCounter;
         private double outputPrevious;
         private bool settledOutput;
         private bool settledOutputSaved;
@@ -68,7 +67,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
         private double firstPartOutput;
         private double secondPartOutput;
         private double thirdPartOutput;
-        private double[] sampledOutput;
 
         private double substitutionOne;
         private double substitutionTwo;
@@ -157,7 +155,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             lastSampledOutput = voltageWhenOpen;
             convstCounter = 0;
             oversamplingRatioCounter = 0;
-            sampledOutputCounter = 0;
             outputPrevious = 0;
             settledOutput = false;
             settledOutputSaved = false;
@@ -227,9 +224,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
             chargConstantTwo = 1 / (Math.Pow(chargRootTwo, 2) * 3 * chargSubstitutionOne + 2 * chargRootTwo * chargSubstitutionTwo + 1);
             chargConstantThree = 1 / (Math.Pow(chargRootThree, 2) * 3 * chargSubstitutionOne + 2 * chargRootThree * chargSubstitutionTwo + 1);
             
-            // Sample history capacity. Writes stop at 8000 entries; later checks use the current
-            // output directly, so tracking more samples than that is harmless.
-            sampledOutput = new double[8000];
 
             outputs.InputSignal = new List<Tuple<double, double>>();
             outputs.Convst = new List<Tuple<double, double>>();
@@ -407,8 +401,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                     // negative one.
                     if ((output < firstPartOutputThreshold && voltageWhenOpen >= 0) || (output > 0 && voltageWhenOpen <= 0)) //filters output - only tracks output, when there is a movement in correct direction
                     {
-                        if (sampledOutputCounter < 8000)
-                            sampledOutput[sampledOutputCounter] = output; //sampled output is the actual IC output sampled with Oversampling Ratio and Sampling frequency
 
                         if (secondPartOutputIsOver == true)
                             checkDirectionCounter++;
@@ -476,7 +468,6 @@ namespace Ad760x.Afm.ModelDomain.Parts.AD7606C_18.Implementation
                                 }
                             }
                         }
-                        sampledOutputCounter++;
                         lastSampledOutput = output;
                     }
                     oversamplingRatioCounter++;
