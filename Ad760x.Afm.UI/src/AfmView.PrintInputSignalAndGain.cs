@@ -46,20 +46,14 @@ namespace Ad760x.Afm.UI
                 for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveDiffA.Count; i++)
                     inputSignalAChart.Series["Vdiff"].Points.AddXY(i, inputSignalVisualisationOutputs.SineWaveDiffA[i]);
 
-                // DIFF and SEU plot the calculated Vin- waveform. SEB plots a flat line
-                // instead. Any other range type leaves Vin- with no points.
+                // DIFF, SEU and SEB plot the calculated Vin- waveform, a flat line at VinmOffset
+                // for the single-ended types. Any other range type leaves Vin- with no points.
                 if (input.ConfigA.InputRangeType == RangeType.DIFF ||
-                     input.ConfigA.InputRangeType == RangeType.SEU)
+                     input.ConfigA.InputRangeType == RangeType.SEU ||
+                     input.ConfigA.InputRangeType == RangeType.SEB)
                 {
                     for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveVinmA.Count; i++)
                         inputSignalAChart.Series["Vin-"].Points.AddXY(i, inputSignalVisualisationOutputs.SineWaveVinmA[i]);
-                }
-                else if (input.ConfigA.InputRangeType == RangeType.SEB)
-                {
-                    // For SEB, Vin- is drawn at VinmOffset with one point per Vin-
-                    // sample, so the flat line spans the same x range as the waveforms.
-                    for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveVinmA.Count; i++)
-                        inputSignalAChart.Series["Vin-"].Points.AddXY(i, input.ConfigA.VinmOffset);
                 }
                 
                 // Each limit is a horizontal line of two points, from x = 0 to x = the Vin+ sample
@@ -258,15 +252,11 @@ namespace Ad760x.Afm.UI
                     inputSignalBChart.Series["Vdiff"].Points.AddXY(i, inputSignalVisualisationOutputs.SineWaveDiffB[i]);
 
                 if (input.ConfigB.InputRangeType == RangeType.DIFF ||
-                     input.ConfigB.InputRangeType == RangeType.SEU)
+                     input.ConfigB.InputRangeType == RangeType.SEU ||
+                     input.ConfigB.InputRangeType == RangeType.SEB)
                 {
                     for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveVinmB.Count; i++)
                         inputSignalBChart.Series["Vin-"].Points.AddXY(i, inputSignalVisualisationOutputs.SineWaveVinmB[i]);
-                }
-                else if (input.ConfigB.InputRangeType == RangeType.SEB)
-                {
-                    for (int i = 0; i < inputSignalVisualisationOutputs.SineWaveVinmB.Count; i++)
-                        inputSignalBChart.Series["Vin-"].Points.AddXY(i, input.ConfigB.VinmOffset);
                 }
                 
                 inputSignalBChart.Series["Vdiff Max"].Points.AddXY(0, input.ConfigB.InputRange);
