@@ -7,6 +7,8 @@ using Ad760x.RegisterMapUi;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.IO;
 using System.Security.Cryptography;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Linq;
 using System.Media;
@@ -98,6 +100,7 @@ namespace Ad760x.Afm.UI
                 {
                     this.Cursor = Cursors.WaitCursor;
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new UserInputsBinder();
 
                     input = (UserInputs)formatter.Deserialize(stream);
                     if (input.version == CommonConstants.currentVersion)
@@ -144,6 +147,21 @@ namespace Ad760x.Afm.UI
                     "Load Configuration Error",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Hand);
+            }
+        }
+
+        /// <summary>
+        /// Lets a state file build only the types of the model's own library, which hold the saved
+        /// inputs, so that a file from elsewhere cannot build any other object.
+        /// </summary>
+        private sealed class UserInputsBinder : SerializationBinder
+        {
+            public override Type BindToType(string _assemblyName, string _typeName)
+            {
+                Assembly inputsAssembly = typeof(UserInputs).Assembly;
+                if (new AssemblyName(_assemblyName).Name != inputsAssembly.GetName().Name)
+                    throw new SerializationException("A saved state holds no " + _typeName + ".");
+                return inputsAssembly.GetType(_typeName, true);
             }
         }
 

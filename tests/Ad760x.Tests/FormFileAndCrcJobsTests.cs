@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Numerics;
 using System.Reflection;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Ad760x.Afm.CommonTypes;
 using Ad760x.Afm.DataTransferObjects;
@@ -115,6 +117,11 @@ namespace Ad760x.Tests
                     Assert.Equal("Load Configuration Error;", RunningProgram.ClosingMessageBoxes(() => Call(program, "LoadEvaluationModelState", path)));
                     File.WriteAllText(path, "not a saved state");
                     Assert.Equal("Load Configuration Error;", RunningProgram.ClosingMessageBoxes(() => Call(program, "LoadEvaluationModelState", path)));
+                    // A file holding an object of another type is refused before that object is built.
+                    using (Stream stream = File.Create(path))
+                        new BinaryFormatter().Serialize(stream, new OtherObject());
+                    Assert.Equal("Load Configuration Error;", RunningProgram.ClosingMessageBoxes(() => Call(program, "LoadEvaluationModelState", path)));
+                    Assert.False(OtherObject.Built);
                     Assert.Same(input, program.View.Input);
                 });
             File.Delete(path);
@@ -182,6 +189,21 @@ namespace Ad760x.Tests
         #endregion Register map pages
 
         #region Helpers
+
+        /// <summary>
+        /// An object that is not a saved state, and notes when a file builds it.
+        /// </summary>
+        [Serializable]
+        private class OtherObject
+        {
+            public static bool Built;
+
+            [OnDeserialized]
+            private void OnBuilt(StreamingContext _context)
+            {
+                Built = true;
+            }
+        }
 
         private static void Enter(RunningProgram _program, params string[] _namesAndTexts)
         {
