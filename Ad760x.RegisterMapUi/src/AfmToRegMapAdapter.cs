@@ -247,8 +247,7 @@ namespace Ad760x.RegisterMapUi
                 if (targetBitField != null)
                 {
                     // This is a plain ladder of exact comparisons, and any ratio not listed leaves
-                    // os_ratio as it was. Several ratios here share the same code on purpose of
-                    // the table, so changing one value affects what the others map to.
+                    // os_ratio as it was. Each ratio 2^n takes code n - 1.
                     if (inputs.OversamplingRatio == 2)
                         SetValueToBitField(targetBitField, 0);
                     else if (inputs.OversamplingRatio == 4)
@@ -266,21 +265,21 @@ namespace Ad760x.RegisterMapUi
                     else if (inputs.OversamplingRatio == 256)
                         SetValueToBitField(targetBitField, 7);
                     else if (inputs.OversamplingRatio == 512)
-                        SetValueToBitField(targetBitField, 9);
+                        SetValueToBitField(targetBitField, 8);
                     else if (inputs.OversamplingRatio == 1024)
-                        SetValueToBitField(targetBitField, 10);
+                        SetValueToBitField(targetBitField, 9);
                     else if (inputs.OversamplingRatio == 2048)
-                        SetValueToBitField(targetBitField, 11);
+                        SetValueToBitField(targetBitField, 10);
                     else if (inputs.OversamplingRatio == 4096)
-                        SetValueToBitField(targetBitField, 12);
+                        SetValueToBitField(targetBitField, 11);
                     else if (inputs.OversamplingRatio == 8192)
                         SetValueToBitField(targetBitField, 12);
                     else if (inputs.OversamplingRatio == 16384)
-                        SetValueToBitField(targetBitField, 12);
-                    else if (inputs.OversamplingRatio == 32768)
                         SetValueToBitField(targetBitField, 13);
-                    else if (inputs.OversamplingRatio == 65536)
+                    else if (inputs.OversamplingRatio == 32768)
                         SetValueToBitField(targetBitField, 14);
+                    else if (inputs.OversamplingRatio == 65536)
+                        SetValueToBitField(targetBitField, 15);
                 }
             }
 

@@ -33,15 +33,17 @@ namespace Ad760x.Tests
         }
 
         [Theory]
-        [InlineData("AD7606B", "SE ±10", "RANGE_CH1_CH2=0x22", "OVERSAMPLING=0x02")]
-        [InlineData("AD7606C-18", "SE ±10", "RANGE_CH7_CH8=0x33", "OVERSAMPLING=0x02")]
-        [InlineData("AD4858", "SoftSpan ±6.25", "CH0_SOFTSPAN=0x05", "OVERSAMPLE=0x11", "SEAMLESS_HDR=0xFF")]
-        public void ImportSettings_ShowsTheModelsSettingsInTheirRegisters(string _part, string _inputRangeKey, params string[] _registerValues)
+        [InlineData("AD7606B", "SE ±10", 4, "RANGE_CH1_CH2=0x22", "OVERSAMPLING=0x02")]
+        [InlineData("AD7606C-18", "SE ±10", 4, "RANGE_CH7_CH8=0x33", "OVERSAMPLING=0x02")]
+        [InlineData("AD4858", "SoftSpan ±6.25", 4, "CH0_SOFTSPAN=0x05", "OVERSAMPLE=0x11", "SEAMLESS_HDR=0xFF")]
+        [InlineData("AD4858", "SoftSpan ±6.25", 512, "OVERSAMPLE=0x18")]
+        public void ImportSettings_ShowsTheModelsSettingsInTheirRegisters(string _part, string _inputRangeKey, int _oversamplingRatio, params string[] _registerValues)
         {
             RegisterMapModule module = Module(_part, out UserInputs inputs);
             inputs.ConfigA.InputRangeKey = _inputRangeKey;
-            inputs.ConfigA.OversamplingRatio = 4;
+            inputs.ConfigA.OversamplingRatio = _oversamplingRatio;
             inputs.ConfigA.CnvstFrequency = 100e3;
+            inputs.ConfigA.InputFrequency = 10;
 
             Assert.Contains("Config Import Success", RunningProgram.ClosingMessageBoxes(module.ImportSettings));
             foreach (string registerValue in _registerValues)
