@@ -171,9 +171,9 @@ namespace Ad760x.Afm.UI
         }
 
         /// <summary>
-        /// Only enabled controls count here. The method can set Invalid but never Ready, and it
-        /// removes nothing from invalidControls, so a disabled control stays listed until
-        /// ClearError is called on it.
+        /// Only enabled controls count here, so a disabled control that is still listed leaves the
+        /// form Ready. The method removes nothing from invalidControls, so that control stays
+        /// listed until ClearError is called on it.
         /// </summary>
         private void RefreshListOfInvalidControls()
         {
@@ -186,6 +186,7 @@ namespace Ad760x.Afm.UI
             }
             if (invalidCount > 0)
                 state = State.Invalid;
+            else state = State.Ready;
         }
 
         private void SetTooltips()
